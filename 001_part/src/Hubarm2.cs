@@ -1,0 +1,30 @@
+/// <summary>
+/// E toggles slerping this rotation from the 'from' transform to the 'to' transform.
+/// </summary>
+[System.Serializable]
+public class Hubarm2 : UnityEngine.MonoBehaviour {
+    public float smooth = 2.0f;
+    public float tiltAngle = -30f;
+    public bool hub;
+    public static int hubwinkel;
+    public static float hubsoll = 60f;
+    public UnityEngine.Transform from;
+    public UnityEngine.Transform to;
+    public float speed = 0.1f;
+
+    public virtual void Update() {
+        if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.E)) {
+            if (!hub) hub = true;
+            else hub = false;
+        }
+
+        // The fraction uses time since startup, not since the toggle. With speed 0.1 it reaches 1
+        // after 10 s of play, and Slerp clamps it there, so a later toggle lands straight on 'to'.
+        if (hub == true)
+            ((UnityEngine.Component)this).transform.rotation = UnityEngine.Quaternion.Slerp(from.rotation, to.rotation,
+                UnityEngine.Time.time * speed);
+    }
+
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,18 @@
+/// <summary>
+/// Turns the forward axis toward the target every frame.
+/// </summary>
+[System.Serializable]
+public class KolbenLookAt : UnityEngine.MonoBehaviour {
+    public UnityEngine.Transform target;
+
+    public virtual void Update() {
+        // Target must be assigned. If both positions coincide, the look direction is zero.
+        UnityEngine.Vector3 direction =
+            this.target.position - ((UnityEngine.Component)this).transform.position;
+        UnityEngine.Quaternion rotation = UnityEngine.Quaternion.LookRotation(direction);
+        ((UnityEngine.Component)this).transform.rotation = rotation;
+    }
+
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class Trekstang : MonoBehaviour {
+
+	public Rigidbody kruis;
+	
+	public  void  Update (){
+	}
+	
+	public  void  Main (){
+		gameObject.AddComponent("HingeJoint");
+		hingeJoint.connectedBody = kruis;
+		// The anchor sits 0.77 units up this object's local Y axis.
+		hingeJoint.anchor = new Vector3((float)0,0.77f,(float)0);
+		hingeJoint.axis = new Vector3((float)0,(float)0,(float)0);
+	}
+}

@@ -1,0 +1,83 @@
+using System;
+
+/// <summary>
+/// Variant of the arm script with a 90 degree spacing and a sine-shaped limit.
+/// </summary>
+[Serializable]
+public class armUni : UnityEngine.MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+	public virtual void Update()
+	{
+	}
+	[NonSerialized] public static int armabstandwinkel = 90;
+	[NonSerialized] public static float JS_ArmAxis;
+	[NonSerialized] public static float Exzenter;
+	public float Exzenterwinkel;
+	[NonSerialized] public static float ExzenterS;
+	[NonSerialized] public static float JS_ExzenterAngle;
+	public float armrotation;
+	public float ExAngle;
+	public int armnummer;
+	public virtual void FixedUpdate()
+	{
+		float rotationswinkel = excenterrotation4.winkel+armnummer*armabstandwinkel;
+		// Strict greater-than leaves exactly 360 unwrapped, unlike the other arm script.
+		if(rotationswinkel > 360)
+		{
+			rotationswinkel -= 360;
+		}
+		// Halving the phase makes sin run from 0 to 1 and back over a full turn, so the hinge
+		// swings 0..10 degrees.
+		ExAngle = rotationswinkel*0.5f*0.0174532924f;
+		armrotation = UnityEngine.Mathf.Sin(ExAngle)*10;
+		float min = armrotation;
+		UnityEngine.JointLimits limits = gameObject.hingeJoint.limits;
+		limits.min = min;
+		gameObject.hingeJoint.limits = limits;
+		float max = armrotation;
+		UnityEngine.JointLimits limits2 = gameObject.hingeJoint.limits;
+		limits2.max = max;
+		gameObject.hingeJoint.limits = limits2;
+		// Also updates the shared Exzenter and ExzenterS values with the same keys as Armrotation.
+		if (UnityEngine.Input.GetKey("e"))
+		{
+			Exzenter += 0.00625f;
+		}
+		else
+		{
+			Exzenter -= 0.00003f;
+		}
+		if (UnityEngine.Input.GetKey("d"))
+		{
+			Exzenter -= 0.00625f;
+		}
+		else
+		{
+			Exzenter += 0.00003f;
+		}
+		Exzenter = UnityEngine.Mathf.Clamp(Exzenter, (float)0, (float)2);
+		if (UnityEngine.Input.GetKey("r"))
+		{
+			ExzenterS += 0.01f;
+		}
+		else
+		{
+			ExzenterS -= 0.00001f;
+		}
+		if (UnityEngine.Input.GetKey("f"))
+		{
+			ExzenterS -= 0.01f;
+		}
+		else
+		{
+			ExzenterS += 0.00001f;
+		}
+		ExzenterS = UnityEngine.Mathf.Clamp(ExzenterS, (float)0, (float)1);
+	}
+	public virtual void Main()
+	{
+	}
+}

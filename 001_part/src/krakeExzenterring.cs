@@ -1,0 +1,35 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class krakeExzenterring : MonoBehaviour {
+	public float speedIst;
+	public float speedSoll;
+
+	public krakeExzenterring (){
+	}
+
+	public  void  FixedUpdate (){
+		speedSoll = krakewerte.mainspeed;
+		rigidbody.drag = (float)0;
+		rigidbody.angularDrag = 0.05f;
+		hingeJoint.useMotor = true;
+		int  force = 20000;
+		JointMotor  motor = hingeJoint.motor;
+		float  _targetVelocity;
+		JointMotor  _motor;
+		float  _force_1 = motor.force = force;
+		JointMotor _jointMotor_1 = hingeJoint.motor=motor;
+		// The ring follows the main motor's current ramped speed, not its own speedSoll, so both
+		// turn together. The force of 20000 lets it hold that velocity.
+		_targetVelocity = krakeHauptmotor.speedIst;
+		
+		_motor = hingeJoint.motor;
+		float __targetVelocity = _motor.targetVelocity = _targetVelocity;
+		JointMotor __jointMotor = hingeJoint.motor=_motor;
+	}
+	
+	public  void  Main (){
+		
+	}
+}

@@ -1,0 +1,189 @@
+using System;
+using UnityEngine;
+
+using UnityScript.Lang;
+
+/// <summary>
+/// Fades five light cones in while werte.nebelan is set and out when it clears. Each werte.kegel
+/// flag picks which cones may show.
+/// </summary>
+[Serializable]
+public class lichtkegel_script : MonoBehaviour
+{
+	public GameObject vl_w;
+
+	public GameObject vl_r;
+
+	public GameObject vl_g;
+
+	public GameObject vl_b;
+
+	public GameObject vl_gl;
+
+	public virtual void Start ()
+	{
+		// Cones start fully transparent, so they only appear once fog fades them in.
+		System.Int32 NW = ((int)(0));
+		Color tempVar_9 = vl_w.renderer.material.color;
+		tempVar_9.a = NW;
+		vl_w.renderer.material.color = tempVar_9;
+		Color tempVar_10 = vl_r.renderer.material.color;
+		tempVar_10.a = NW;
+		vl_r.renderer.material.color = tempVar_10;
+		Color tempVar_11 = vl_g.renderer.material.color;
+		tempVar_11.a = NW;
+		vl_g.renderer.material.color = tempVar_11;
+		Color tempVar_12 = vl_b.renderer.material.color;
+		tempVar_12.a = NW;
+		vl_b.renderer.material.color = tempVar_12;
+		Color tempVar_13 = vl_gl.renderer.material.color;
+		tempVar_13.a = NW;
+		vl_gl.renderer.material.color = tempVar_13;
+	}
+
+	public virtual void Update ()
+	{
+		if (werte.nebelan == true)
+		{
+			// Alpha rises by 3 per second, so a cone goes from 0 to 1 in about a third of a
+			// second. At 0.016 s per frame, each frame adds 0.048.
+			System.Single vwa = vl_w.renderer.material.color.a + Time.deltaTime * 3;
+			Color tempVar_7 = vl_w.renderer.material.color;
+			tempVar_7.a = vwa;
+			vl_w.renderer.material.color = tempVar_7;
+			System.Single vra = vl_r.renderer.material.color.a + Time.deltaTime * 3;
+			Color tempVar_8 = vl_r.renderer.material.color;
+			tempVar_8.a = vra;
+			vl_r.renderer.material.color = tempVar_8;
+			System.Single vga = vl_g.renderer.material.color.a + Time.deltaTime * 3;
+			Color tempVar_9 = vl_g.renderer.material.color;
+			tempVar_9.a = vga;
+			vl_g.renderer.material.color = tempVar_9;
+			System.Single vba = vl_b.renderer.material.color.a + Time.deltaTime * 3;
+			Color tempVar_10 = vl_b.renderer.material.color;
+			tempVar_10.a = vba;
+			vl_b.renderer.material.color = tempVar_10;
+			System.Single vgla = vl_gl.renderer.material.color.a + Time.deltaTime * 3;
+			Color tempVar_11 = vl_gl.renderer.material.color;
+			tempVar_11.a = vgla;
+			vl_gl.renderer.material.color = tempVar_11;
+			// Alpha is raised for every cone, but only the flagged cones are drawn.
+			if (werte.kegelweiss == true)
+			{
+				vl_w.renderer.enabled = true;
+			}
+			else
+			{
+				if (werte.kegelweiss == false)
+				{
+					vl_w.renderer.enabled = false;
+				}
+			}
+			if (werte.kegelrot == true)
+			{
+				vl_r.renderer.enabled = true;
+			}
+			else
+			{
+				if (werte.kegelrot == false)
+				{
+					vl_r.renderer.enabled = false;
+				}
+			}
+			if (werte.kegelblau == true)
+			{
+				vl_b.renderer.enabled = true;
+			}
+			else
+			{
+				if (werte.kegelblau == false)
+				{
+					vl_b.renderer.enabled = false;
+				}
+			}
+			if (werte.kegelgruen == true)
+			{
+				vl_g.renderer.enabled = true;
+			}
+			else
+			{
+				if (werte.kegelgruen == false)
+				{
+					vl_g.renderer.enabled = false;
+				}
+			}
+			if (werte.kegelgelb == true)
+			{
+				vl_gl.renderer.enabled = true;
+			}
+			else
+			{
+				if (werte.kegelgelb == false)
+				{
+					vl_gl.renderer.enabled = false;
+				}
+			}
+		}
+		else
+		{
+			// A cone fades out only while its flag is set. A cleared flag, or alpha at or below
+			// zero, hides it at once. Alpha can end slightly below zero, for example 0.02 minus
+			// 0.048.
+			if (vl_w.renderer.material.color.a > 0 && werte.kegelweiss)
+			{
+				System.Single vwa = vl_w.renderer.material.color.a - Time.deltaTime * 3;
+				Color tempVar_7 = vl_w.renderer.material.color;
+				tempVar_7.a = vwa;
+				vl_w.renderer.material.color = tempVar_7;
+			}
+			else
+			{
+				vl_w.renderer.enabled = false;
+			}
+			if (vl_r.renderer.material.color.a > 0 && werte.kegelrot)
+			{
+				System.Single vra = vl_r.renderer.material.color.a - Time.deltaTime * 3;
+				Color tempVar_8 = vl_r.renderer.material.color;
+				tempVar_8.a = vra;
+				vl_r.renderer.material.color = tempVar_8;
+			}
+			else
+			{
+				vl_r.renderer.enabled = false;
+			}
+			if (vl_b.renderer.material.color.a > 0 && werte.kegelblau)
+			{
+				System.Single vba = vl_b.renderer.material.color.a - Time.deltaTime * 3;
+				Color tempVar_9 = vl_b.renderer.material.color;
+				tempVar_9.a = vba;
+				vl_b.renderer.material.color = tempVar_9;
+			}
+			else
+			{
+				vl_b.renderer.enabled = false;
+			}
+			if (vl_g.renderer.material.color.a > 0 && werte.kegelgruen)
+			{
+				System.Single vga = vl_g.renderer.material.color.a - Time.deltaTime * 3;
+				Color tempVar_10 = vl_g.renderer.material.color;
+				tempVar_10.a = vga;
+				vl_g.renderer.material.color = tempVar_10;
+			}
+			else
+			{
+				vl_g.renderer.enabled = false;
+			}
+			if (vl_gl.renderer.material.color.a > 0 && werte.kegelgelb)
+			{
+				System.Single vgla = vl_gl.renderer.material.color.a - Time.deltaTime * 3;
+				Color tempVar_11 = vl_gl.renderer.material.color;
+				tempVar_11.a = vgla;
+				vl_gl.renderer.material.color = tempVar_11;
+			}
+			else
+			{
+				vl_gl.renderer.enabled = false;
+			}
+		}
+	}
+}

@@ -1,0 +1,78 @@
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[System.Serializable]
+public class materialChange : MonoBehaviour
+{
+	public Shader shader1 = Shader.Find ("Diffuse");
+	public Shader shader2;
+	/// <summary>
+	/// Entries are indices into renderer.materials and must each be below that array's length.
+	/// </summary>
+	public int[] i = new int[]{1, 2, 3};
+	public bool changeColor;
+	public Color colour = Color.white;
+	public Color colourStandard = Color.white;
+	public object themats;
+	public object j;
+
+    /// <summary>
+    /// Static, so every instance of this class shares one state; J toggles between 1 and 2.
+    /// </summary>
+    public static int aktuell = 2;
+
+	public virtual void Start ()
+	{
+		themats = renderer.materials;
+        // The first listed material's starting shader is kept so that state 2 can restore it.
+        shader2 = ((Material[]) themats)[i[0]].shader;
+	}
+
+	public virtual void Update ()
+	{
+        // State 1 applies shader1 with alpha 0, and the custom colour if changeColor is set; the
+        // other state applies the stored shader and the standard colour.
+        if (aktuell == 1)
+        {
+            j = 0;
+            // j is a boxed object, so the comparison and increment go through the Boo runtime.
+            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, i.Length)))
+            {
+                RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "shader", this.shader1);
+                var c = 0;
+                var d = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
+                var g = d.color;
+                g.a = c;
+                d.color = g;
+                if (changeColor)
+                    RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "color", this.colour);
+                j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1);
+            }
+        }
+        else
+        {
+            j = 0;
+            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, i.Length)))
+            {
+                RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "shader", this.shader2);
+                var h = 100;
+                var k = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
+                var l = k.color;
+                l.a = h;
+                k.color = l;
+                if (changeColor)
+                    RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "color", this.colourStandard);
+                j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1);
+            }
+        }
+		// The material array is fetched again each frame after the loops have run.
+		themats = renderer.materials;
+        if (Input.GetKeyDown(KeyCode.J))
+            if (aktuell == 1)
+                aktuell = 2;
+            else {
+                aktuell = 1;
+                print("shader=1");
+        }
+	}
+}

@@ -1,0 +1,79 @@
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[System.Serializable]
+public class materialChange3 : MonoBehaviour
+{
+	public Shader shader1 = Shader.Find("Diffuse");
+	public Shader shader2;
+    /// <summary>
+    /// Indices in i must each be below the length of renderer.materials.
+    /// </summary>
+    public int[] i = new int[] { 1, 2, 3 };
+    public bool changeColor;
+    public Color colour = Color.white;
+    public Color colourStandard = Color.white;
+    public object themats;
+    public object j;
+
+    /// <summary>
+    /// Shared by all instances of this class and independent of the other switchers; H toggles it
+    /// between 1 and 2.
+    /// </summary>
+    public static int aktuell = 2;
+
+	public virtual void Start ()
+	{
+        themats = renderer.materials;
+        // Keeps the starting shader of the first listed material so that state 2 can restore it.
+        shader2 = ((Material[]) themats)[i[0]].shader;
+	}
+
+    public virtual void Update()
+    {
+        // State 1 applies shader1 with alpha 0 and the optional custom colour; any other state
+        // restores the stored shader and the standard colour.
+        if (aktuell == 1)
+        {
+            j = 0;
+            // j is boxed, so the loop's compare and add are done by the Boo runtime.
+            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, i.Length)))
+            {
+                RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "shader", this.shader1);
+                var c = 0;
+                var d = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
+                var g = d.color;
+                g.a = c;
+                d.color = g;
+                if (changeColor)
+                    RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "color", this.colour);
+                j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1);
+            }
+        }
+        else
+        {
+            j = 0;
+            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, i.Length)))
+            {
+                RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "shader", this.shader2);
+                var h = 100;
+                var k = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
+                var l = k.color;
+                l.a = h;
+                k.color = l;
+                if (changeColor)
+                    RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "color", this.colourStandard);
+                j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1);
+            }
+        }
+        themats = renderer.materials;
+        if (Input.GetKeyDown(KeyCode.H))
+            if (aktuell == 1)
+                aktuell = 2;
+            else
+            {
+                aktuell = 1;
+                print("shader=1");
+            }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+/// <summary>
+/// Spins the motor model at three times the actual main arm speed.
+/// </summary>
+[Serializable]
+public class motorrotation : UnityEngine.MonoBehaviour
+{
+	public virtual void Update()
+	{
+		gameObject.transform.Rotate((float)0, (float)0, (float)(werte.hauptarm_aktuell*UnityEngine.Time.deltaTime*3));
+	}
+	public virtual void Main()
+	{
+	}
+}

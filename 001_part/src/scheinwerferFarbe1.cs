@@ -1,0 +1,133 @@
+using System;
+using UnityEngine;
+
+using UnityScript.Lang;
+
+/// <summary>
+/// Maps the name in werte.scheinwerfer1 to a texture on this renderer's second material, with alpha
+/// 1 for a colour and 0 for off.
+/// </summary>
+[Serializable]
+public class scheinwerferFarbe1 : MonoBehaviour
+{
+	public Texture2D aus;
+
+	public Texture2D rot;
+
+	public Texture2D gruen;
+
+	public Texture2D blau;
+
+	public Texture2D gelb;
+
+	public Texture2D strobe;
+
+	public Texture2D weiss;
+
+	public object themats;
+
+	public string aktuell = "aus";
+
+	public virtual void Start ()
+	{
+		// These are shared materials, so the changes reach every renderer using them. The renderer
+		// needs at least two materials.
+		themats = renderer.sharedMaterials;
+		((Material[]) themats)[1].mainTexture = aus;
+		aktuell = "aus";
+		System.Int32 NW = ((int)(0));
+		Color tempVar_0 = ((Material[]) themats)[1].color;
+		tempVar_0.a = NW;
+		((Material[]) themats)[1].color = tempVar_0;
+	}
+
+	public virtual void LateUpdate ()
+	{
+		print(werte.scheinwerfer1);
+		// Textures are swapped only when the chosen name changes. Any unknown name falls back to
+		// off, and a name other than aus then never matches aktuell, so the fallback repeats every
+		// frame.
+		if (aktuell != werte.scheinwerfer1)
+		{
+			if (werte.scheinwerfer1 == "rot")
+			{
+				((Material[]) themats)[1].mainTexture = rot;
+				aktuell = "rot";
+				// Alpha 1 makes the lit texture visible; the off fallback sets it to 0.
+				System.Int32 NW = ((int)(1));
+				Color tempVar_0 = ((Material[]) themats)[1].color;
+				tempVar_0.a = NW;
+				((Material[]) themats)[1].color = tempVar_0;
+			}
+			else
+			{
+				if (werte.scheinwerfer1 == "gruen")
+				{
+					((Material[]) themats)[1].mainTexture = gruen;
+					aktuell = "gruen";
+					System.Int32 NA = ((int)(1));
+					Color tempVar_1 = ((Material[]) themats)[1].color;
+					tempVar_1.a = NA;
+					((Material[]) themats)[1].color = tempVar_1;
+				}
+				else
+				{
+					if (werte.scheinwerfer1 == "blau")
+					{
+						((Material[]) themats)[1].mainTexture = blau;
+						aktuell = "blau";
+						System.Int32 NT = ((int)(1));
+						Color tempVar_2 = ((Material[]) themats)[1].color;
+						tempVar_2.a = NT;
+						((Material[]) themats)[1].color = tempVar_2;
+					}
+					else
+					{
+						if (werte.scheinwerfer1 == "gelb")
+						{
+							((Material[]) themats)[1].mainTexture = gelb;
+							aktuell = "gelb";
+							System.Int32 NE = ((int)(1));
+							Color tempVar_3 = ((Material[]) themats)[1].color;
+							tempVar_3.a = NE;
+							((Material[]) themats)[1].color = tempVar_3;
+						}
+						else
+						{
+							if (werte.scheinwerfer1 == "strobe")
+							{
+								((Material[]) themats)[1].mainTexture = strobe;
+								aktuell = "strobe";
+								System.Int32 ST = ((int)(1));
+								Color tempVar_4 = ((Material[]) themats)[1].color;
+								tempVar_4.a = ST;
+								((Material[]) themats)[1].color = tempVar_4;
+							}
+							else
+							{
+								if (werte.scheinwerfer1 == "weiss")
+								{
+									((Material[]) themats)[1].mainTexture = weiss;
+									aktuell = "weiss";
+									System.Int32 NW = ((int)(1));
+									Color tempVar_5 = ((Material[]) themats)[1].color;
+									tempVar_5.a = NW;
+									((Material[]) themats)[1].color = tempVar_5;
+								}
+								else
+								{
+									((Material[]) themats)[1].mainTexture = aus;
+									aktuell = "aus";
+									System.Int32 NV = ((int)(0));
+									Color tempVar_6 = ((Material[]) themats)[1].color;
+									tempVar_6.a = NV;
+									((Material[]) themats)[1].color = tempVar_6;
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+}
