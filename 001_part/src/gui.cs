@@ -121,7 +121,7 @@ public class gui : MonoBehaviour {
 		GUI.Label(new Rect(238, 17, 120, 20), vhaupt);
 		// The bar fills from x=315 at 0.39 px per unit, so a current value of 100 draws 39 px
 		// wide; the background ends at x=377, which leaves room for about 159 units.
-		GUI.DrawTexture(new Rect(315, 15, werte.hauptarm_aktuell*0.39f, 25), slidertop);
+		GUI.DrawTexture(new Rect(315, 15, (float)(werte.hauptarm_aktuell*0.39f), 25), slidertop);
 		// The 4 px marker sits at the target value and the fill shows the current value, so the
 		// gap between them is the distance still to travel.
 		GUI.DrawTexture(new Rect(315+werte.hauptarm*0.39f, 14, 4, 27), slidertopstrich);
@@ -139,7 +139,7 @@ public class gui : MonoBehaviour {
 		/**** Arm Anzeige Oben ****/
 		GUI.DrawTexture(new Rect(385, 14, 147, 26), infosliderbg);
 		GUI.Label(new Rect(393, 17, 120, 20), varm);
-		GUI.DrawTexture(new Rect(470, 15, werte.gondelarm_aktuell*0.39f, 25), slidertop);
+		GUI.DrawTexture(new Rect(470, 15, (float)(werte.gondelarm_aktuell*0.39f), 25), slidertop);
 		GUI.DrawTexture(new Rect(470+werte.gondelarm*0.39f, 14, 4, 27), slidertopstrich);
 		if(werte.parkarm == true){
 			GUI.DrawTexture(new Rect(514, 18, 15, 18), parkgreen);
@@ -152,8 +152,8 @@ public class gui : MonoBehaviour {
 		/**** Gondel Anzeige Oben ****/
 		GUI.DrawTexture(new Rect(540, 14, 147, 26), infosliderbg);
 		GUI.Label(new Rect(548, 17, 120, 20), vgondel);
-		GUI.DrawTexture(new Rect(625, 15, werte.gondel_aktuell*0.39f, 25), slidertop);
-		GUI.DrawTexture(new Rect(625+werte.gondel*0.39f, 14, 4, 27), slidertopstrich);
+		GUI.DrawTexture(new Rect(625, 15, (float)(werte.gondel_aktuell*0.39f), 25), slidertop);
+		GUI.DrawTexture(new Rect((float)(625+werte.gondel*0.39f), 14, 4, 27), slidertopstrich);
 		if(werte.parkgondel == true){
 			GUI.DrawTexture(new Rect(669, 18, 15, 18), parkgreen);
 		}else if(werte.darfparkengondel==true){

@@ -211,18 +211,18 @@ public class gui_fc : MonoBehaviour {
 				// at x 105 with 0.25 px per unit, so 100 units reaches the right end and 0 gives
 				// an empty bar.
 				GUI.DrawTexture (new Rect(80,13,50,4),ist_bg);
-				GUI.DrawTexture (new Rect(105,13,werte.hauptarm_aktuell*0.25f,4),ist);
+				GUI.DrawTexture (new Rect(105,13,(float)(werte.hauptarm_aktuell*0.25f),4),ist);
 				// The 3 px marker shows the target value at the same scale as the bar of the
 				// current value.
 				GUI.DrawTexture (new Rect(105+werte.hauptarm*0.25f,13,3,4),soll);
 		GUI.Label(new Rect(150,8,120,20),varm,txt_weiss);
 				GUI.DrawTexture (new Rect(180,13,50,4),ist_bg);
-				GUI.DrawTexture (new Rect(205,13,werte.gondelarm_aktuell*0.25f,4),ist);
+				GUI.DrawTexture (new Rect(205,13,(float)(werte.gondelarm_aktuell*0.25f),4),ist);
 				GUI.DrawTexture (new Rect(205+werte.gondelarm*0.25f,13,3,4),soll);
 		GUI.Label(new Rect(250,8,120,20),vgondel,txt_weiss);
 				GUI.DrawTexture (new Rect(300,13,50,4),ist_bg);
-				GUI.DrawTexture (new Rect(325,13,werte.gondel_aktuell*0.25f,4),ist);
-				GUI.DrawTexture (new Rect(325+werte.gondel*0.25f,13,3,4),soll);
+				GUI.DrawTexture (new Rect(325,13,(float)(werte.gondel_aktuell*0.25f),4),ist);
+				GUI.DrawTexture (new Rect((float)(325+werte.gondel*0.25f),13,3,4),soll);
 		
 		
 		if(werte.parkhaupt && werte.parkarm && werte.parkgondel)

@@ -146,7 +146,7 @@ public class gui_old : UnityEngine.MonoBehaviour
 		// Bar width is the current value times 0.39 px, and the marker sits at the target. For a
 		// target of 50 the marker is at 315 + 19.5 = 334.5. Negative values give a negative width
 		// and move the marker left of 315.
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(315, 15, werte.hauptarm_aktuell * 0.39f, 25), slidertop);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(315, 15, (float)(werte.hauptarm_aktuell * 0.39f), 25), slidertop);
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((315 + (werte.hauptarm * 0.39f)), 14, 4, 27), slidertopstrich);
 		
 		//hauptpark
@@ -171,7 +171,7 @@ public class gui_old : UnityEngine.MonoBehaviour
 		
 		UnityEngine.GUI.Label(new UnityEngine.Rect(393, 17, 120, 20), varm);
 		
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(470, 15, werte.gondelarm_aktuell * 0.39f, 25), slidertop);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(470, 15, (float)(werte.gondelarm_aktuell * 0.39f), 25), slidertop);
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((470 + (werte.gondelarm * 0.39f)), 14, 4, 27), slidertopstrich);
 		
 		//armpark
@@ -196,8 +196,8 @@ public class gui_old : UnityEngine.MonoBehaviour
 		
 		UnityEngine.GUI.Label(new UnityEngine.Rect(548, 17, 120, 20), vgondel);
 		
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(625, 15, (werte.gondel_aktuell * 0.39f), 25), slidertop);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((625 + (werte.gondel * 0.39f)), 14, 4, 27), slidertopstrich);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(625, 15, ((float)(werte.gondel_aktuell * 0.39f)), 25), slidertop);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(625 + (werte.gondel * 0.39f)), 14, 4, 27), slidertopstrich);
 		
 		//gondelpark
 		if (werte.parkgondel)

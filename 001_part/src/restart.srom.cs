@@ -270,18 +270,18 @@ public class skyc : MonoBehaviour
 	public virtual void Update ()
 	{
 		bool skyschatten = true;
-		uniSky . SetTime ( gui_krake . sl_zeit );
-		uniSky . SetCloudCover ( gui_krake . sl_wolken );
+		uniSky . SetTime ( gui_fc . sl_zeit );
+		uniSky . SetCloudCover ( gui_fc . sl_wolken );
 		// With sl_regen at 0 this gives -3, and at 1000 it gives 0.5.
-		uniSky . SetStormCloudCover ( -3 + 0.0035f * gui_krake . sl_regen );
-		uniSky . SetRainLevel ( gui_krake . sl_regen , gui_krake . sl_regen );
-		uniSky . SetStormLevel ( gui_krake . sl_regen , gui_krake . sl_regen );
+		uniSky . SetStormCloudCover ( -3 + 0.0035f * gui_fc . sl_regen );
+		uniSky . SetRainLevel ( gui_fc . sl_regen , gui_fc . sl_regen );
+		uniSky . SetStormLevel ( gui_fc . sl_regen , gui_fc . sl_regen );
 		// This gives 0.5 with no rain and 0 at sl_regen 1000.
-		uniSky . SetSunIntensity ( 0.5f - 0.0005f * gui_krake . sl_regen );
-		uniSky . SetDropletLevel ( 5 * ( gui_krake . sl_regen / 1000 ) );
+		uniSky . SetSunIntensity ( 0.5f - 0.0005f * gui_fc . sl_regen );
+		uniSky . SetDropletLevel ( 5 * ( gui_fc . sl_regen / 1000 ) );
 		uniSky . SetGlowVariance ( 0.6f );
 		// Below 50 the droplet buffer is cleared every frame.
-		if ( !( gui_krake . sl_regen >= 50 ) )
+		if ( !( gui_fc . sl_regen >= 50 ) )
 		uniSky . ClearDropletBuffer ( );
 		// This follows krakewerte.schattenon, not werte.schattenon.
 		if ( krakewerte . schattenon == skyschatten )

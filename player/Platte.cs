@@ -1,0 +1,9 @@
+// The platte scene, built in code as the player loads it.
+using UnityEngine;
+
+public static partial class Scene
+{
+	static void Platte()
+	{
+	}
+}
