@@ -4,6 +4,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 public static partial class Scene
@@ -25,17 +26,17 @@ public static partial class Scene
 		Engine.Loaded();
 	}
 
+	// Each script's static fields as the program starts, read before the first scene runs.
+	static readonly (FieldInfo field, object value)[] statics = typeof(werte).Assembly.GetTypes()
+		.SelectMany(t => { RuntimeHelpers.RunClassConstructor(t.TypeHandle); return t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic); })
+		.Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, f.GetValue(null))).ToArray();
+
 	// Empties the engine and sets every script's static state back to its start.
 	public static void Fresh()
 	{
 		Engine.Reset();
 		UnityEngine.Random.InitState(1);
-		foreach (Type t in typeof(werte).Assembly.GetTypes())
-		{
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
-		}
+		foreach ((FieldInfo field, object value) in statics) field.SetValue(null, value is Array a ? a.Clone() : value);
 	}
 
 	public static GameObject Obj(string name, GameObject parent = null)

@@ -345,42 +345,42 @@ LichtwechselMovinghead.lichtmodus=3;
 	}
 	
 		
-if(lauflicht_editiert.modus1an)
+if(werte.modus1an)
 {
 if (GUI.Button(new Rect(anfang+5*ofsx,anfang+0*offset,52,52), "vorne", bkipp2))
 {
-lauflicht_editiert.modus1an=false;
+werte.modus1an=false;
 }
 }else{
 if (GUI.Button(new Rect(anfang+5*ofsx,anfang+0*offset,52,52), "vorne", bkipp1))
 {
-lauflicht_editiert.modus1an=true;
+werte.modus1an=true;
 }
 }
 
-if(lauflicht_editiert.modus2an)
+if(werte.modus2an)
 {
 if (GUI.Button(new Rect(anfang+5*ofsx,anfang+1*offset,52,52), "mitte", bkipp2))
 {
-lauflicht_editiert.modus2an=false;
+werte.modus2an=false;
 }
 }else{
 if (GUI.Button(new Rect(anfang+5*ofsx,anfang+1*offset,52,52), "mitte", bkipp1))
 {
-lauflicht_editiert.modus2an=true;
+werte.modus2an=true;
 }
 }
 
-if(lauflicht_editiert.modus3an)
+if(werte.modus3an)
 {
 if (GUI.Button(new Rect(anfang+5*ofsx,anfang+2*offset,52,52), "hinten", bkipp2))
 {
-lauflicht_editiert.modus3an=false;
+werte.modus3an=false;
 }
 }else{
 if (GUI.Button(new Rect(anfang+5*ofsx,anfang+2*offset,52,52), "hinten", bkipp1))
 {
-lauflicht_editiert.modus3an=true;
+werte.modus3an=true;
 }
 }
 

@@ -8,7 +8,7 @@ public class Kolben3LookAt : UnityEngine.MonoBehaviour {
     public UnityEngine.Quaternion rotation;
     public int hub;
 
-    public Kolben3LookAt() {
+    public virtual void Start() {
         // The look direction is captured once here, and Update reapplies this rotation every
         // frame.
         relativePos = target.position - ((UnityEngine.Component)this).transform.position;

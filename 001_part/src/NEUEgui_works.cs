@@ -383,38 +383,38 @@ public class NEUEgui_works : MonoBehaviour
 		{
 			LichtwechselMovinghead.lichtmodus = 4;
 		}
-		if (lauflicht_editiert.modus1an)
+		if (werte.modus1an)
 		{
 			if (GUI.Button(new Rect(num + 5 * num3, num + 0 * num2, 52f, 52f), "vorne", bkipp2))
 			{
-				lauflicht_editiert.modus1an = false;
+				werte.modus1an = false;
 			}
 		}
 		else if (GUI.Button(new Rect(num + 5 * num3, num + 0 * num2, 52f, 52f), "vorne", bkipp1))
 		{
-			lauflicht_editiert.modus1an = true;
+			werte.modus1an = true;
 		}
-		if (lauflicht_editiert.modus2an)
+		if (werte.modus2an)
 		{
 			if (GUI.Button(new Rect(num + 5 * num3, num + 1 * num2, 52f, 52f), "mitte", bkipp2))
 			{
-				lauflicht_editiert.modus2an = false;
+				werte.modus2an = false;
 			}
 		}
 		else if (GUI.Button(new Rect(num + 5 * num3, num + 1 * num2, 52f, 52f), "mitte", bkipp1))
 		{
-			lauflicht_editiert.modus2an = true;
+			werte.modus2an = true;
 		}
-		if (lauflicht_editiert.modus3an)
+		if (werte.modus3an)
 		{
 			if (GUI.Button(new Rect(num + 5 * num3, num + 2 * num2, 52f, 52f), "hinten", bkipp2))
 			{
-				lauflicht_editiert.modus3an = false;
+				werte.modus3an = false;
 			}
 		}
 		else if (GUI.Button(new Rect(num + 5 * num3, num + 2 * num2, 52f, 52f), "hinten", bkipp1))
 		{
-			lauflicht_editiert.modus3an = true;
+			werte.modus3an = true;
 		}
 		if (materialChange3.aktuell == 2)
 		{

@@ -15,18 +15,18 @@ public class Plattesteuerung : MonoBehaviour
 		if (Input.GetKey(KeyCode.Q) && plattenspeed >= -80f && !gondelueberwachung.buegeloffen)
 		{
 			plattenspeed -= 0.5f;
-			gui.slider -= 0.00625f;
+			NEUEgui_works.slider -= 0.00625f;
 		}
 		// The -1 limit stops the A key from raising speed above -0.5.
 		if (Input.GetKey(KeyCode.A) && plattenspeed <= -1f && !gondelueberwachung.buegeloffen)
 		{
 			plattenspeed += 0.5f;
-			gui.slider += 0.00625f;
+			NEUEgui_works.slider += 0.00625f;
 		}
 		if (Input.GetKey(KeyCode.Y) && !gondelueberwachung.buegeloffen)
 		{
 			plattenspeed = 0f;
-			gui.slider = 1f;
+			NEUEgui_works.slider = 1f;
 		}
 		// The motor ramps toward plattenspeed at 5 units per second instead of jumping. Going from
 		// 0 to -100 takes about 20 s.
