@@ -39,7 +39,7 @@ public static class Display
 			+ string.Concat(m.floats.Select(t => " " + t.Key + "=" + F(t.Value)))
 			+ string.Concat(m.offsets.Select(t => " " + t.Key + " offset " + t.Value)) + "]"));
 		if (c is HingeJoint h) return "hinge motor " + (h.useMotor ? "on" : "off") + " velocity " + F(h.motor.targetVelocity) + " force " + F(h.motor.force) + " angle " + F(h.angle) + (h.useLimits ? " limits " + F(h.limits.min) + ".." + F(h.limits.max) : "");
-		if (c is ParticleEmitter p) return "particles " + (p.emit ? "emitting " : "") + p.particleCount;
+		if (c is ParticleEmitter p) return "particles " + (p.emit ? "emitting " : "") + p.particleCount + " spread " + p.rndVelocity;
 		if (c is LensFlare f) return "flare " + (f.enabled ? "on" : "off") + " brightness " + F(f.brightness) + " " + f.color;
 		if (c is Camera cam) return "camera fov " + F(cam.fieldOfView) + " size " + F(cam.orthographicSize);
 		if (c is UniSkyAPI u) return "sky" + (u.useSystemTime ? " system time" : "") + " sun shadows " + u.sunShadows + string.Concat(u.values.Select(v => " " + v.Key + "=" + string.Join("/", v.Value.Select(F))));

@@ -232,13 +232,11 @@ public class KrakeLichtkegel : MonoBehaviour
         // moving-head lights.
         if (((krakewerte.nebelan == isOn) && (krakewerte.lichtswitch3 == isOn)))
         {
-            UnityRuntimeServices.Invoke(this, "SetActiveRecursively", new object[] {
-                true}, typeof(MonoBehaviour));
+            renderer.enabled = true;
         }
         else
         {
-            UnityRuntimeServices.Invoke(this, "SetActiveRecursively", new object[] {
-                false}, typeof(MonoBehaviour));
+            renderer.enabled = false;
         }
     }
 }
