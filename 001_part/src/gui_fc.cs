@@ -427,13 +427,13 @@ public class gui_fc : MonoBehaviour {
 			{
 			// Each button sets UniSky's system-time mode and the local autoclock flag together.
 			// This keeps the highlighted button matching the sky's setting.
-			if(GUI.Button(new Rect(130, 100+1.1f*wet_abstand, 30,20),"ON",btn)){skyc.uniSky.SetUseSystemTime(true);autoclock = true;}
-			if(GUI.Button(new Rect(175,100+1.1f*wet_abstand,30,20),"OFF",btngr)){skyc.uniSky.SetUseSystemTime(false);autoclock = false;}
+			if(GUI.Button(new Rect(130, 100+1.1f*wet_abstand, 30,20),"ON",btn)){FC_skyc.uniSky.SetUseSystemTime(true);autoclock = true;}
+			if(GUI.Button(new Rect(175,100+1.1f*wet_abstand,30,20),"OFF",btngr)){FC_skyc.uniSky.SetUseSystemTime(false);autoclock = false;}
 			
 			}else
 			{
-			if(GUI.Button(new Rect(130,100+1.1f*wet_abstand,30,20),"ON",btngr)){skyc.uniSky.SetUseSystemTime(true);autoclock = true;}
-			if(GUI.Button(new Rect(175,100+1.1f*wet_abstand,30,20),"OFF",btn)){skyc.uniSky.SetUseSystemTime(false);autoclock = false;}
+			if(GUI.Button(new Rect(130,100+1.1f*wet_abstand,30,20),"ON",btngr)){FC_skyc.uniSky.SetUseSystemTime(true);autoclock = true;}
+			if(GUI.Button(new Rect(175,100+1.1f*wet_abstand,30,20),"OFF",btn)){FC_skyc.uniSky.SetUseSystemTime(false);autoclock = false;}
 			}
 			
 			
@@ -493,6 +493,7 @@ public class gui_fc : MonoBehaviour {
 				werte.buegelzu=false;
 				// Opening the restraints also sets gondelleeren, which is read elsewhere.
 				werte.gondelleeren=true;
+				werte.kompAn=1;
 				// GameObject.Find must locate each object by this exact name. The three gondola
 				// thirds get the same clip name, so each needs "auf" and "zu" clips.
 				mesh = GameObject.Find("GondelDrittel1");
@@ -506,6 +507,7 @@ public class gui_fc : MonoBehaviour {
 			if(GUI.Button(new Rect(stb+kbr,sth+kho,52,52),"",bzu) && !werte.buegelzu)
 			{
 				werte.buegelzu=true;
+				werte.zischAn=1;werte.kompAn=0;
 				mesh = GameObject.Find("GondelDrittel1");
 				mesh.animation.Play("zu");
 				mesh = GameObject.Find("GondelDrittel2");
