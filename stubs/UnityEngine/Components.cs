@@ -160,7 +160,6 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public bool castShadows = true, receiveShadows = true;
 		public Material[] sharedMaterials = new Material[0];
 		public Material sharedMaterial { get { return sharedMaterials.Length > 0 ? sharedMaterials[0] : null; } set { if (sharedMaterials.Length == 0) sharedMaterials = new Material[1]; sharedMaterials[0] = value; } }
 		// This renderer's own materials: the stand-in hands each renderer its own set, so the
@@ -233,23 +232,16 @@ namespace UnityEngine
 	public struct JointMotor
 	{
 		public float targetVelocity, force;
-		public bool freeSpin;
 	}
 
 	public struct JointLimits
 	{
-		public float min, max, minBounce, maxBounce;
-	}
-
-	public struct JointSpring
-	{
-		public float spring, damper, targetPosition;
+		public float min, max;
 	}
 
 	public class Rigidbody : Component
 	{
 		public float mass = 1, drag, angularDrag = 0.05f;
-		public bool isKinematic, useGravity = true;
 	}
 
 	public class Joint : Component
@@ -262,8 +254,7 @@ namespace UnityEngine
 	{
 		public JointMotor motor;
 		public JointLimits limits;
-		public JointSpring spring;
-		public bool useMotor, useLimits, useSpring;
+		public bool useMotor, useLimits;
 		public float angle { get; internal set; }
 
 		// Turns the object about its axis at the motor's targetVelocity, within the limits.

@@ -181,8 +181,6 @@ namespace UnityEngine
 		public static bool GetKeyUp(KeyCode key) { return GetKeyUp(KeyName(key)); }
 		public static bool GetMouseButton(int button) { return mouseHeld[button]; }
 		public static bool GetMouseButtonDown(int button) { return mouseHeld[button] && !mouseBefore[button]; }
-		public static bool GetMouseButtonUp(int button) { return !mouseHeld[button] && mouseBefore[button]; }
-		public static Vector3 mousePosition { get { return new Vector3(mouseNow.x, Screen.height - mouseNow.y, 0); } }
 
 		public static float GetAxis(string axis)
 		{

@@ -70,7 +70,6 @@ namespace UnityEngine
 
 		public static void Label(Rect r, string text) { Label(r, text, null); }
 		public static void Label(Rect r, string text, GUIStyle style) { Record("Label", r, Join("\"" + text + "\"", Name(style))); }
-		public static void Box(Rect r, string text) { Record("Box", r, "\"" + text + "\""); }
 		public static void DrawTexture(Rect r, Texture image) { Record("Texture", r, Name(image)); }
 		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { DrawTexture(r, image); }
 

@@ -13,15 +13,6 @@ namespace UnityEngine
 		string ownName;
 		public virtual string name { get { return ownName; } set { ownName = value; } }
 		public static implicit operator bool(Object o) { return o != null; }
-		public static void Destroy(Object o) { if (o is GameObject) Engine.objects.Remove((GameObject)o); }
-		public static T[] FindObjectsOfType<T>() where T : Component
-		{
-			return Engine.objects.Where(g => g.active).SelectMany(g => g.components.OfType<T>()).ToArray();
-		}
-		public static Object FindObjectOfType(Type t)
-		{
-			return Engine.objects.Where(g => g.active).SelectMany(g => g.components).FirstOrDefault(c => t.IsInstanceOfType(c));
-		}
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 	}
 
@@ -174,8 +165,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public Transform Find(string childName) { return children.FirstOrDefault(c => c.name == childName); }
 
 		public Matrix4x4 localToWorldMatrix
