@@ -416,6 +416,19 @@ public class FcTests : IDisposable
 	}
 
 	[Fact]
+	public void Rule_WerteTrailsItsTargetsAStepAFrameAndStopsAtTheBounds()
+	{
+		werte.hauptarm = 10;
+		werte.gondel = 300;
+		werte.daempfungG = 50;
+		Engine.Step();
+		Assert.Equal(0.7, werte.hauptarm_aktuell, 3);
+		Frames(30);
+		Assert.InRange(werte.hauptarm_aktuell, 9.3, 10.7);
+		Assert.Equal(100, werte.gondel_aktuell);
+	}
+
+	[Fact]
 	public void Rule_KnobTurnedPast100ComesBackTo99()
 	{
 		Ready();
