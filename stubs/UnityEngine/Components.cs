@@ -93,7 +93,6 @@ namespace UnityEngine
 			else queued.Enqueue(clip);
 		}
 
-		public void Stop() { foreach (AnimationState s in states.Values) s.enabled = false; queued.Clear(); }
 
 		internal void Advance(float dt)
 		{

@@ -165,7 +165,6 @@ namespace UnityEngine
 			}
 		}
 
-		public Transform Find(string childName) { return children.FirstOrDefault(c => c.name == childName); }
 
 		public Matrix4x4 localToWorldMatrix
 		{
