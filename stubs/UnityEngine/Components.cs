@@ -93,7 +93,6 @@ namespace UnityEngine
 			else queued.Enqueue(clip);
 		}
 
-
 		internal void Advance(float dt)
 		{
 			foreach (AnimationState s in states.Values.Where(s => s.enabled).ToArray())
