@@ -137,10 +137,12 @@ public class KrakeTests
 		JointLimits limits = Find("Hubarm").hingeJoint.limits;
 		Assert.Equal(krakewerte.Exzenter * 2.5f, limits.min);
 		Assert.Equal(limits.min, limits.max);
+		Assert.Equal(limits.min, Find("Hubarm").hingeJoint.angle, 1);
 		Assert.False(krakewerte.hspeedready);
 		Press("d");
 		Step(200);
 		Assert.True(krakewerte.Exzenter < 0.02f);
+		Assert.InRange(Find("Hubarm").hingeJoint.angle, -0.1, 0.05);
 		Assert.True(krakewerte.hspeedready);
 		Press("r");
 		Step(100);

@@ -255,11 +255,10 @@ namespace UnityEngine
 		public bool useMotor, useLimits;
 		public float angle { get; internal set; }
 
-		// Turns the object about its axis at the motor's targetVelocity, within the limits.
+		// Turns the object about its axis at the motor's targetVelocity; limits hold the angle inside them, motor or not.
 		internal void Advance(float dt)
 		{
-			if (!useMotor || motor.force <= 0) return;
-			float next = angle + motor.targetVelocity * dt;
+			float next = useMotor && motor.force > 0 ? angle + motor.targetVelocity * dt : angle;
 			if (useLimits) next = Mathf.Clamp(next, limits.min, limits.max);
 			transform.Rotate(axis, next - angle);
 			angle = next;
