@@ -11,7 +11,7 @@ namespace UnityEngine
 	{
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static readonly List<Exception> errors = new List<Exception>();
-		static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 		internal static bool loading;
 
 		// Empties the scene and resets the clock, the input and the GUI. Until Loaded, components
@@ -43,13 +43,12 @@ namespace UnityEngine
 
 		internal static MethodInfo Message(Type type, string name)
 		{
-			string key = type.FullName + ":" + name;
 			MethodInfo m;
-			if (messages.TryGetValue(key, out m)) return m;
+			if (messages.TryGetValue((type, name), out m)) return m;
 			for (Type t = type; t != null && m == null; t = t.BaseType)
 				m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1);
-			return messages[key] = m;
+			return messages[(type, name)] = m;
 		}
 
 		// Runs a message as Unity does: an exception is logged and the frame goes on.

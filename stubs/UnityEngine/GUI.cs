@@ -32,7 +32,7 @@ namespace UnityEngine
 		public static int depth;
 		static Vector2 offset, pressedAt;
 
-		internal static void Reset() { drawn.Clear(); matrix = Matrix4x4.identity; offset = Vector2.zero; }
+		internal static void Reset() { drawn.Clear(); BeginBehaviour(); }
 
 		internal static void BeginFrame()
 		{

@@ -88,18 +88,16 @@ namespace UnityEngine
 		{
 			get
 			{
-				Vector3 f = this * Vector3.forward, u = this * Vector3.up;
+				Vector3 f = this * Vector3.forward, u = this * Vector3.up, r = this * Vector3.right;
 				float ex = Mathf.Asin(Mathf.Clamp(-f.y, -1, 1)) * Mathf.Rad2Deg;
 				float ey, ez;
 				if (Mathf.Abs(f.y) < 0.9999f)
 				{
 					ey = Mathf.Atan2(f.x, f.z) * Mathf.Rad2Deg;
-					Vector3 r = this * Vector3.right;
 					ez = Mathf.Atan2(r.y, u.y) * Mathf.Rad2Deg;
 				}
 				else
 				{
-					Vector3 r = this * Vector3.right;
 					ey = Mathf.Atan2(-r.z, r.x) * Mathf.Rad2Deg;
 					ez = 0;
 				}

@@ -72,10 +72,7 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 		public Component GetComponent(string type) { Type t = Engine.FindType(type); return t == null ? null : GetComponent(t); }
 
-		public T[] GetComponentsInChildren<T>() where T : Component
-		{
-			return (isActive ? components.OfType<T>() : Enumerable.Empty<T>()).Concat(transform.children.SelectMany(c => c.gameObject.GetComponentsInChildren<T>())).ToArray();
-		}
+		public T[] GetComponentsInChildren<T>() where T : Component { return GetComponentsInChildren(typeof(T)).Cast<T>().ToArray(); }
 
 		public Component[] GetComponentsInChildren(Type type)
 		{
@@ -165,7 +162,6 @@ namespace UnityEngine
 			}
 		}
 
-
 		public Matrix4x4 localToWorldMatrix
 		{
 			get
@@ -205,17 +201,11 @@ namespace UnityEngine
 		Vector3 lossyScale { get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); } }
 
 		public void Rotate(Vector3 euler, Space relativeTo = Space.Self) { Rotate(euler.x, euler.y, euler.z, relativeTo); }
+		public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) { RotateBy(Quaternion.Euler(x, y, z), relativeTo); }
+		public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self) { RotateBy(Quaternion.AngleAxis(angle, axis), relativeTo); }
 
-		public void Rotate(float x, float y, float z, Space relativeTo = Space.Self)
+		void RotateBy(Quaternion q, Space relativeTo)
 		{
-			Quaternion q = Quaternion.Euler(x, y, z);
-			if (relativeTo == Space.Self) localRotation = localRotation * q;
-			else rotation = q * rotation;
-		}
-
-		public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, axis);
 			if (relativeTo == Space.Self) localRotation = localRotation * q;
 			else rotation = q * rotation;
 		}
@@ -230,10 +220,7 @@ namespace UnityEngine
 		public void LookAt(Vector3 target) { Vector3 d = target - position; if (d != Vector3.zero) rotation = Quaternion.LookRotation(d, Vector3.up); }
 		public void LookAt(Transform target) { LookAt(target.position); }
 	}
-}
 
-namespace UnityEngine
-{
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute
 	{

@@ -45,15 +45,7 @@ namespace Boo.Lang.Runtime
 
 		internal static bool IsNumber(object value)
 		{
-			switch (Type.GetTypeCode(value == null ? null : value.GetType()))
-			{
-				case TypeCode.SByte: case TypeCode.Byte: case TypeCode.Int16: case TypeCode.UInt16:
-				case TypeCode.Int32: case TypeCode.UInt32: case TypeCode.Int64: case TypeCode.UInt64:
-				case TypeCode.Single: case TypeCode.Double: case TypeCode.Decimal:
-					return !(value is Enum);
-				default:
-					return false;
-			}
+			return value != null && IsNumericType(value.GetType());
 		}
 
 		internal static bool IsNumericType(Type type)
