@@ -20,20 +20,21 @@ public class gondelueberwachung : MonoBehaviour
 
 	public static void buegelauf()
 	{
-		GameObject gondel;
-		for (int i = 1; (gondel = GameObject.Find("Gondel" + i)) != null; i++)
-		{
-			gondel.animation.Play("auf");
-		}
-		buegelsound.playSound();
+		buegel("auf");
 	}
 
 	public static void buegelzu()
 	{
+		buegel("zu");
+	}
+
+	// Plays the clip on each gondola, then the lap-bar sound.
+	static void buegel(string clip)
+	{
 		GameObject gondel;
 		for (int i = 1; (gondel = GameObject.Find("Gondel" + i)) != null; i++)
 		{
-			gondel.animation.Play("zu");
+			gondel.animation.Play(clip);
 		}
 		buegelsound.playSound();
 	}
