@@ -199,6 +199,9 @@ public class FcTests : IDisposable
 		Assert.Equal(-20, werte.gondel);
 		foreach (int x in new[] { 87, 168, 252 }) Click(x, 92);
 		Assert.Equal(0, werte.hauptarm + werte.gondelarm + werte.gondel);
+		// The motor hum loops past its clip's length.
+		Frames(500);
+		Assert.True(Audio("Motorsound").isPlaying);
 		Assert.Empty(Engine.errors);
 	}
 

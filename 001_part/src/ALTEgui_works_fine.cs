@@ -165,12 +165,11 @@ public void OnGUI()
 	
 	
 	// The splash stays up until the counter reaches 500. Each call adds deltaTime*100 truncated to
-	// an int, so at 60 calls per second each adds 1. If calls come faster than every 0.01 s, each
-	// adds 0 and the splash never closes.
+	// an int, and at least 1, so the splash closes at any frame rate.
 	if(splashcount <500)
 	{
-	GUI.DrawTexture(new Rect(Screen.currentResolution.width/2-300,Screen.currentResolution.height/2-200,600,400), SplashScreen);
-	splashcount = (int)(splashcount + Time.deltaTime*100);
+	GUI.DrawTexture(new Rect(Screen.width/2-300,Screen.height/2-200,600,400), SplashScreen);
+	splashcount = splashcount + Mathf.Max(1, (int)(Time.deltaTime*100));
 	}
 	
 	}

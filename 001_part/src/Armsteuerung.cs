@@ -20,7 +20,7 @@ public class Armsteuerung : UnityEngine.MonoBehaviour
 			kreuzspeed -= 0.25f;	
 		}
 		
-		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.X))
+		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.X))
 		{
 			kreuzspeed = 0;
 		}

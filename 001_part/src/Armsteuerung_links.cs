@@ -20,7 +20,7 @@ public class Armsteuerung_links : UnityEngine.MonoBehaviour
 			kreuzspeed -= 0.25f;	
 		}
 		
-		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Y))
+		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Y))
 		{
 			kreuzspeed = 0;
 		}

@@ -57,12 +57,12 @@ public void OnGUI ()
 		xpos = -1;
 	}
 	
-	GUI.DrawTexture(new Rect(Screen.currentResolution.width-325*xpos,45,210,55),popupbox);	
-	slider = GUI.HorizontalSlider (new Rect(Screen.currentResolution.width-310*xpos,73,100,30), slider, 0.0f, 1.0f); 
+	GUI.DrawTexture(new Rect(Screen.width-325*xpos,45,210,55),popupbox);	
+	slider = GUI.HorizontalSlider (new Rect(Screen.width-310*xpos,73,100,30), slider, 0.0f, 1.0f); 
 	// Maps the day onto one full turn: 0 gives -90, 0.25 gives 0 (sunrise) and 0.5 gives 90
 	// (overhead).
 	sun.transform.eulerAngles=new Vector3((slider*360)-90, 0, 0);
-	if (GUI.Button(new Rect(Screen.currentResolution.width-200*xpos,65,75,26), Hour+"h "+infotxt,buttonbl))
+	if (GUI.Button(new Rect(Screen.width-200*xpos,65,75,26), Hour+"h "+infotxt,buttonbl))
 	{
 			if(playcycle == true)
 			{

@@ -18,7 +18,7 @@ public class KrakeHubstange : MonoBehaviour {
 	}
 
 	public  void  Main (){
-		gameObject.AddComponent("ConfigurableJoint");
+		joint1 = (ConfigurableJoint)gameObject.AddComponent("ConfigurableJoint");
 		joint1.anchor = new Vector3((float)0,(float)0,(float)0);
 		joint1.axis = new Vector3((float)0,(float)0,(float)1);
 		joint1.secondaryAxis = new Vector3((float)0,(float)1,(float)0);

@@ -9,7 +9,7 @@ public class Motorsound : MonoBehaviour {
 		audio.pitch = startpitch;
 		audio.volume = 0.5f;
 		audio.Play();
-		audio.loop = false;
+		audio.loop = true;
 	}
 
 	public void Update () {

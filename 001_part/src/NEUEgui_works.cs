@@ -188,34 +188,34 @@ public class NEUEgui_works : MonoBehaviour
 		// Each degree above it adds 1.7 px.
 		GUI.DrawTexture(new Rect(767f, 15f, (float)(hubarmsteuerung.hubwinkelaktuell - 276) * 1.7f, 25f), BarBlau);
 		GUI.DrawTexture(new Rect(765f + (float)(hubarmsteuerung.hubwinkel - 276) * 1.7f, 14f, 4f, 27f), BarWeiss);
-		if (GUI.Button(new Rect(Screen.currentResolution.width - 40, 14f, 29f, 26f), "x", buttonsmb))
+		if (GUI.Button(new Rect(Screen.width - 40, 14f, 29f, 26f), "x", buttonsmb))
 		{
 			Application.Quit();
 		}
 		if (!ausgeklappt)
 		{
-			if (GUI.Button(new Rect(Screen.currentResolution.width - 120, 14f, 75f, 26f), "Control", buttonwdg))
+			if (GUI.Button(new Rect(Screen.width - 120, 14f, 75f, 26f), "Control", buttonwdg))
 			{
 				ausgeklappt = true;
 			}
 		}
-		else if (GUI.Button(new Rect(Screen.currentResolution.width - 120, 14f, 75f, 26f), "Control", buttonwdgh))
+		else if (GUI.Button(new Rect(Screen.width - 120, 14f, 75f, 26f), "Control", buttonwdgh))
 		{
 			ausgeklappt = false;
 		}
-		GUI.DrawTexture(new Rect(Screen.currentResolution.width - 128, 1f, 2f, 52f), trenner);
+		GUI.DrawTexture(new Rect(Screen.width - 128, 1f, 2f, 52f), trenner);
 		if (ausgeklappt)
 		{
 			GUI.Window(0, new Rect(10f, pultposition, 423f, 500f), CPanel, string.Empty);
 			// The move button only appears above 1020 px height. It swaps the panel between y = 64
 			// and 510 px above the bottom edge.
-			if ((float)Screen.currentResolution.height > 1020f)
+			if ((float)Screen.height > 1020f)
 			{
 				if (GUI.Button(new Rect(435f, pultposition, 29f, 26f), string.Empty, buttonmove))
 				{
 					if (pultposition == 64)
 					{
-						pultposition = Screen.currentResolution.height - 510;
+						pultposition = Screen.height - 510;
 					}
 					else
 					{
@@ -224,13 +224,13 @@ public class NEUEgui_works : MonoBehaviour
 				}
 			}
 		}
-		// The increment is truncated to an int, so any pass shorter than 10 ms adds 0. At high
-		// event rates the splash can stay up longer than intended.
+		// The increment is truncated to an int, and at least 1, so the splash closes at any frame
+		// rate.
 		if (splashcount < 500)
 		{
-			GUI.DrawTexture(new Rect(Screen.currentResolution.width / 2 - 300, Screen.currentResolution.height / 2 - 200, 600f, 400f), SplashScreen);
-			splashcount += (int)(Time.deltaTime * 100f);
-			initialcount += (int)(Time.deltaTime * 100f);
+			GUI.DrawTexture(new Rect(Screen.width / 2 - 300, Screen.height / 2 - 200, 600f, 400f), SplashScreen);
+			splashcount += Mathf.Max(1, (int)(Time.deltaTime * 100f));
+			initialcount += Mathf.Max(1, (int)(Time.deltaTime * 100f));
 		}
 		// The licence popup only starts near the end of the splash (after 490). It keeps counting
 		// on its own until 1000.
@@ -245,7 +245,7 @@ public class NEUEgui_works : MonoBehaviour
 			{
 				GUI.Label(new Rect(30f, 67f, 200f, 20f), "Checking Licence File..");
 			}
-			initialcount += (int)(Time.deltaTime * 100f);
+			initialcount += Mathf.Max(1, (int)(Time.deltaTime * 100f));
 		}
 	}
 

@@ -12,8 +12,9 @@ public class Trekstang : MonoBehaviour {
 	public  void  Main (){
 		gameObject.AddComponent("HingeJoint");
 		hingeJoint.connectedBody = kruis;
-		// The anchor sits 0.77 units up this object's local Y axis.
+		// The anchor sits 0.77 units up this object's local Y axis. The rod turns about local X, as
+		// the lift arm does.
 		hingeJoint.anchor = new Vector3((float)0,0.77f,(float)0);
-		hingeJoint.axis = new Vector3((float)0,(float)0,(float)0);
+		hingeJoint.axis = new Vector3((float)1,(float)0,(float)0);
 	}
 }

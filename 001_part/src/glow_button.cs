@@ -479,7 +479,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 16)
 		{
-			if (krakewerte.mainswitch == hj && krakewerte.notaus == hj || (!krakewerte.hubeng || !krakewerte.kreuzeng || !krakewerte.maineng))
+			if (krakewerte.mainswitch == hj && (krakewerte.notaus == hj || !krakewerte.hubeng || !krakewerte.kreuzeng || !krakewerte.maineng))
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);

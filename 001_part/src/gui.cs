@@ -106,7 +106,7 @@ public class gui : MonoBehaviour {
 		
 		/**** Bühne Anzeige Oben ****/		
 		GUI.DrawTexture(new Rect(780, 14, 69, 26), infobg);						
-		if(werte.buegelzu == false){
+		if(werte.buehneunten == false){
 			GUI.DrawTexture(new Rect(830, 21, 14, 14), dotred);
 		}else{
 			GUI.DrawTexture(new Rect(830, 21, 14, 14), dotgreen);
@@ -170,9 +170,9 @@ public class gui : MonoBehaviour {
 			// The move button appears only on screens taller than 1020 px and toggles the panel
 			// between the top (64) and the bottom; at 1080 px height the bottom position is 570,
 			// leaving 10 px below the 500 px window.
-			if(Screen.currentResolution.height > 1020 && GUI.Button(new Rect(435, pultposition, 29, 26), string.Empty, buttonmove)){
+			if(Screen.height > 1020 && GUI.Button(new Rect(435, pultposition, 29, 26), string.Empty, buttonmove)){
 				if(pultposition == 64){
-					pultposition = Screen.currentResolution.height - 510;
+					pultposition = Screen.height - 510;
 				}else{
 					pultposition = 64;
 				}

@@ -433,13 +433,13 @@ public class gui_backup1 : MonoBehaviour
 		}
 		// The splash is drawn after the options and weather panels, so it covers them. It is drawn
 		// before the console, which therefore appears on top of it. Drawing stops once splashcount
-		// reaches 900. The counter grows by deltaTime × 100 per OnGUI call and is truncated to an
-		// int each time.
+		// reaches 900. The counter grows by deltaTime × 100 per OnGUI call, truncated to an int and
+		// at least 1.
 		if (this.splashcount < 900)
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.currentResolution.width, (float)UnityEngine.Screen.currentResolution.height), this.splash);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)20, (float)(UnityEngine.Screen.currentResolution.height - 200), (float)318, (float)181), this.splashcopy);
-			this.splashcount = ((int)(((float)this.splashcount) + (UnityEngine.Time.deltaTime * 100f)));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), this.splash);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)20, (float)(UnityEngine.Screen.height - 200), (float)318, (float)181), this.splashcopy);
+			this.splashcount = this.splashcount + UnityEngine.Mathf.Max(1, (int)(UnityEngine.Time.deltaTime * 100f));
 		}
 		UnityEngine.GameObject target;
 		if (werte.pultauf)

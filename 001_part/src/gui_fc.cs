@@ -407,7 +407,7 @@ public class gui_fc : MonoBehaviour {
 		{
 			GUI.DrawTexture(new Rect(0,0+1.1f*wet_abstand,210,30),opt_top);
 			GUI.Label(new Rect(80,8+1.1f*wet_abstand,120,20),vwetter,txt_schwarz);
-			if(GUI.Button(new Rect(10,0+1*wet_abstand,4,30),"",pfeilbtn)){werte.wetterauf=false;}
+			if(GUI.Button(new Rect(10,0+1.1f*wet_abstand,4,30),"",pfeilbtn)){werte.wetterauf=false;}
 			GUI.DrawTexture(new Rect(0,30+1.1f*wet_abstand,210,95),opt_content);
 			
 			GUI.Label(new Rect(10,40+1.1f*wet_abstand,120,20),vzeit,txt_weiss);
@@ -443,8 +443,8 @@ public class gui_fc : MonoBehaviour {
 		//Splash
 		if(splashcount<700)
 		{
-			GUI.DrawTexture(new Rect(0,0,Screen.currentResolution.width,Screen.currentResolution.height),splash);
-			GUI.DrawTexture(new Rect(20,Screen.currentResolution.height-200,318,181),splashcopy);
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),splash);
+			GUI.DrawTexture(new Rect(20,Screen.height-200,318,181),splashcopy);
 			// The splash advances by at least 1 per OnGUI call, or by deltaTime*100; with
 			// deltaTime 0.02 that is 2 per call. Because OnGUI runs more than once per frame, 700
 			// is reached sooner than 7 seconds.

@@ -126,7 +126,7 @@ public class gui_old : UnityEngine.MonoBehaviour
 		
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(780, 14, 69, 26), infobg);
 		
-		if (!werte.buegelzu)
+		if (!werte.buehneunten)
 		{
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(830, 21, 14, 14), dotred);
 		}
@@ -221,17 +221,16 @@ public class gui_old : UnityEngine.MonoBehaviour
 		{
 			// CPanel is empty in this class, so the window draws only its frame.
 			UnityEngine.GUI.Window(0, new UnityEngine.Rect(10, pultposition, 423, 500), new UnityEngine.GUI.WindowFunction(((gui_old) this).CPanel), System.String.Empty);
-			// Screen.currentResolution is the monitor's resolution, not the game window's. The
-			// move button appears only on monitors taller than 1020 px.
-			if (UnityEngine.Screen.currentResolution.height > 1020)
+			// The move button appears only in windows taller than 1020 px.
+			if (UnityEngine.Screen.height > 1020)
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(435, pultposition, 29, 26), System.String.Empty, buttonmove))
 				{
 					if (pultposition == 64)
 					{
-						// Leaves 10 px below the 500 px window. On a 1080 px monitor this gives
+						// Leaves 10 px below the 500 px window. In a 1080 px window this gives
 						// 570.
-						pultposition = UnityEngine.Screen.currentResolution.height - 510;
+						pultposition = UnityEngine.Screen.height - 510;
 					}
 					else
 					{
