@@ -255,6 +255,9 @@ public class FcTests : IDisposable
 		Assert.All(lights, l => Assert.True(l.color == Color.white && (l.intensity == 0 || l.intensity == 10)));
 		Assert.Contains(lights, l => l.intensity == 10);
 		Assert.Contains(lenses, n => Slot(n, 1).mainTexture.name == "strobe");
+		// Smooth, chosen during the strobe, lights all four at the set intensity again.
+		Press("6");
+		Assert.All(lights, l => Assert.Equal(2, l.intensity));
 		Input.SetKey("space", false);
 		Engine.Step();
 		Assert.False(werte.strobe);
@@ -419,7 +422,7 @@ public class FcTests : IDisposable
 	}
 
 	[Fact]
-	public void Rule_WerteTrailsItsTargetsAStepAFrameAndStopsAtTheBounds()
+	public void Rule_WerteTrailsItsTargetsAStepAFrameStoppingOnThemAndAtTheBounds()
 	{
 		werte.hauptarm = 10;
 		werte.gondel = 300;
@@ -427,7 +430,9 @@ public class FcTests : IDisposable
 		Engine.Step();
 		Assert.Equal(0.7, werte.hauptarm_aktuell, 3);
 		Frames(30);
-		Assert.InRange(werte.hauptarm_aktuell, 9.3, 10.7);
+		Assert.Equal(10, werte.hauptarm_aktuell);
+		Engine.Step();
+		Assert.Equal(10, werte.hauptarm_aktuell);
 		Assert.Equal(100, werte.gondel_aktuell);
 	}
 

@@ -300,6 +300,11 @@ public class krakewerte : MonoBehaviour
             l2.light.enabled = true;
             l3.light.enabled = true;
             l4.light.enabled = true;
+            kegelweiss = true;
+            kegelrot = false;
+            kegelblau = false;
+            kegelgelb = false;
+            kegelgruen = false;
             l1.light.color = Color.white;
             l1.light.intensity = 6;
             l2.light.color = Color.white;
@@ -528,9 +533,13 @@ public class krakewerte : MonoBehaviour
             float smooth = Mathf.PingPong(Time.time, duration) / duration;
 
             l1.light.color = Color.Lerp(Color.green, Color.red, smooth);
+            l1.light.intensity = lightintense;
             l2.light.color = Color.Lerp(Color.yellow, Color.blue, smooth);
+            l2.light.intensity = lightintense;
             l3.light.color = Color.Lerp(Color.blue, Color.yellow, smooth);
+            l3.light.intensity = lightintense;
             l4.light.color = Color.Lerp(Color.red, Color.green, smooth);
+            l4.light.intensity = lightintense;
         }
         else if (lichtmodus == "hard1")
         {
@@ -614,6 +623,11 @@ public class krakewerte : MonoBehaviour
                 l3.light.enabled = true;
                 l4.light.enabled = true;
             }
+            kegelweiss = false;
+            kegelrot = false;
+            kegelblau = false;
+            kegelgelb = false;
+            kegelgruen = false;
 
             if (counter >= 0 && counter < 1)
             {
@@ -621,11 +635,6 @@ public class krakewerte : MonoBehaviour
                 scheinwerfer2 = "blau";
                 scheinwerfer3 = "gelb";
                 scheinwerfer4 = "rot";
-                kegelweiss = false;
-                kegelrot = false;
-                kegelblau = false;
-                kegelgelb = false;
-                kegelgruen = false;
                 l1.light.color = Color.green;
                 l1.light.intensity = lightintense;
                 l2.light.color = Color.blue;

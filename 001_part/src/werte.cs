@@ -206,9 +206,9 @@ public class werte : MonoBehaviour
 //---------Zielwert und aktueller Wert---------------
 		//Hauptarm bewegungsberechnung-------------- 
 		if (hauptarm_aktuell < hauptarm)
-		{hauptarm_aktuell += (1* daempfungHA);}
+		{hauptarm_aktuell = System.Math.Min(hauptarm_aktuell + (1* daempfungHA), hauptarm);}
 		else if (hauptarm_aktuell > hauptarm)
-		{hauptarm_aktuell -= (1* daempfungHA);}
+		{hauptarm_aktuell = System.Math.Max(hauptarm_aktuell - (1* daempfungHA), hauptarm);}
 		
 		//Maximale Begrenzungen des Hauptarms
 		if (hauptarm_aktuell > 100.0)
@@ -216,16 +216,15 @@ public class werte : MonoBehaviour
 		if (hauptarm_aktuell < -100.0)
 		{hauptarm_aktuell = -100.0;}
 		
-		// Snaps near-zero values to exactly 0, since 0.7-sized steps rarely land on zero. Without
-		// this, the arm would keep jittering around its rest position.
+		// Snaps near-zero values to exactly 0.
 		if (hauptarm_aktuell > -0.3f && hauptarm_aktuell < 0.3f) {hauptarm_aktuell=0;}
 		
 		
 		//Gondelarm bewegungsberechnung-------------- 
 		if (gondelarm_aktuell < gondelarm)
-		{gondelarm_aktuell += (1* daempfungGA);}
+		{gondelarm_aktuell = System.Math.Min(gondelarm_aktuell + (1* daempfungGA), gondelarm);}
 		else if (gondelarm_aktuell > gondelarm)
-		{gondelarm_aktuell -= (1* daempfungGA);}
+		{gondelarm_aktuell = System.Math.Max(gondelarm_aktuell - (1* daempfungGA), gondelarm);}
 		
 		//Maximale Begrenzungen des Gondelarms
 		if (gondelarm_aktuell > 100.0)
@@ -238,9 +237,9 @@ public class werte : MonoBehaviour
 		
 		//Gondel bewegungsberechnung-------------- 
 		if (gondel_aktuell < gondel)
-		{gondel_aktuell += (1* daempfungG);}
+		{gondel_aktuell = System.Math.Min(gondel_aktuell + (1* daempfungG), gondel);}
 		else if (gondel_aktuell > gondel)
-		{gondel_aktuell -= (1* daempfungG);}
+		{gondel_aktuell = System.Math.Max(gondel_aktuell - (1* daempfungG), gondel);}
 		
 		//Maximale Begrenzungen der Gondel
 		if (gondel_aktuell > 100.0)
@@ -259,6 +258,12 @@ public class werte : MonoBehaviour
 			l2.light.enabled= true;
 			l3.light.enabled= true;
 			l4.light.enabled= true;
+			
+			kegelweiss= true;
+			kegelrot= false;
+			kegelblau= false;
+			kegelgelb= false;
+			kegelgruen= false;
 			
 			// Resets to white at intensity 6. The slot that matches below then overrides the
 			// intensities, so each frame ends with exactly the pattern for its slot.
@@ -535,9 +540,13 @@ public class werte : MonoBehaviour
 			
 			
 			l1.light.color = Color.Lerp (Color.green, Color.red,t);
+			l1.light.intensity= lightintense;
 			l2.light.color =Color.Lerp (Color.yellow, Color.blue,t);
+			l2.light.intensity= lightintense;
 			l3.light.color = Color.Lerp (Color.blue, Color.yellow,t);
+			l3.light.intensity= lightintense;
 			l4.light.color = Color.Lerp (Color.red, Color.green,t);
+			l4.light.intensity= lightintense;
 		}
 		
 		else if (lichtmodus ==  "hard1")
@@ -645,6 +654,14 @@ public class werte : MonoBehaviour
 				l4.light.enabled= true;		
 			}
 			
+			// The lights show four colours at once, so no single cone colour is flagged in any
+			// slot.
+			kegelweiss= false;
+			kegelrot= false;
+			kegelblau= false;
+			kegelgelb= false;
+			kegelgruen= false;
+			
 			if (counter >= 0  && counter <1 )
 			{
 				
@@ -653,14 +670,6 @@ public class werte : MonoBehaviour
 				scheinwerfer2= "blau";
 				scheinwerfer3= "gelb";
 				scheinwerfer4= "rot";
-				
-				// The cone flags are cleared only in this first slot. The later slots keep
-				// whatever value was set here.
-				kegelweiss= false;
-				kegelrot= false;
-				kegelblau= false;
-				kegelgelb= false;
-				kegelgruen= false;
 				
 				l1.light.color = Color.green;
 				l1.light.intensity= lightintense;

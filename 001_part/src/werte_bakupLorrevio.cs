@@ -146,12 +146,12 @@ public class werte_bakupLorrevio : MonoBehaviour
         darfparkengondel = true;
         darfparkenhaupt = true;
         darfparkenarm = true;
-        // The arm moves by a fixed step of daempfungHA per tick toward its target, not by a
-        // fraction of the distance. A jump from 0 to 100 takes about 334 ticks.
+        // The arm moves by a fixed step of daempfungHA per tick toward its target, stopping on it,
+        // not by a fraction of the distance. A jump from 0 to 100 takes about 334 ticks.
         if (!(hauptarm_aktuell >= hauptarm)) {
-            hauptarm_aktuell += 1 * daempfungHA;
+            hauptarm_aktuell = Math.Min(hauptarm_aktuell + 1 * daempfungHA, hauptarm);
         } else if (!(hauptarm_aktuell <= hauptarm)) {
-            hauptarm_aktuell -= 1 * daempfungHA;
+            hauptarm_aktuell = Math.Max(hauptarm_aktuell - 1 * daempfungHA, hauptarm);
         }
         // The value is clamped to [-100, 100] after stepping, so a target outside that range is
         // never reached.
@@ -168,9 +168,9 @@ public class werte_bakupLorrevio : MonoBehaviour
         }
         // This uses the same fixed-step easing as the main arm, with step daempfungGA.
         if (!(gondelarm_aktuell >= gondelarm)) {
-            gondelarm_aktuell += 1 * daempfungGA;
+            gondelarm_aktuell = Math.Min(gondelarm_aktuell + 1 * daempfungGA, gondelarm);
         } else if (!(gondelarm_aktuell <= gondelarm)) {
-            gondelarm_aktuell -= 1 * daempfungGA;
+            gondelarm_aktuell = Math.Max(gondelarm_aktuell - 1 * daempfungGA, gondelarm);
         }
         if (!(gondelarm_aktuell <= 100)) {
             gondelarm_aktuell = 100;
@@ -184,9 +184,9 @@ public class werte_bakupLorrevio : MonoBehaviour
         }
         // This uses the same fixed-step easing, with step daempfungG.
         if (!(gondel_aktuell >= gondel)) {
-            gondel_aktuell += 1 * daempfungG;
+            gondel_aktuell = Math.Min(gondel_aktuell + 1 * daempfungG, gondel);
         } else if (!(gondel_aktuell <= gondel)) {
-            gondel_aktuell -= 1 * daempfungG;
+            gondel_aktuell = Math.Max(gondel_aktuell - 1 * daempfungG, gondel);
         }
         if (!(gondel_aktuell <= 100)) {
             gondel_aktuell = 100;
@@ -326,15 +326,18 @@ public class werte_bakupLorrevio : MonoBehaviour
                 l4.light.enabled = true;
             }
             // PingPong over duration makes t go from 0 to 1 and back, so one full colour sweep
-            // there and back takes 2 × duration (4 s by default). Intensity is not set in this
-            // mode, so it keeps whatever the previous mode left.
+            // there and back takes 2 × duration (4 s by default).
             float t = Mathf.PingPong(Time.time, duration) / duration;
             // Each light fades between two colours. l1 and l4 cross red and green in opposite
             // directions, and l2 and l3 do the same with yellow and blue.
             l1.light.color = Color.Lerp(Color.green, Color.red, t);
+            l1.light.intensity = lightintense;
             l2.light.color = Color.Lerp(Color.yellow, Color.blue, t);
+            l2.light.intensity = lightintense;
             l3.light.color = Color.Lerp(Color.blue, Color.yellow, t);
+            l3.light.intensity = lightintense;
             l4.light.color = Color.Lerp(Color.red, Color.green, t);
+            l4.light.intensity = lightintense;
         } else if (lichtmodus == "hard1") {
             if (!l1.light.enabled) {
                 l1.light.enabled = true;

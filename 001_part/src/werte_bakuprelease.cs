@@ -313,16 +313,16 @@ public class werte_bakuprelease : MonoBehaviour
 		werte_bakuprelease.darfparkengondel = true;
 		werte_bakuprelease.darfparkenhaupt = true;
 		werte_bakuprelease.darfparkenarm = true;
-		// Each frame the value moves one fixed step of daempfungHA towards the target, with no
-		// Time.deltaTime scaling. Speed therefore follows frame rate. At 0.7 per frame, going from
-		// 0 to 100 takes about 143 frames.
+		// Each frame the value moves one fixed step of daempfungHA towards the target, stopping on
+		// it, with no Time.deltaTime scaling. Speed therefore follows frame rate. At 0.7 per frame,
+		// going from 0 to 100 takes about 143 frames.
 		if (werte_bakuprelease.hauptarm_aktuell < werte_bakuprelease.hauptarm)
 		{
-			werte_bakuprelease.hauptarm_aktuell += 1.0 * (double)werte_bakuprelease.daempfungHA;
+			werte_bakuprelease.hauptarm_aktuell = System.Math.Min(werte_bakuprelease.hauptarm_aktuell + 1.0 * (double)werte_bakuprelease.daempfungHA, werte_bakuprelease.hauptarm);
 		}
 		else if (werte_bakuprelease.hauptarm_aktuell > werte_bakuprelease.hauptarm)
 		{
-			werte_bakuprelease.hauptarm_aktuell -= 1.0 * (double)werte_bakuprelease.daempfungHA;
+			werte_bakuprelease.hauptarm_aktuell = System.Math.Max(werte_bakuprelease.hauptarm_aktuell - 1.0 * (double)werte_bakuprelease.daempfungHA, werte_bakuprelease.hauptarm);
 		}
 		// Clamp to -100..100 whatever target was set, so wind and other readers of the current
 		// value stay in range.
@@ -334,9 +334,7 @@ public class werte_bakuprelease : MonoBehaviour
 		{
 			werte_bakuprelease.hauptarm_aktuell = -100.0;
 		}
-		// Values within ±0.3 snap to exactly 0. The step size is rarely a divisor of the target,
-		// so without this the arm would settle near zero but not on it. The wind branches test
-		// against 0.0 exactly.
+		// Values within ±0.3 snap to exactly 0. The wind branches test against 0.0 exactly.
 		if (werte_bakuprelease.hauptarm_aktuell > -0.300000011920929 && werte_bakuprelease.hauptarm_aktuell < 0.300000011920929)
 		{
 			werte_bakuprelease.hauptarm_aktuell = 0.0;
@@ -344,11 +342,11 @@ public class werte_bakuprelease : MonoBehaviour
 		// Same fixed-step easing for the gondola arm, using daempfungGA.
 		if (werte_bakuprelease.gondelarm_aktuell < werte_bakuprelease.gondelarm)
 		{
-			werte_bakuprelease.gondelarm_aktuell += 1.0 * (double)werte_bakuprelease.daempfungGA;
+			werte_bakuprelease.gondelarm_aktuell = System.Math.Min(werte_bakuprelease.gondelarm_aktuell + 1.0 * (double)werte_bakuprelease.daempfungGA, werte_bakuprelease.gondelarm);
 		}
 		else if (werte_bakuprelease.gondelarm_aktuell > werte_bakuprelease.gondelarm)
 		{
-			werte_bakuprelease.gondelarm_aktuell -= 1.0 * (double)werte_bakuprelease.daempfungGA;
+			werte_bakuprelease.gondelarm_aktuell = System.Math.Max(werte_bakuprelease.gondelarm_aktuell - 1.0 * (double)werte_bakuprelease.daempfungGA, werte_bakuprelease.gondelarm);
 		}
 		if (werte_bakuprelease.gondelarm_aktuell > 100.0)
 		{
@@ -368,11 +366,11 @@ public class werte_bakuprelease : MonoBehaviour
 		// the two arm targets.
 		if (werte_bakuprelease.gondel_aktuell < werte_bakuprelease.gondel)
 		{
-			werte_bakuprelease.gondel_aktuell += 1.0 * (double)werte_bakuprelease.daempfungG;
+			werte_bakuprelease.gondel_aktuell = System.Math.Min(werte_bakuprelease.gondel_aktuell + 1.0 * (double)werte_bakuprelease.daempfungG, werte_bakuprelease.gondel);
 		}
 		else if (werte_bakuprelease.gondel_aktuell > werte_bakuprelease.gondel)
 		{
-			werte_bakuprelease.gondel_aktuell -= 1.0 * (double)werte_bakuprelease.daempfungG;
+			werte_bakuprelease.gondel_aktuell = System.Math.Max(werte_bakuprelease.gondel_aktuell - 1.0 * (double)werte_bakuprelease.daempfungG, werte_bakuprelease.gondel);
 		}
 		if (werte_bakuprelease.gondel_aktuell > 100.0)
 		{
@@ -391,14 +389,18 @@ public class werte_bakuprelease : MonoBehaviour
 		// 2 and 90 gives 4.
 		werte_bakuprelease.lightintense = werte_bakuprelease.lichtintensity / 30 + 1;
 		// Strobe takes priority over every lichtmodus, which is only looked at when strobe is
-		// false. The kegel flags are not changed here, so they keep the values from the last
-		// colour mode.
+		// false. Its white light flags the white cone.
 		if (werte_bakuprelease.strobe == true)
 		{
 			((Behaviour)werte_bakuprelease.l1.light).enabled = true;
 			((Behaviour)werte_bakuprelease.l2.light).enabled = true;
 			((Behaviour)werte_bakuprelease.l3.light).enabled = true;
 			((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+			werte_bakuprelease.kegelweiss = true;
+			werte_bakuprelease.kegelrot = false;
+			werte_bakuprelease.kegelblau = false;
+			werte_bakuprelease.kegelgelb = false;
+			werte_bakuprelease.kegelgruen = false;
 			// All four lights are set to white at intensity 6 first. One of the windows below then
 			// overwrites the intensities to 10 or 0 in the same frame.
 			werte_bakuprelease.l1.light.color = Color.white;
@@ -615,16 +617,19 @@ public class werte_bakuprelease : MonoBehaviour
 				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
 			}
 			// PingPong over duration (2 s by default) gives a blend factor that rises from 0 to 1
-			// and falls back, one round trip every 4 s. Intensity is not set in this mode, so the
-			// lights keep the last value another mode gave them.
+			// and falls back, one round trip every 4 s.
 			float num = Mathf.PingPong(Time.time, duration) / duration;
 			// Lights 1 and 4 fade between green and red in opposite directions, as do lights 2 and
 			// 3 between yellow and blue, so at any moment each pair shows opposite ends of its
 			// fade.
 			werte_bakuprelease.l1.light.color = Color.Lerp(Color.green, Color.red, num);
+			werte_bakuprelease.l1.light.intensity = (float)werte_bakuprelease.lightintense;
 			werte_bakuprelease.l2.light.color = Color.Lerp(Color.yellow, Color.blue, num);
+			werte_bakuprelease.l2.light.intensity = (float)werte_bakuprelease.lightintense;
 			werte_bakuprelease.l3.light.color = Color.Lerp(Color.blue, Color.yellow, num);
+			werte_bakuprelease.l3.light.intensity = (float)werte_bakuprelease.lightintense;
 			werte_bakuprelease.l4.light.color = Color.Lerp(Color.red, Color.green, num);
+			werte_bakuprelease.l4.light.intensity = (float)werte_bakuprelease.lightintense;
 		}
 		else if (werte_bakuprelease.lichtmodus == "hard1")
 		{
@@ -707,19 +712,19 @@ public class werte_bakuprelease : MonoBehaviour
 				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
 				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
 			}
-			// Each second the four colours rotate across the lights. Only this first phase clears
-			// the kegel flags; the other two phases leave them as they are.
+			// Each second the four colours change across the lights. Every phase clears the kegel
+			// flags.
+			werte_bakuprelease.kegelweiss = false;
+			werte_bakuprelease.kegelrot = false;
+			werte_bakuprelease.kegelblau = false;
+			werte_bakuprelease.kegelgelb = false;
+			werte_bakuprelease.kegelgruen = false;
 			if (werte_bakuprelease.counter >= 0.0 && werte_bakuprelease.counter < 1.0)
 			{
 				werte_bakuprelease.scheinwerfer1 = "gruen";
 				werte_bakuprelease.scheinwerfer2 = "blau";
 				werte_bakuprelease.scheinwerfer3 = "gelb";
 				werte_bakuprelease.scheinwerfer4 = "rot";
-				werte_bakuprelease.kegelweiss = false;
-				werte_bakuprelease.kegelrot = false;
-				werte_bakuprelease.kegelblau = false;
-				werte_bakuprelease.kegelgelb = false;
-				werte_bakuprelease.kegelgruen = false;
 				werte_bakuprelease.l1.light.color = Color.green;
 				werte_bakuprelease.l1.light.intensity = (float)werte_bakuprelease.lightintense;
 				werte_bakuprelease.l2.light.color = Color.blue;
