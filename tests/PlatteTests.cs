@@ -338,20 +338,36 @@ public class PlatteTests
 	}
 
 	[Fact]
+	public void P8_HardChangeAfterOffLightsTheLightAndEveryLampFollows()
+	{
+		Start();
+		GameObject more = Scene.Obj("Lampen2");
+		Scene.Materials(more, 1);
+		Scene.Add<LichtTexturWechsel>(more);
+		Press("3");
+		Press("7");
+		Assert.True(Find("Licht").light.enabled);
+		Assert.Equal(0.5f, Find("Licht").light.intensity);
+		Assert.Equal("rot", Slot("Lampen", 0).mainTexture.name);
+		Assert.Equal("rot", Slot("Lampen2", 0).mainTexture?.name);
+	}
+
+	[Fact]
 	public void P9_MovingHeadsByKeysAndPanel_TheirCone()
 	{
 		Start();
 		Light head = Find("Movinghead").light;
 		Material cone = Slot("LichtkegelMH", 0);
-		Press("8");
+		Press("0");
 		Assert.Equal(2, LichtwechselMovinghead.lichtmodus);
+		Color was = head.color;
+		Frames(1);
+		Assert.NotEqual(was, head.color);
+		Press("8");
+		Assert.Equal(1, LichtwechselMovinghead.lichtmodus);
 		Assert.True(head.enabled);
 		Assert.Equal(0.8f, head.intensity);
-		Press("0");
-		Assert.Equal(4, LichtwechselMovinghead.lichtmodus);
-		float was = head.intensity;
-		Frames(1);
-		Assert.NotEqual(was, head.intensity);
+		Assert.Equal(Color.white, head.color);
 		Press("9");
 		Assert.Equal(3, LichtwechselMovinghead.lichtmodus);
 		Assert.False(head.enabled);
@@ -434,9 +450,22 @@ public class PlatteTests
 		foreach (string name in names)
 		{
 			Assert.Equal("Self-Illumin/Diffuse", Slot(name, 3).shader.name);
-			Assert.Equal(100f, Slot(name, 3).color.a);
+			Assert.Equal(1f, Slot(name, 3).color.a);
 		}
 		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void P11_EachKeyTogglesOnceWhateverTheNumberOfSwitchers()
+	{
+		Start();
+		Scene.Materials(Scene.Obj("Schild2"), 4).gameObject.AddComponent<materialChange>();
+		Scene.Materials(Scene.Obj("Kasse2"), 4).gameObject.AddComponent<materialChange2>();
+		Scene.Materials(Scene.Obj("Kreuz2"), 4).gameObject.AddComponent<materialChange3>();
+		Press("j");
+		Press("k");
+		Press("h");
+		Assert.Equal(new[] { 1, 1, 1 }, new[] { materialChange.aktuell, materialChange2.aktuell, materialChange3.aktuell });
 	}
 
 	[Fact]

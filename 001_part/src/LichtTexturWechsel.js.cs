@@ -20,9 +20,12 @@ public class LichtTexturWechsel : MonoBehaviour {
 	[System.NonSerialized]
 	public static int aktuell = 1;
 	public object themats;
+	// The texture this instance applied last. Another instance may clear lightchange first, so
+	// each instance also applies a request that differs from it.
+	int angewendet = 1;
 
 	public void Update () {
-		if (lightchange == true){
+		if (lightchange == true || aktuell != angewendet){
 			themats = renderer.sharedMaterials;
 			Material[] mats = (Material[])themats;
 
@@ -61,6 +64,7 @@ public class LichtTexturWechsel : MonoBehaviour {
 			}
 			// Clearing the flag applies each request once.
 			lightchange = false;
+			angewendet = aktuell;
 		} //if
 	} //function
 }

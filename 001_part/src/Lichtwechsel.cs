@@ -23,6 +23,11 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
     public int zaehler;
     public static string lichtbezeichnung = "Standlicht";
     public int zaehler2;
+    /// <summary>
+    /// The name and the shadows before Space's strobe, given back when Space is released.
+    /// </summary>
+    public string bezeichnungbackup = "Standlicht";
+    public UnityEngine.LightShadows schattenbackup;
 
     public virtual void Update() {
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Alpha1))
@@ -57,14 +62,14 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
         {
             lichtmodus = 6;
             backup = 6;
-            lichtbezeichnung = "Blau";
+            lichtbezeichnung = "Gruen";
         }
 
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Alpha6))
         {
             lichtmodus = 7;
             backup = 7;
-            lichtbezeichnung = "Gruen";
+            lichtbezeichnung = "Blau";
         }
 
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Alpha7))
@@ -77,11 +82,15 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
         // Strobe lasts only while Space is held down.
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Space))
         {
+            bezeichnungbackup = lichtbezeichnung;
+            schattenbackup = this.light.shadows;
             lichtmodus = 4;
             lichtbezeichnung = "Strobe";
         } else if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Space))
         {
             lichtmodus = this.backup;
+            lichtbezeichnung = bezeichnungbackup;
+            this.light.shadows = schattenbackup;
         }
 
         if (lichtmodus == 1) {
@@ -109,7 +118,7 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
         } else if (lichtmodus == 4) {
             this.light.color = this.strobefarbe;
             ((UnityEngine.Component)this).light.enabled = true;
-            // Shadows are turned off here, and no other mode sets them again.
+            // Shadows are turned off here; releasing Space gives them back.
             this.light.shadows = UnityEngine.LightShadows.None;
 
             // zaehler goes 1, 2, toggle and reset, 1, 2, so intensity flips between 1 and 0.5
@@ -155,6 +164,8 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
             LichtTexturWechsel.lightchange = true; // blau
             flareKontrolleBlau.ein = true;
         } else if (lichtmodus == 8) {
+            this.light.intensity = 0.5f;
+            ((UnityEngine.Component)this).light.enabled = true;
             // zaehler2 rises by 2 per frame, so each colour holds for 50 frames and a
             // red-blue-green cycle takes 150 frames, tied to frame rate.
             if (zaehler2 >= 0 && zaehler2 < 100) {
@@ -165,7 +176,6 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
                 flareKontrolleRot.ein = true;
             }
 
-            // Only the red step enables the light; blue and green rely on it already being on.
             if (zaehler2 >= 100 && zaehler2 < 200) {
                 this.light.color = UnityEngine.Color.blue;
                 LichtTexturWechsel.aktuell = 4; // blau

@@ -23,14 +23,14 @@ public class LichtwechselMovinghead : MonoBehaviour
 	{
 		if (Input.GetKeyDown(KeyCode.Alpha8))
 		{
-			lichtmodus = 2;
+			lichtmodus = 1;
 			backup = 1;
 			lichtbezeichnung = "Standlicht";
 		}
 		
 		if (Input.GetKeyDown(KeyCode.Alpha0))
 		{
-			lichtmodus = 4;
+			lichtmodus = 2;
 			backup = 2;
 			lichtbezeichnung = "Soft Wechsel";
 		}

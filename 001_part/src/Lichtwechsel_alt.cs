@@ -12,6 +12,8 @@ public class Lichtwechsel_alt : MonoBehaviour
 	public int backup = 1;
 	public int zaehler = 0;
 	public int zaehler2 = 0;
+	// The name before Space's strobe, given back when Space is released.
+	public string bezeichnungbackup = "Standlicht";
 	public static int lichtmodus = 1;
 	public static string lichtbezeichnung = "Standlicht";
 	
@@ -49,14 +51,14 @@ public class Lichtwechsel_alt : MonoBehaviour
 		{
 			lichtmodus = 6;
 			backup = 6;
-			lichtbezeichnung = "Blau";
+			lichtbezeichnung = "Gruen";
 		}
 		
 		if (Input.GetKeyDown(KeyCode.Alpha6))
 		{
 			lichtmodus = 7;
 			backup = 7;
-			lichtbezeichnung = "Gruen";
+			lichtbezeichnung = "Blau";
 		}
 		
 		if (Input.GetKeyDown(KeyCode.Alpha7))
@@ -67,14 +69,18 @@ public class Lichtwechsel_alt : MonoBehaviour
 		}
 		
 		// Space changes lichtmodus but not backup, so releasing it returns to the last number-key
-		// mode.
+		// mode and its name.
 		if (Input.GetKeyDown(KeyCode.Space) == true)
 		{
+			bezeichnungbackup = lichtbezeichnung;
 			lichtmodus = 4;
 			lichtbezeichnung = "Strobe";
 		}
 		else if (Input.GetKeyUp(KeyCode.Space))
+		{
 			lichtmodus = backup;
+			lichtbezeichnung = bezeichnungbackup;
+		}
 		
 		//Standlicht
 		if (lichtmodus == 1)

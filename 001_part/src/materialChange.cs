@@ -20,6 +20,9 @@ public class materialChange : MonoBehaviour
     /// Static, so every instance of this class shares one state; J toggles between 1 and 2.
     /// </summary>
     public static int aktuell = 2;
+    // The frame in which J last toggled aktuell, so that J toggles it once however many
+    // instances run.
+    static int umschaltframe;
 
 	public virtual void Start ()
 	{
@@ -55,7 +58,7 @@ public class materialChange : MonoBehaviour
             while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, i.Length)))
             {
                 RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "shader", this.shader2);
-                var h = 100;
+                var h = 1;
                 var k = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
                 var l = k.color;
                 l.a = h;
@@ -67,12 +70,15 @@ public class materialChange : MonoBehaviour
         }
 		// The material array is fetched again each frame after the loops have run.
 		themats = renderer.materials;
-        if (Input.GetKeyDown(KeyCode.J))
+        if (Input.GetKeyDown(KeyCode.J) && umschaltframe != Time.frameCount)
+        {
+            umschaltframe = Time.frameCount;
             if (aktuell == 1)
                 aktuell = 2;
             else {
                 aktuell = 1;
                 print("shader=1");
+            }
         }
 	}
 }

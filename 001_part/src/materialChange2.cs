@@ -21,6 +21,9 @@ public class materialChange2 : MonoBehaviour
     /// toggles it between 1 and 2.
     /// </summary>
     public static int aktuell = 2;
+    // The frame in which K last toggled aktuell, so that K toggles it once however many
+    // instances run.
+    static int umschaltframe;
 
 	public virtual void Start ()
 	{
@@ -56,7 +59,7 @@ public class materialChange2 : MonoBehaviour
             while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, i.Length)))
             {
                 RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "shader", this.shader2);
-                var h = 100;
+                var h = 1;
                 var k = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
                 var l = k.color;
                 l.a = h;
@@ -67,7 +70,9 @@ public class materialChange2 : MonoBehaviour
             }
         }
         themats = renderer.materials;
-        if (Input.GetKeyDown(KeyCode.K))
+        if (Input.GetKeyDown(KeyCode.K) && umschaltframe != Time.frameCount)
+        {
+            umschaltframe = Time.frameCount;
             if (aktuell == 1)
                 aktuell = 2;
             else
@@ -75,5 +80,6 @@ public class materialChange2 : MonoBehaviour
                 aktuell = 1;
                 print("shader=1");
             }
+        }
     }
 }
