@@ -133,18 +133,8 @@ public class kraketasten : MonoBehaviour {
 				krakewerte.lichtswitch2=!krakewerte.lichtswitch2;
 				clicksound.SendMessage("playClick");
 			}
-		}
-	}
-	
-	public  void  FixedUpdate (){
-		bool  _true = true;
-		if (krakewerte.mainswitch == _true) {
-			// Raising speed is blocked while the bars are open, but lowering is still allowed so
-			// the ride can slow down.
-			if (Input.GetKey(@"q") && !krakewerte.buegeloffen
-			    && krakewerte.maineng == _true) krakewerte.mainspeed += 4.2f * UnityEngine.Time.deltaTime;
-			if (Input.GetKey(@"a")
-			    && krakewerte.maineng == _true) krakewerte.mainspeed -= 4.1f * UnityEngine.Time.deltaTime;
+			// The toggles and v are read here, once a frame, where a key's down and up always show;
+			// the speed ramps stay in FixedUpdate.
 			if (Input.GetKeyDown(@"y")) krakewerte.maineng=!krakewerte.maineng;
 			// Holding v gives at least speed 4. Releasing it drops to 0 only if the speed was not
 			// raised above 4 in the meantime.
@@ -152,19 +142,8 @@ public class kraketasten : MonoBehaviour {
 			    && !(krakewerte.mainspeed >= 4) && krakewerte.maineng == _true) krakewerte.mainspeed = 4;
 			if (Input.GetKeyUp(@"v")
 			    && !(krakewerte.mainspeed > 4) ) krakewerte.mainspeed = 0;
-			if (Input.GetKey(@"w") && !krakewerte.buegeloffen && krakewerte.kreuzeng == _true) krakewerte.kreuzspeed += 12 * UnityEngine.Time.deltaTime;
-			if (Input.GetKey(@"s") && krakewerte.kreuzeng == _true) krakewerte.kreuzspeed -= 12 * UnityEngine.Time.deltaTime;
 			if (Input.GetKeyDown(@"x")) krakewerte.kreuzeng=!krakewerte.kreuzeng;
-			if (Input.GetKey(@"e") && !krakewerte.buegeloffen && krakewerte.hubeng == _true) krakewerte.excenteroben=true;
-			if (Input.GetKey(@"d") && krakewerte.hubeng == _true) krakewerte.excenteroben=false;
-			if (Input.GetKey(@"r") && krakewerte.hubeng == _true) krakewerte.excenterdreh=true;
-			if (Input.GetKey(@"f") && krakewerte.hubeng == _true) krakewerte.excenterdreh=false;
 			if (Input.GetKeyDown(@"c")) krakewerte.hubeng=!krakewerte.hubeng;
-			// These clamps apply only while the main switch is on.
-			krakewerte.mainspeed=Mathf.Clamp(krakewerte.mainspeed,(float)0,(float)62);
-			krakewerte.kreuzspeed=Mathf.Clamp(krakewerte.kreuzspeed,(float)0,(float)128);
-			krakewerte.ExzenterS=Mathf.Clamp(krakewerte.ExzenterS,(float)0,0.06f);
-			krakewerte.ExzenterS2=Mathf.Clamp(krakewerte.ExzenterS2,(float)0,(float)5);
 			// The bars toggle only when lift, cross and main rotation all report ready. The g1
 			// animation stands for all twenty, so a new toggle waits until its animation finishes.
 			if (Input.GetKeyDown(@"b") && !g1.animation.isPlaying
@@ -218,6 +197,29 @@ public class kraketasten : MonoBehaviour {
 					g20.animation.Play("zu");
 				}
 			}
+		}
+	}
+	
+	public  void  FixedUpdate (){
+		bool  _true = true;
+		if (krakewerte.mainswitch == _true) {
+			// Raising speed is blocked while the bars are open, but lowering is still allowed so
+			// the ride can slow down.
+			if (Input.GetKey(@"q") && !krakewerte.buegeloffen
+			    && krakewerte.maineng == _true) krakewerte.mainspeed += 4.2f * UnityEngine.Time.deltaTime;
+			if (Input.GetKey(@"a")
+			    && krakewerte.maineng == _true) krakewerte.mainspeed -= 4.1f * UnityEngine.Time.deltaTime;
+			if (Input.GetKey(@"w") && !krakewerte.buegeloffen && krakewerte.kreuzeng == _true) krakewerte.kreuzspeed += 12 * UnityEngine.Time.deltaTime;
+			if (Input.GetKey(@"s") && krakewerte.kreuzeng == _true) krakewerte.kreuzspeed -= 12 * UnityEngine.Time.deltaTime;
+			if (Input.GetKey(@"e") && !krakewerte.buegeloffen && krakewerte.hubeng == _true) krakewerte.excenteroben=true;
+			if (Input.GetKey(@"d") && krakewerte.hubeng == _true) krakewerte.excenteroben=false;
+			if (Input.GetKey(@"r") && krakewerte.hubeng == _true) krakewerte.excenterdreh=true;
+			if (Input.GetKey(@"f") && krakewerte.hubeng == _true) krakewerte.excenterdreh=false;
+			// These clamps apply only while the main switch is on.
+			krakewerte.mainspeed=Mathf.Clamp(krakewerte.mainspeed,(float)0,(float)62);
+			krakewerte.kreuzspeed=Mathf.Clamp(krakewerte.kreuzspeed,(float)0,(float)128);
+			krakewerte.ExzenterS=Mathf.Clamp(krakewerte.ExzenterS,(float)0,0.06f);
+			krakewerte.ExzenterS2=Mathf.Clamp(krakewerte.ExzenterS2,(float)0,(float)5);
 		}
 	}
 	

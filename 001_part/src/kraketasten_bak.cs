@@ -201,28 +201,8 @@ public class kraketasten_bak : MonoBehaviour
                 krakewerte.lichtswitch2 = !krakewerte.lichtswitch2;
                 clicksound.SendMessage("playClick");
             }
-        }
-    }
 
-    /// <summary>
-    /// Motion keys are polled here so that speed ramps track physics steps. GetKeyDown/GetKeyUp are
-    /// frame-based, so the edge-triggered keys below can miss or repeat a press when the fixed rate
-    /// differs from the frame rate.
-    /// </summary>
-    public virtual void FixedUpdate()
-    {
-        bool on = true;
-
-        if (krakewerte.mainswitch == on)
-        {
-            // Speeding up needs closed bars and the drive enabled. Slowing down (a, s) needs only
-            // the drive, so the ride can always be brought down.
-            if (Input.GetKey("q") && !krakewerte.buegeloffen && krakewerte.maineng == on)
-                krakewerte.mainspeed += 4.2f * Time.deltaTime;
-
-            if (Input.GetKey("a") && krakewerte.maineng == on)
-                krakewerte.mainspeed -= 4.1f * Time.deltaTime;
-
+            // The toggles and v are read here, once a frame, where a key's down and up always show.
             if (Input.GetKeyDown("y"))
                 krakewerte.maineng = !(krakewerte.maineng);
 
@@ -234,38 +214,11 @@ public class kraketasten_bak : MonoBehaviour
             if (Input.GetKeyUp("v") && krakewerte.mainspeed <= 4)
                 krakewerte.mainspeed = 0;
 
-            if (Input.GetKey("w") && !krakewerte.buegeloffen && krakewerte.kreuzeng == on)
-                krakewerte.kreuzspeed += 12 * Time.deltaTime;
-
-            if (Input.GetKey("s") && krakewerte.kreuzeng == on)
-                krakewerte.kreuzspeed -= 12 * Time.deltaTime;
-
             if (Input.GetKeyDown("x"))
                 krakewerte.kreuzeng = !(krakewerte.kreuzeng);
 
-            // Raising the eccentric needs closed bars. Lowering it (d) does not.
-            if (Input.GetKey("e") && !krakewerte.buegeloffen && krakewerte.hubeng == on)
-                krakewerte.excenteroben = true;
-
-            if (Input.GetKey("d") && krakewerte.hubeng == on)
-                krakewerte.excenteroben = false;
-
-            if (Input.GetKey("r") && krakewerte.hubeng == on)
-                krakewerte.excenterdreh = true;
-
-            if (Input.GetKey("f") && krakewerte.hubeng == on)
-                krakewerte.excenterdreh = false;
-
             if (Input.GetKeyDown("c"))
                 krakewerte.hubeng = !(krakewerte.hubeng);
-
-            // Speeds are clamped once per step, after all input has been applied, so they never go
-            // below 0. ExzenterS and ExzenterS2 are clamped here even though this class never
-            // writes them.
-            krakewerte.mainspeed = Mathf.Clamp(krakewerte.mainspeed, 0, 62);
-            krakewerte.kreuzspeed = Mathf.Clamp(krakewerte.kreuzspeed, 0, 125);
-            krakewerte.ExzenterS = Mathf.Clamp(krakewerte.ExzenterS, 0, 0.06f);
-            krakewerte.ExzenterS2 = Mathf.Clamp(krakewerte.ExzenterS2, 0, 5);
 
             // The bars toggle only when the ride is near rest (mainspeed ≤ 4, kreuzspeed ≤ 1) and
             // the eccentric is down. The isPlaying check looks at g1 alone and uses it as a proxy
@@ -325,6 +278,53 @@ public class kraketasten_bak : MonoBehaviour
                     g20.animation.Play("zu");
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// Motion keys are polled here so that speed ramps track physics steps. The edge-triggered keys
+    /// are read in Update, since GetKeyDown/GetKeyUp are frame-based.
+    /// </summary>
+    public virtual void FixedUpdate()
+    {
+        bool on = true;
+
+        if (krakewerte.mainswitch == on)
+        {
+            // Speeding up needs closed bars and the drive enabled. Slowing down (a, s) needs only
+            // the drive, so the ride can always be brought down.
+            if (Input.GetKey("q") && !krakewerte.buegeloffen && krakewerte.maineng == on)
+                krakewerte.mainspeed += 4.2f * Time.deltaTime;
+
+            if (Input.GetKey("a") && krakewerte.maineng == on)
+                krakewerte.mainspeed -= 4.1f * Time.deltaTime;
+
+            if (Input.GetKey("w") && !krakewerte.buegeloffen && krakewerte.kreuzeng == on)
+                krakewerte.kreuzspeed += 12 * Time.deltaTime;
+
+            if (Input.GetKey("s") && krakewerte.kreuzeng == on)
+                krakewerte.kreuzspeed -= 12 * Time.deltaTime;
+
+            // Raising the eccentric needs closed bars. Lowering it (d) does not.
+            if (Input.GetKey("e") && !krakewerte.buegeloffen && krakewerte.hubeng == on)
+                krakewerte.excenteroben = true;
+
+            if (Input.GetKey("d") && krakewerte.hubeng == on)
+                krakewerte.excenteroben = false;
+
+            if (Input.GetKey("r") && krakewerte.hubeng == on)
+                krakewerte.excenterdreh = true;
+
+            if (Input.GetKey("f") && krakewerte.hubeng == on)
+                krakewerte.excenterdreh = false;
+
+            // Speeds are clamped once per step, after all input has been applied, so they never go
+            // below 0. ExzenterS and ExzenterS2 are clamped here even though this class never
+            // writes them.
+            krakewerte.mainspeed = Mathf.Clamp(krakewerte.mainspeed, 0, 62);
+            krakewerte.kreuzspeed = Mathf.Clamp(krakewerte.kreuzspeed, 0, 125);
+            krakewerte.ExzenterS = Mathf.Clamp(krakewerte.ExzenterS, 0, 0.06f);
+            krakewerte.ExzenterS2 = Mathf.Clamp(krakewerte.ExzenterS2, 0, 5);
         }
     }
 }
