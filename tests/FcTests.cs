@@ -330,7 +330,7 @@ public class FcTests : IDisposable
 		Assert.True(Find("vl_r").renderer.enabled);
 		Assert.False(Find("vl_w").renderer.enabled);
 		float alpha = Slot("vl_r", 0).color.a;
-		Assert.True(alpha >= 1);
+		Assert.Equal(1, alpha);
 		Input.SetKey("n", false);
 		Frames(2);
 		Assert.False(fog.emit);

@@ -12,6 +12,8 @@ public class Armrotation : UnityEngine.MonoBehaviour
 	public float Exzenterwinkel;
 	[NonSerialized] public static float ExzenterS;
 	[NonSerialized] public static float JS_ExzenterAngle;
+	// The physics step in which the keys last moved Exzenter and ExzenterS.
+	[NonSerialized] public static float tastenzeit = -1;
 	public float umdrehungswert;
 	public float armrotation;
 	public float ExAngle;
@@ -39,6 +41,9 @@ public class Armrotation : UnityEngine.MonoBehaviour
 		UnityEngine.JointLimits limits2 = gameObject.hingeJoint.limits;
 		limits2.max = max;
 		gameObject.hingeJoint.limits = limits2;
+		// The shared values move once a physics step, however many arms run this.
+		if (tastenzeit == UnityEngine.Time.time) return;
+		tastenzeit = UnityEngine.Time.time;
 		// Holding e raises Exzenter; otherwise it decays, but the opposite key's else-branch adds
 		// the same amount back.
 		if (UnityEngine.Input.GetKey("e"))

@@ -75,10 +75,10 @@ public void OnGUI ()
 			}			
 	}	
 
-		if (playcycle)
+		if (playcycle && Event.current.type == EventType.Repaint)
 		{
-		// This runs on every OnGUI call, and Unity makes several calls per frame, so the cycle
-		// speed depends on the event count. At one call per frame a day lasts 2000 s.
+		// Unity makes several OnGUI calls per frame; only the repaint advances the cycle, so a
+		// day lasts 2000 s.
 		slider+=Time.deltaTime/2000;	
 		}
 

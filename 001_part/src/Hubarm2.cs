@@ -11,18 +11,19 @@ public class Hubarm2 : UnityEngine.MonoBehaviour {
     public UnityEngine.Transform from;
     public UnityEngine.Transform to;
     public float speed = 0.1f;
+    public float startzeit;
 
     public virtual void Update() {
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.E)) {
-            if (!hub) hub = true;
+            if (!hub) { hub = true; startzeit = UnityEngine.Time.time; }
             else hub = false;
         }
 
-        // The fraction uses time since startup, not since the toggle. With speed 0.1 it reaches 1
-        // after 10 s of play, and Slerp clamps it there, so a later toggle lands straight on 'to'.
+        // The fraction counts from the toggle. With speed 0.1 it reaches 1 after 10 s, and Slerp
+        // clamps it there.
         if (hub == true)
             ((UnityEngine.Component)this).transform.rotation = UnityEngine.Quaternion.Slerp(from.rotation, to.rotation,
-                UnityEngine.Time.time * speed);
+                (UnityEngine.Time.time - startzeit) * speed);
     }
 
     public virtual void Main() {

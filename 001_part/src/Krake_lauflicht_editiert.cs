@@ -100,11 +100,11 @@ if (lichtgruppe == 1 )
 	materials[i].mainTexture = frames[index];
 
 	materials[i].SetTexture("_Illum", frames[index]);
+	materials[i].color	=	Color.white;
 	float z = 0.9f;
 	Color farbe = materials[i].color;
 	farbe.a = z;
 	materials[i].color = farbe;
-	materials[i].color	=	Color.white;
    	}
    	
    else
@@ -139,11 +139,11 @@ if (lichtgruppe == 2 )
 	materials[i].mainTexture = frames[index];
 
 	materials[i].SetTexture("_Illum", frames[index]);
+	materials[i].color	=	Color.white;
 	float q = 0.9f;
 	Color farbe = materials[i].color;
 	farbe.a = q;
 	materials[i].color = farbe;
-	materials[i].color	=	Color.white;
    
    	}
    	
@@ -176,11 +176,11 @@ if (lichtgruppe == 3 	)
 	materials[i].mainTexture = frames[index];
 
 	materials[i].SetTexture("_Illum", frames[index]);
+	materials[i].color	=	Color.white;
 	float d = 0.9f;
 	Color farbe = materials[i].color;
 	farbe.a = d;
 	materials[i].color = farbe;
-	materials[i].color	=	Color.white;
    
    }
 	
@@ -216,11 +216,11 @@ if (lichtgruppe == 4)
 	materials[i].mainTexture = frames[index];
 
 	materials[i].SetTexture("_Illum", frames[index]);
+		materials[i].color	=	Color.white;
 	float u = 0.9f;
 	Color farbe = materials[i].color;
 	farbe.a = u;
 	materials[i].color = farbe;
-		materials[i].color	=	Color.white;
    }
 else
 {
@@ -250,11 +250,11 @@ if (lichtgruppe == 5 )
 	materials[i].mainTexture = frames[index];
 
 	materials[i].SetTexture("_Illum", frames[index]);
+	materials[i].color	=	Color.white;
 	float m = 0.9f;
 	Color farbe = materials[i].color;
 	farbe.a = m;
 	materials[i].color = farbe;
-	materials[i].color	=	Color.white;
    }
 	
  else
@@ -286,11 +286,11 @@ if (lichtgruppe == 6 )
 	materials[i].mainTexture = frames[index];
 
 	materials[i].SetTexture("_Illum", frames[index]);
+	materials[i].color	=	Color.white;
 	float l = 0.9f;
 	Color farbe = materials[i].color;
 	farbe.a = l;
 	materials[i].color = farbe;
-	materials[i].color	=	Color.white;
    }
 
    else
@@ -322,11 +322,11 @@ if (lichtgruppe == 7 )
 	materials[i].mainTexture = frames[index];
 
 	materials[i].SetTexture("_Illum", frames[index]);
+	materials[i].color	=	Color.white;
 	float a = 0.9f;
 	Color farbe = materials[i].color;
 	farbe.a = a;
 	materials[i].color = farbe;
-	materials[i].color	=	Color.white;
    
    }
 
@@ -360,11 +360,11 @@ if (lichtgruppe == 8 )
 	materials[i].mainTexture = frames[index];
 
 	materials[i].SetTexture("_Illum", frames[index]);
+	materials[i].color	=	Color.white;
 	float f = 0.9f;
 	Color farbe = materials[i].color;
 	farbe.a = f;
 	materials[i].color = farbe;
-	materials[i].color	=	Color.white;
    
    }
  else

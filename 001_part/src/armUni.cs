@@ -41,41 +41,44 @@ public class armUni : UnityEngine.MonoBehaviour
 		UnityEngine.JointLimits limits2 = gameObject.hingeJoint.limits;
 		limits2.max = max;
 		gameObject.hingeJoint.limits = limits2;
-		// Also updates the shared Exzenter and ExzenterS values with the same keys as Armrotation.
+		// Also moves Armrotation's shared Exzenter and ExzenterS, which exzhub and excenterrotation4
+		// read, with the same keys, once a physics step however many arms run.
+		if (Armrotation.tastenzeit == UnityEngine.Time.time) return;
+		Armrotation.tastenzeit = UnityEngine.Time.time;
 		if (UnityEngine.Input.GetKey("e"))
 		{
-			Exzenter += 0.00625f;
+			Armrotation.Exzenter += 0.00625f;
 		}
 		else
 		{
-			Exzenter -= 0.00003f;
+			Armrotation.Exzenter -= 0.00003f;
 		}
 		if (UnityEngine.Input.GetKey("d"))
 		{
-			Exzenter -= 0.00625f;
+			Armrotation.Exzenter -= 0.00625f;
 		}
 		else
 		{
-			Exzenter += 0.00003f;
+			Armrotation.Exzenter += 0.00003f;
 		}
-		Exzenter = UnityEngine.Mathf.Clamp(Exzenter, (float)0, (float)2);
+		Armrotation.Exzenter = UnityEngine.Mathf.Clamp(Armrotation.Exzenter, (float)0, (float)2);
 		if (UnityEngine.Input.GetKey("r"))
 		{
-			ExzenterS += 0.01f;
+			Armrotation.ExzenterS += 0.01f;
 		}
 		else
 		{
-			ExzenterS -= 0.00001f;
+			Armrotation.ExzenterS -= 0.00001f;
 		}
 		if (UnityEngine.Input.GetKey("f"))
 		{
-			ExzenterS -= 0.01f;
+			Armrotation.ExzenterS -= 0.01f;
 		}
 		else
 		{
-			ExzenterS += 0.00001f;
+			Armrotation.ExzenterS += 0.00001f;
 		}
-		ExzenterS = UnityEngine.Mathf.Clamp(ExzenterS, (float)0, (float)1);
+		Armrotation.ExzenterS = UnityEngine.Mathf.Clamp(Armrotation.ExzenterS, (float)0, (float)1);
 	}
 	public virtual void Main()
 	{

@@ -20,12 +20,13 @@ public class FlaresDistanceBlend : MonoBehaviour
         Vector3 rayDirection = gameObject.transform.position - Camera.main.transform.position;
         Vector3 rayDirectionToCam = Camera.main.transform.position - gameObject.transform.position;
         // This is the distance along the camera's forward axis and is negative when the light is
-        // behind the camera. It clamps the occlusion ray's length and divides the brightness.
+        // behind the camera, which then shows no flare. It clamps the occlusion ray's length and
+        // divides the brightness.
         float facingCamera = Vector3.Dot(rayDirection, Camera.main.transform.forward);
         Vector3 viewPortCoord = Camera.main.WorldToViewportPoint(gameObject.transform.position);
         // A margin of 0.2 around the 0..1 viewport is allowed, so the flare stays lit slightly
         // beyond the screen edges and only goes dark once the light is well outside view.
-        if (viewPortCoord.x > coord1 || viewPortCoord.x < coord2 || viewPortCoord.y < coord2 || viewPortCoord.y > coord1)
+        if (viewPortCoord.x > coord1 || viewPortCoord.x < coord2 || viewPortCoord.y < coord2 || viewPortCoord.y > coord1 || facingCamera <= 0)
         {
             ((LensFlare)(gameObject.GetComponent(typeof(LensFlare)))).brightness = 0f;
         }

@@ -45,25 +45,25 @@ public class lichtkegel_script : MonoBehaviour
 	{
 		if (werte.nebelan == true)
 		{
-			// Alpha rises by 3 per second, so a cone goes from 0 to 1 in about a third of a
-			// second. At 0.016 s per frame, each frame adds 0.048.
-			System.Single vwa = vl_w.renderer.material.color.a + Time.deltaTime * 3;
+			// Alpha rises by 3 per second up to 1, so a cone goes from 0 to 1 in about a third of
+			// a second. At 0.016 s per frame, each frame adds 0.048.
+			System.Single vwa = Mathf.Min(1, vl_w.renderer.material.color.a + Time.deltaTime * 3);
 			Color tempVar_7 = vl_w.renderer.material.color;
 			tempVar_7.a = vwa;
 			vl_w.renderer.material.color = tempVar_7;
-			System.Single vra = vl_r.renderer.material.color.a + Time.deltaTime * 3;
+			System.Single vra = Mathf.Min(1, vl_r.renderer.material.color.a + Time.deltaTime * 3);
 			Color tempVar_8 = vl_r.renderer.material.color;
 			tempVar_8.a = vra;
 			vl_r.renderer.material.color = tempVar_8;
-			System.Single vga = vl_g.renderer.material.color.a + Time.deltaTime * 3;
+			System.Single vga = Mathf.Min(1, vl_g.renderer.material.color.a + Time.deltaTime * 3);
 			Color tempVar_9 = vl_g.renderer.material.color;
 			tempVar_9.a = vga;
 			vl_g.renderer.material.color = tempVar_9;
-			System.Single vba = vl_b.renderer.material.color.a + Time.deltaTime * 3;
+			System.Single vba = Mathf.Min(1, vl_b.renderer.material.color.a + Time.deltaTime * 3);
 			Color tempVar_10 = vl_b.renderer.material.color;
 			tempVar_10.a = vba;
 			vl_b.renderer.material.color = tempVar_10;
-			System.Single vgla = vl_gl.renderer.material.color.a + Time.deltaTime * 3;
+			System.Single vgla = Mathf.Min(1, vl_gl.renderer.material.color.a + Time.deltaTime * 3);
 			Color tempVar_11 = vl_gl.renderer.material.color;
 			tempVar_11.a = vgla;
 			vl_gl.renderer.material.color = tempVar_11;

@@ -383,7 +383,7 @@ public class werte_bakupLorrevio : MonoBehaviour
                 l4.light.enabled = true;
             }
             // This uses the same three time windows as hard1, but each light gets its own colour,
-            // which rotates between the windows.
+            // which changes between the windows.
             if (!(counter < 0) && !(counter >= 1)) {
                 l1.light.color = Color.green;
                 l1.light.intensity = lightintense;

@@ -16,6 +16,15 @@ namespace UnityEngine
 		public string text;
 	}
 
+	// The event that OnGUI handles: the stand-in's one pass a frame is its repaint.
+	public enum EventType { Repaint }
+
+	public class Event
+	{
+		public static Event current { get { return new Event(); } }
+		public EventType type { get { return EventType.Repaint; } }
+	}
+
 	public static class GUI
 	{
 		public class Drawn
