@@ -158,7 +158,6 @@ public class werte : MonoBehaviour
 	/// the axes move faster at higher frame rates.
 	/// </summary>
 	public   void  Update (){   	
-		bool first= true;
 		//counter für die lightdatei
 		counter += Time .deltaTime ; 
 		// Resetting to -1 instead of 0 gives a cycle of about 3 seconds. While the counter is
@@ -175,7 +174,7 @@ public class werte : MonoBehaviour
 		
 		
 		// nebel on off emit gesteuert
-		if (nebelan == first)
+		if (nebelan == true)
 		{
 			//wind steuerung 
 			if (hauptarm_aktuell <= 0 && gondelarm_aktuell >= 0)
@@ -253,7 +252,7 @@ public class werte : MonoBehaviour
 		lightintense =(lichtintensity/30)+1;
 		
 		//strobe 
-		if (strobe == first)
+		if (strobe == true)
 		{l1.light.enabled= true;
 			l2.light.enabled= true;
 			l3.light.enabled= true;
@@ -743,7 +742,7 @@ public class werte : MonoBehaviour
 		
 		//----soundsteuerung----------
 		
-		if (hupeAn == first)
+		if (hupeAn == true)
 		{
 			// Play is called only when the sound is not already playing, so a looping clip is not
 			// restarted every frame.
@@ -772,7 +771,7 @@ public class werte : MonoBehaviour
 		if (kompAn == 0)
 		{if (kompressor.audio.isPlaying)kompressor.audio.Stop();}
 		
-		if (nebelan == first)
+		if (nebelan == true)
 		{if (!nebel.audio.isPlaying)nebel.audio.Play();}
 		else
 		{	if(nebel.audio.isPlaying)nebel.audio.Stop();}

@@ -109,7 +109,6 @@ public class werte_bakupLorrevio : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        bool flag = true;
         counter += Time.deltaTime;
         // The counter is set back to -1 rather than 0, so it runs from -1 to 2, a three-second
         // cycle. In the hard1 and hard2 modes, the stretch below 0 falls to their last colour
@@ -122,7 +121,7 @@ public class werte_bakupLorrevio : MonoBehaviour
             strobecounter = 0;
         }
         print(strobecounter);
-        if (nebelan == flag) {
+        if (nebelan) {
             if (!(hauptarm_aktuell > 0) && !(gondelarm_aktuell < 0)) {
                 // All four branches add up to (|hauptarm_aktuell| + |gondelarm_aktuell|) / 100, so
                 // wind stays between 0 and 2. For example, -50 and 30 give 0.8.
@@ -200,7 +199,7 @@ public class werte_bakupLorrevio : MonoBehaviour
         }
         // Strobe takes priority over every lichtmodus value and always uses white light. The base
         // intensity of 6 set here is overwritten within the 0 to 0.12 cycle.
-        if (strobe == flag) {
+        if (strobe) {
             l1.light.enabled = true;
             l2.light.enabled = true;
             l3.light.enabled = true;
@@ -420,7 +419,7 @@ public class werte_bakupLorrevio : MonoBehaviour
         }
         // The horn clip is set to loop in Start, so Play is only needed when it is not already
         // playing. Calling Play every tick would restart the sound.
-        if (hupeAn == flag) {
+        if (hupeAn) {
             if (!hupe.audio.isPlaying) {
                 hupe.audio.Play();
             }

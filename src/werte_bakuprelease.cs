@@ -318,11 +318,11 @@ public class werte_bakuprelease : MonoBehaviour
 		// going from 0 to 100 takes about 143 frames.
 		if (werte_bakuprelease.hauptarm_aktuell < werte_bakuprelease.hauptarm)
 		{
-			werte_bakuprelease.hauptarm_aktuell = System.Math.Min(werte_bakuprelease.hauptarm_aktuell + 1.0 * (double)werte_bakuprelease.daempfungHA, werte_bakuprelease.hauptarm);
+			werte_bakuprelease.hauptarm_aktuell = System.Math.Min(werte_bakuprelease.hauptarm_aktuell + 1.0 * werte_bakuprelease.daempfungHA, werte_bakuprelease.hauptarm);
 		}
 		else if (werte_bakuprelease.hauptarm_aktuell > werte_bakuprelease.hauptarm)
 		{
-			werte_bakuprelease.hauptarm_aktuell = System.Math.Max(werte_bakuprelease.hauptarm_aktuell - 1.0 * (double)werte_bakuprelease.daempfungHA, werte_bakuprelease.hauptarm);
+			werte_bakuprelease.hauptarm_aktuell = System.Math.Max(werte_bakuprelease.hauptarm_aktuell - 1.0 * werte_bakuprelease.daempfungHA, werte_bakuprelease.hauptarm);
 		}
 		// Clamp to -100..100 whatever target was set, so wind and other readers of the current
 		// value stay in range.
@@ -342,11 +342,11 @@ public class werte_bakuprelease : MonoBehaviour
 		// Same fixed-step easing for the gondola arm, using daempfungGA.
 		if (werte_bakuprelease.gondelarm_aktuell < werte_bakuprelease.gondelarm)
 		{
-			werte_bakuprelease.gondelarm_aktuell = System.Math.Min(werte_bakuprelease.gondelarm_aktuell + 1.0 * (double)werte_bakuprelease.daempfungGA, werte_bakuprelease.gondelarm);
+			werte_bakuprelease.gondelarm_aktuell = System.Math.Min(werte_bakuprelease.gondelarm_aktuell + 1.0 * werte_bakuprelease.daempfungGA, werte_bakuprelease.gondelarm);
 		}
 		else if (werte_bakuprelease.gondelarm_aktuell > werte_bakuprelease.gondelarm)
 		{
-			werte_bakuprelease.gondelarm_aktuell = System.Math.Max(werte_bakuprelease.gondelarm_aktuell - 1.0 * (double)werte_bakuprelease.daempfungGA, werte_bakuprelease.gondelarm);
+			werte_bakuprelease.gondelarm_aktuell = System.Math.Max(werte_bakuprelease.gondelarm_aktuell - 1.0 * werte_bakuprelease.daempfungGA, werte_bakuprelease.gondelarm);
 		}
 		if (werte_bakuprelease.gondelarm_aktuell > 100.0)
 		{
@@ -366,11 +366,11 @@ public class werte_bakuprelease : MonoBehaviour
 		// the two arm targets.
 		if (werte_bakuprelease.gondel_aktuell < werte_bakuprelease.gondel)
 		{
-			werte_bakuprelease.gondel_aktuell = System.Math.Min(werte_bakuprelease.gondel_aktuell + 1.0 * (double)werte_bakuprelease.daempfungG, werte_bakuprelease.gondel);
+			werte_bakuprelease.gondel_aktuell = System.Math.Min(werte_bakuprelease.gondel_aktuell + 1.0 * werte_bakuprelease.daempfungG, werte_bakuprelease.gondel);
 		}
 		else if (werte_bakuprelease.gondel_aktuell > werte_bakuprelease.gondel)
 		{
-			werte_bakuprelease.gondel_aktuell = System.Math.Max(werte_bakuprelease.gondel_aktuell - 1.0 * (double)werte_bakuprelease.daempfungG, werte_bakuprelease.gondel);
+			werte_bakuprelease.gondel_aktuell = System.Math.Max(werte_bakuprelease.gondel_aktuell - 1.0 * werte_bakuprelease.daempfungG, werte_bakuprelease.gondel);
 		}
 		if (werte_bakuprelease.gondel_aktuell > 100.0)
 		{
@@ -392,10 +392,10 @@ public class werte_bakuprelease : MonoBehaviour
 		// false. Its white light flags the white cone.
 		if (werte_bakuprelease.strobe == true)
 		{
-			((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-			((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-			((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-			((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+			werte_bakuprelease.l1.light.enabled = true;
+			werte_bakuprelease.l2.light.enabled = true;
+			werte_bakuprelease.l3.light.enabled = true;
+			werte_bakuprelease.l4.light.enabled = true;
 			werte_bakuprelease.kegelweiss = true;
 			werte_bakuprelease.kegelrot = false;
 			werte_bakuprelease.kegelblau = false;
@@ -474,12 +474,12 @@ public class werte_bakuprelease : MonoBehaviour
 			werte_bakuprelease.kegelgruen = false;
 			// Only l1 is checked. The four lights are switched on and off together everywhere in
 			// this method, so l1 stands for all of them.
-			if (!((Behaviour)werte_bakuprelease.l1.light).enabled)
+			if (!werte_bakuprelease.l1.light.enabled)
 			{
-				((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+				werte_bakuprelease.l1.light.enabled = true;
+				werte_bakuprelease.l2.light.enabled = true;
+				werte_bakuprelease.l3.light.enabled = true;
+				werte_bakuprelease.l4.light.enabled = true;
 			}
 			werte_bakuprelease.l1.light.color = Color.white;
 			werte_bakuprelease.l1.light.intensity = (float)werte_bakuprelease.lightintense;
@@ -501,12 +501,12 @@ public class werte_bakuprelease : MonoBehaviour
 			werte_bakuprelease.kegelblau = false;
 			werte_bakuprelease.kegelgelb = false;
 			werte_bakuprelease.kegelgruen = false;
-			if (!((Behaviour)werte_bakuprelease.l1.light).enabled)
+			if (!werte_bakuprelease.l1.light.enabled)
 			{
-				((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+				werte_bakuprelease.l1.light.enabled = true;
+				werte_bakuprelease.l2.light.enabled = true;
+				werte_bakuprelease.l3.light.enabled = true;
+				werte_bakuprelease.l4.light.enabled = true;
 			}
 			werte_bakuprelease.l1.light.color = Color.red;
 			werte_bakuprelease.l1.light.intensity = (float)werte_bakuprelease.lightintense;
@@ -528,12 +528,12 @@ public class werte_bakuprelease : MonoBehaviour
 			werte_bakuprelease.kegelblau = true;
 			werte_bakuprelease.kegelgelb = false;
 			werte_bakuprelease.kegelgruen = false;
-			if (!((Behaviour)werte_bakuprelease.l1.light).enabled)
+			if (!werte_bakuprelease.l1.light.enabled)
 			{
-				((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+				werte_bakuprelease.l1.light.enabled = true;
+				werte_bakuprelease.l2.light.enabled = true;
+				werte_bakuprelease.l3.light.enabled = true;
+				werte_bakuprelease.l4.light.enabled = true;
 			}
 			werte_bakuprelease.l1.light.color = Color.blue;
 			werte_bakuprelease.l1.light.intensity = (float)werte_bakuprelease.lightintense;
@@ -555,12 +555,12 @@ public class werte_bakuprelease : MonoBehaviour
 			werte_bakuprelease.kegelblau = false;
 			werte_bakuprelease.kegelgelb = true;
 			werte_bakuprelease.kegelgruen = false;
-			if (!((Behaviour)werte_bakuprelease.l1.light).enabled)
+			if (!werte_bakuprelease.l1.light.enabled)
 			{
-				((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+				werte_bakuprelease.l1.light.enabled = true;
+				werte_bakuprelease.l2.light.enabled = true;
+				werte_bakuprelease.l3.light.enabled = true;
+				werte_bakuprelease.l4.light.enabled = true;
 			}
 			werte_bakuprelease.l1.light.color = Color.yellow;
 			werte_bakuprelease.l1.light.intensity = (float)werte_bakuprelease.lightintense;
@@ -582,12 +582,12 @@ public class werte_bakuprelease : MonoBehaviour
 			werte_bakuprelease.kegelblau = false;
 			werte_bakuprelease.kegelgelb = false;
 			werte_bakuprelease.kegelgruen = true;
-			if (!((Behaviour)werte_bakuprelease.l1.light).enabled)
+			if (!werte_bakuprelease.l1.light.enabled)
 			{
-				((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+				werte_bakuprelease.l1.light.enabled = true;
+				werte_bakuprelease.l2.light.enabled = true;
+				werte_bakuprelease.l3.light.enabled = true;
+				werte_bakuprelease.l4.light.enabled = true;
 			}
 			werte_bakuprelease.l1.light.color = Color.green;
 			werte_bakuprelease.l1.light.intensity = (float)werte_bakuprelease.lightintense;
@@ -609,36 +609,36 @@ public class werte_bakuprelease : MonoBehaviour
 			werte_bakuprelease.kegelblau = false;
 			werte_bakuprelease.kegelgelb = false;
 			werte_bakuprelease.kegelgruen = false;
-			if (!((Behaviour)werte_bakuprelease.l1.light).enabled)
+			if (!werte_bakuprelease.l1.light.enabled)
 			{
-				((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+				werte_bakuprelease.l1.light.enabled = true;
+				werte_bakuprelease.l2.light.enabled = true;
+				werte_bakuprelease.l3.light.enabled = true;
+				werte_bakuprelease.l4.light.enabled = true;
 			}
 			// PingPong over duration (2 s by default) gives a blend factor that rises from 0 to 1
 			// and falls back, one round trip every 4 s.
-			float num = Mathf.PingPong(Time.time, duration) / duration;
+			float t = Mathf.PingPong(Time.time, duration) / duration;
 			// Lights 1 and 4 fade between green and red in opposite directions, as do lights 2 and
 			// 3 between yellow and blue, so at any moment each pair shows opposite ends of its
 			// fade.
-			werte_bakuprelease.l1.light.color = Color.Lerp(Color.green, Color.red, num);
+			werte_bakuprelease.l1.light.color = Color.Lerp(Color.green, Color.red, t);
 			werte_bakuprelease.l1.light.intensity = (float)werte_bakuprelease.lightintense;
-			werte_bakuprelease.l2.light.color = Color.Lerp(Color.yellow, Color.blue, num);
+			werte_bakuprelease.l2.light.color = Color.Lerp(Color.yellow, Color.blue, t);
 			werte_bakuprelease.l2.light.intensity = (float)werte_bakuprelease.lightintense;
-			werte_bakuprelease.l3.light.color = Color.Lerp(Color.blue, Color.yellow, num);
+			werte_bakuprelease.l3.light.color = Color.Lerp(Color.blue, Color.yellow, t);
 			werte_bakuprelease.l3.light.intensity = (float)werte_bakuprelease.lightintense;
-			werte_bakuprelease.l4.light.color = Color.Lerp(Color.red, Color.green, num);
+			werte_bakuprelease.l4.light.color = Color.Lerp(Color.red, Color.green, t);
 			werte_bakuprelease.l4.light.intensity = (float)werte_bakuprelease.lightintense;
 		}
 		else if (werte_bakuprelease.lichtmodus == "hard1")
 		{
-			if (!((Behaviour)werte_bakuprelease.l1.light).enabled)
+			if (!werte_bakuprelease.l1.light.enabled)
 			{
-				((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+				werte_bakuprelease.l1.light.enabled = true;
+				werte_bakuprelease.l2.light.enabled = true;
+				werte_bakuprelease.l3.light.enabled = true;
+				werte_bakuprelease.l4.light.enabled = true;
 			}
 			// Phase order within the 3 s counter cycle: green (0..1), blue (1..2), then red while
 			// the counter is in -1..0 after its reset.
@@ -705,12 +705,12 @@ public class werte_bakuprelease : MonoBehaviour
 		}
 		else if (werte_bakuprelease.lichtmodus == "hard2")
 		{
-			if (!((Behaviour)werte_bakuprelease.l1.light).enabled)
+			if (!werte_bakuprelease.l1.light.enabled)
 			{
-				((Behaviour)werte_bakuprelease.l1.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l2.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l3.light).enabled = true;
-				((Behaviour)werte_bakuprelease.l4.light).enabled = true;
+				werte_bakuprelease.l1.light.enabled = true;
+				werte_bakuprelease.l2.light.enabled = true;
+				werte_bakuprelease.l3.light.enabled = true;
+				werte_bakuprelease.l4.light.enabled = true;
 			}
 			// Each second the four colours change across the lights. Every phase clears the kegel
 			// flags.
@@ -771,10 +771,10 @@ public class werte_bakuprelease : MonoBehaviour
 			werte_bakuprelease.scheinwerfer2 = "aus";
 			werte_bakuprelease.scheinwerfer3 = "aus";
 			werte_bakuprelease.scheinwerfer4 = "aus";
-			((Behaviour)werte_bakuprelease.l1.light).enabled = false;
-			((Behaviour)werte_bakuprelease.l2.light).enabled = false;
-			((Behaviour)werte_bakuprelease.l3.light).enabled = false;
-			((Behaviour)werte_bakuprelease.l4.light).enabled = false;
+			werte_bakuprelease.l1.light.enabled = false;
+			werte_bakuprelease.l2.light.enabled = false;
+			werte_bakuprelease.l3.light.enabled = false;
+			werte_bakuprelease.l4.light.enabled = false;
 			werte_bakuprelease.kegelweiss = false;
 			werte_bakuprelease.kegelrot = false;
 			werte_bakuprelease.kegelblau = false;
