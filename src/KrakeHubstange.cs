@@ -12,15 +12,15 @@ public class KrakeHubstange : MonoBehaviour {
 	public ConfigurableJoint joint1;
 
 	public  void FixedUpdate (){
-		rigidbody.drag = (float)0;
+		rigidbody.drag = 0;
 		rigidbody.angularDrag = 0.05f;
 
 	}
 
 	public  void  Main (){
 		joint1 = (ConfigurableJoint)gameObject.AddComponent("ConfigurableJoint");
-		joint1.anchor = new Vector3((float)0,(float)0,(float)0);
-		joint1.axis = new Vector3((float)0,(float)0,(float)1);
-		joint1.secondaryAxis = new Vector3((float)0,(float)1,(float)0);
+		joint1.anchor = new Vector3(0,0,0);
+		joint1.axis = new Vector3(0,0,1);
+		joint1.secondaryAxis = new Vector3(0,1,0);
 	}
 }

@@ -43,7 +43,7 @@ public class glow_button : MonoBehaviour
 	{
 		// Must run before any slice access. Update reads themats every frame and would fail on
 		// null if Start had not run first.
-		themats = ((Component)(this)).renderer.materials;
+		themats = renderer.materials;
 		// The base texture is set once here to the unlit image and Update never changes it. Only
 		// the _Illum texture below switches between lit and unlit.
 		RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "mainTexture", lichtaus);
@@ -61,12 +61,10 @@ public class glow_button : MonoBehaviour
 	/// </summary>
 	public virtual void  Update()
 	{
-		// hj is always true, so each comparison with hj is the same as testing the flag itself.
-		bool hj = Convert.ToBoolean(true);
 		// Lamp 1 is lit only while maineng and mainswitch are both true.
 		if (buttonnr == 1)
 		{
-			if (krakewerte.maineng == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.maineng && krakewerte.mainswitch)
 			{
 				// The lit path sets the texture first, then the colour, then the alpha. If the
 				// alpha step ran before the colour assignment, that assignment would overwrite it.
@@ -107,7 +105,7 @@ public class glow_button : MonoBehaviour
 		// Lamp 2 depends on mainswitch alone, so it acts as the power indicator.
 		if (buttonnr == 2)
 		{
-			if (krakewerte.mainswitch == hj)
+			if (krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -134,7 +132,7 @@ public class glow_button : MonoBehaviour
 		// Lamp 3 is lit while excenteroben is true and the main switch is on.
 		if (buttonnr == 3)
 		{
-			if (krakewerte.excenteroben == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.excenteroben && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -162,7 +160,7 @@ public class glow_button : MonoBehaviour
 		// two positions of one flag, and while the main switch is on exactly one of them is lit.
 		if (buttonnr == 4)
 		{
-			if (!krakewerte.excenteroben && krakewerte.mainswitch == hj)
+			if (!krakewerte.excenteroben && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -190,7 +188,7 @@ public class glow_button : MonoBehaviour
 		// require mainswitch.
 		if (buttonnr == 5)
 		{
-			if (krakewerte.modus1an == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.modus1an && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -216,7 +214,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 6)
 		{
-			if (krakewerte.modus2an == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.modus2an && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -242,7 +240,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 7)
 		{
-			if (krakewerte.modus3an == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.modus3an && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -268,7 +266,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 8)
 		{
-			if (krakewerte.modus4an == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.modus4an && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -294,7 +292,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 9)
 		{
-			if (krakewerte.modus5an == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.modus5an && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -320,7 +318,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 10)
 		{
-			if (krakewerte.modus6an == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.modus6an && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -346,7 +344,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 11)
 		{
-			if (krakewerte.modus7an == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.modus7an && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -372,7 +370,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 12)
 		{
-			if (krakewerte.modus8an == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.modus8an && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -399,7 +397,7 @@ public class glow_button : MonoBehaviour
 		// Lit while buegeloffen is false, so this lamp shows the closed state, not the open one.
 		if (buttonnr == 13)
 		{
-			if (!krakewerte.buegeloffen && krakewerte.mainswitch == hj)
+			if (!krakewerte.buegeloffen && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -426,7 +424,7 @@ public class glow_button : MonoBehaviour
 		// Lamp 14 follows excenterdreh together with mainswitch.
 		if (buttonnr == 14)
 		{
-			if (krakewerte.excenterdreh == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.excenterdreh && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -453,7 +451,7 @@ public class glow_button : MonoBehaviour
 		// Lamp 15 follows kreuzeng together with mainswitch.
 		if (buttonnr == 15)
 		{
-			if (krakewerte.kreuzeng == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.kreuzeng && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -479,7 +477,7 @@ public class glow_button : MonoBehaviour
 		
 		if (buttonnr == 16)
 		{
-			if (krakewerte.mainswitch == hj && (krakewerte.notaus == hj || !krakewerte.hubeng || !krakewerte.kreuzeng || !krakewerte.maineng))
+			if (krakewerte.mainswitch && (krakewerte.notaus || !krakewerte.hubeng || !krakewerte.kreuzeng || !krakewerte.maineng))
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -506,7 +504,7 @@ public class glow_button : MonoBehaviour
 		// Lamp 17 follows lichtswitch1 together with mainswitch.
 		if (buttonnr == 17)
 		{
-			if (krakewerte.lichtswitch1 == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.lichtswitch1 && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
@@ -534,7 +532,7 @@ public class glow_button : MonoBehaviour
 		// drives maineng, kreuzeng and hubeng.
 		if (buttonnr == 18)
 		{
-			if (krakewerte.hubeng == hj && krakewerte.mainswitch == hj)
+			if (krakewerte.hubeng && krakewerte.mainswitch)
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);

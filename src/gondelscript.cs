@@ -14,18 +14,17 @@ public class gondelscript : MonoBehaviour {
 	}
 	
 	public  void  FixedUpdate (){
-		bool  buegelzu = true;
 		float  bspeed;
 		JointMotor  motor1;
 		float  force;
 		JointMotor  _jointMotor;
 		// While the bars are open, the motor force ramps up and acts as a brake on the gondola.
 		// Once they close, the force drops to a near-zero value and the ramp restarts from 0.
-		if ((krakewerte.buegeloffen == buegelzu)) {
+		if (krakewerte.buegeloffen) {
 			// The force grows by 0.00002 per second, so reaching the 0.1 cap takes about 5000
 			// seconds.
-			bremseist += 0.00002f * UnityEngine.Time.deltaTime;
-			bremseist = Mathf.Clamp(bremseist,(float)0,0.1f);
+			bremseist += 0.00002f * Time.deltaTime;
+			bremseist = Mathf.Clamp(bremseist,0,0.1f);
 			bspeed = bremseist;
 			
 			motor1 = hingeJoint.motor;

@@ -13,16 +13,15 @@ public class krakeExzenterMotor : MonoBehaviour {
 	}
 
 	public  void  Update (){
-		bool  _true = true;
 		// drehist moves 0.8 per second toward drehsoll while excenterdreh is set, and back toward
 		// 0 otherwise. It can pass either bound by one frame's step.
-		if( krakewerte.excenterdreh == _true
-		   && !(drehist >= drehsoll) ) drehist += 0.8f * UnityEngine.Time.deltaTime;
-		if (!krakewerte.excenterdreh && !(drehist <= 0) ) drehist -= 0.8f * UnityEngine.Time.deltaTime;
+		if( krakewerte.excenterdreh
+		   && !(drehist >= drehsoll) ) drehist += 0.8f * Time.deltaTime;
+		if (!krakewerte.excenterdreh && !(drehist <= 0) ) drehist -= 0.8f * Time.deltaTime;
 	}
 	
 	public  void  FixedUpdate (){
-		krspeed = 20 * UnityEngine.Time.deltaTime * drehist;
+		krspeed = 20 * Time.deltaTime * drehist;
 		// The joint motor is switched off, so the rotation is applied straight to the transform.
 		hingeJoint.useMotor = false;
 		transform.Rotate(0,0,-krspeed);

@@ -11,7 +11,7 @@ public class krakeExzenterring : MonoBehaviour {
 
 	public  void  FixedUpdate (){
 		speedSoll = krakewerte.mainspeed;
-		rigidbody.drag = (float)0;
+		rigidbody.drag = 0;
 		rigidbody.angularDrag = 0.05f;
 		hingeJoint.useMotor = true;
 		int  force = 20000;

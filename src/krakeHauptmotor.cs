@@ -11,13 +11,13 @@ public class krakeHauptmotor : MonoBehaviour {
 	public  void  FixedUpdate (){
 		speedSoll = krakewerte.mainspeed;
 		rigidbody.mass = 2;
-		rigidbody.drag = (float)0;
+		rigidbody.drag = 0;
 		rigidbody.angularDrag = 0.05f;
 		hingeJoint.useMotor = true;
 		// Speed rises 3.9 per second and falls 4 per second toward mainspeed. Going from 0 to the
 		// cap of 62 takes about 16 seconds.
-		if (!(speedSoll <= speedIst) ) speedIst += 3.9f * UnityEngine.Time.deltaTime;
-		if (!(speedSoll >= speedIst) ) speedIst -= 4f * UnityEngine.Time.deltaTime;
+		if (!(speedSoll <= speedIst) ) speedIst += 3.9f * Time.deltaTime;
+		if (!(speedSoll >= speedIst) ) speedIst -= 4f * Time.deltaTime;
 		if (!(speedSoll > 0.1f) ) speedSoll = 0;
 		if (!(speedIst > 0) ) speedIst = 0;
 		// Below 5, the main rotation counts as slow enough for the bars to open.

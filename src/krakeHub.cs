@@ -22,12 +22,11 @@ public class krakeHub : MonoBehaviour {
 	}
 	
 	public void FixedUpdate (){
-		bool  _true = true;
 		// Exzenter moves 0.02 per physics step between 0 and 13. A full lift takes 650 steps,
 		// which is 13 seconds at a 0.02 s fixed step.
 		if (!krakewerte.excenteroben
 		    && !(krakewerte.Exzenter <= 0) ) krakewerte.Exzenter -= 0.02f;
-		if (krakewerte.excenteroben == _true
+		if (krakewerte.excenteroben
 		    && !(krakewerte.Exzenter >= 13) ) krakewerte.Exzenter += 0.02f;
 		// Min and max are the same value, which pins the hinge at one angle. For example, an
 		// Exzenter of 13 gives 32.5 degrees.
@@ -47,7 +46,7 @@ public class krakeHub : MonoBehaviour {
 	}
 
 	public  void  Main (){
-		hingeJoint.anchor = new Vector3(-1.1f,-0.075f,(float)0);
-		hingeJoint.axis = new Vector3((float)0,-1,(float)0);
+		hingeJoint.anchor = new Vector3(-1.1f,-0.075f,0);
+		hingeJoint.axis = new Vector3(0,-1,0);
 	}
 }

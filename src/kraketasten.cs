@@ -42,7 +42,6 @@ public class kraketasten : MonoBehaviour {
 	}
 	
 	public  void  Update (){
-		bool  _true = true;
 		// Tab and Backspace work even while the main switch is off. Every other key is ignored
 		// until the switch is on.
 		if (Input.GetKeyDown(KeyCode.Tab)) {
@@ -50,7 +49,7 @@ public class kraketasten : MonoBehaviour {
 			soundtarget2.audio.Play();
 		}
 		if (Input.GetKeyDown(KeyCode.Backspace)) krakewerte.notaus = true;
-		if (krakewerte.mainswitch == _true) {
+		if (krakewerte.mainswitch) {
 			if (Input.GetKeyDown(KeyCode.H)) krakewerte.hupeAn = true;
 			if (Input.GetKeyUp(KeyCode.H)) krakewerte.hupeAn = false;
 			if (Input.GetKeyDown(KeyCode.N)) krakewerte.nebelan = true;
@@ -139,7 +138,7 @@ public class kraketasten : MonoBehaviour {
 			// Holding v gives at least speed 4. Releasing it drops to 0 only if the speed was not
 			// raised above 4 in the meantime.
 			if (Input.GetKeyDown(@"v")
-			    && !(krakewerte.mainspeed >= 4) && krakewerte.maineng == _true) krakewerte.mainspeed = 4;
+			    && !(krakewerte.mainspeed >= 4) && krakewerte.maineng) krakewerte.mainspeed = 4;
 			if (Input.GetKeyUp(@"v")
 			    && !(krakewerte.mainspeed > 4) ) krakewerte.mainspeed = 0;
 			if (Input.GetKeyDown(@"x")) krakewerte.kreuzeng=!krakewerte.kreuzeng;
@@ -147,8 +146,8 @@ public class kraketasten : MonoBehaviour {
 			// The bars toggle only when lift, cross and main rotation all report ready. The g1
 			// animation stands for all twenty, so a new toggle waits until its animation finishes.
 			if (Input.GetKeyDown(@"b") && !g1.animation.isPlaying
-			    && krakewerte.hspeedready == _true && krakewerte.kspeedready == _true
-			    && krakewerte.mspeedready == _true) {
+			    && krakewerte.hspeedready && krakewerte.kspeedready
+			    && krakewerte.mspeedready) {
 				if (!krakewerte.buegeloffen) {
 					krakewerte.buegeloffen=true;
 					g1.animation.Play("auf");
@@ -201,25 +200,24 @@ public class kraketasten : MonoBehaviour {
 	}
 	
 	public  void  FixedUpdate (){
-		bool  _true = true;
-		if (krakewerte.mainswitch == _true) {
+		if (krakewerte.mainswitch) {
 			// Raising speed is blocked while the bars are open, but lowering is still allowed so
 			// the ride can slow down.
 			if (Input.GetKey(@"q") && !krakewerte.buegeloffen
-			    && krakewerte.maineng == _true) krakewerte.mainspeed += 4.2f * UnityEngine.Time.deltaTime;
+			    && krakewerte.maineng) krakewerte.mainspeed += 4.2f * Time.deltaTime;
 			if (Input.GetKey(@"a")
-			    && krakewerte.maineng == _true) krakewerte.mainspeed -= 4.1f * UnityEngine.Time.deltaTime;
-			if (Input.GetKey(@"w") && !krakewerte.buegeloffen && krakewerte.kreuzeng == _true) krakewerte.kreuzspeed += 12 * UnityEngine.Time.deltaTime;
-			if (Input.GetKey(@"s") && krakewerte.kreuzeng == _true) krakewerte.kreuzspeed -= 12 * UnityEngine.Time.deltaTime;
-			if (Input.GetKey(@"e") && !krakewerte.buegeloffen && krakewerte.hubeng == _true) krakewerte.excenteroben=true;
-			if (Input.GetKey(@"d") && krakewerte.hubeng == _true) krakewerte.excenteroben=false;
-			if (Input.GetKey(@"r") && krakewerte.hubeng == _true) krakewerte.excenterdreh=true;
-			if (Input.GetKey(@"f") && krakewerte.hubeng == _true) krakewerte.excenterdreh=false;
+			    && krakewerte.maineng) krakewerte.mainspeed -= 4.1f * Time.deltaTime;
+			if (Input.GetKey(@"w") && !krakewerte.buegeloffen && krakewerte.kreuzeng) krakewerte.kreuzspeed += 12 * Time.deltaTime;
+			if (Input.GetKey(@"s") && krakewerte.kreuzeng) krakewerte.kreuzspeed -= 12 * Time.deltaTime;
+			if (Input.GetKey(@"e") && !krakewerte.buegeloffen && krakewerte.hubeng) krakewerte.excenteroben=true;
+			if (Input.GetKey(@"d") && krakewerte.hubeng) krakewerte.excenteroben=false;
+			if (Input.GetKey(@"r") && krakewerte.hubeng) krakewerte.excenterdreh=true;
+			if (Input.GetKey(@"f") && krakewerte.hubeng) krakewerte.excenterdreh=false;
 			// These clamps apply only while the main switch is on.
-			krakewerte.mainspeed=Mathf.Clamp(krakewerte.mainspeed,(float)0,(float)62);
-			krakewerte.kreuzspeed=Mathf.Clamp(krakewerte.kreuzspeed,(float)0,(float)128);
-			krakewerte.ExzenterS=Mathf.Clamp(krakewerte.ExzenterS,(float)0,0.06f);
-			krakewerte.ExzenterS2=Mathf.Clamp(krakewerte.ExzenterS2,(float)0,(float)5);
+			krakewerte.mainspeed=Mathf.Clamp(krakewerte.mainspeed,0,62);
+			krakewerte.kreuzspeed=Mathf.Clamp(krakewerte.kreuzspeed,0,128);
+			krakewerte.ExzenterS=Mathf.Clamp(krakewerte.ExzenterS,0,0.06f);
+			krakewerte.ExzenterS2=Mathf.Clamp(krakewerte.ExzenterS2,0,5);
 		}
 	}
 	

@@ -47,8 +47,6 @@ public class kraketasten_bak : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on = true;
-
         // Tab toggles main power in both directions and plays the motor start sound either way. It
         // is checked before the mainswitch gate so power can be turned back on.
         if (Input.GetKeyDown(KeyCode.Tab))
@@ -62,7 +60,7 @@ public class kraketasten_bak : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.Backspace))
             krakewerte.notaus = true;
 
-        if (krakewerte.mainswitch == on)
+        if (krakewerte.mainswitch)
         {
             // Horn and fog follow the key while it is held: down sets the flag, up clears it. A
             // key released while power is off leaves the flag set until the next press and release
@@ -204,21 +202,21 @@ public class kraketasten_bak : MonoBehaviour
 
             // The toggles and v are read here, once a frame, where a key's down and up always show.
             if (Input.GetKeyDown("y"))
-                krakewerte.maineng = !(krakewerte.maineng);
+                krakewerte.maineng = !krakewerte.maineng;
 
             // Pressing v lifts mainspeed to 4 if it is below that. Releasing v drops it back to 0
             // only if it is still at or below 4, so speed gained with q is kept.
-            if (Input.GetKeyDown("v") && krakewerte.mainspeed < 4 && krakewerte.maineng == on)
+            if (Input.GetKeyDown("v") && krakewerte.mainspeed < 4 && krakewerte.maineng)
                 krakewerte.mainspeed = 4;
 
             if (Input.GetKeyUp("v") && krakewerte.mainspeed <= 4)
                 krakewerte.mainspeed = 0;
 
             if (Input.GetKeyDown("x"))
-                krakewerte.kreuzeng = !(krakewerte.kreuzeng);
+                krakewerte.kreuzeng = !krakewerte.kreuzeng;
 
             if (Input.GetKeyDown("c"))
-                krakewerte.hubeng = !(krakewerte.hubeng);
+                krakewerte.hubeng = !krakewerte.hubeng;
 
             // The bars toggle only when the ride is near rest (mainspeed ≤ 4, kreuzspeed ≤ 1) and
             // the eccentric is down. The isPlaying check looks at g1 alone and uses it as a proxy
@@ -287,35 +285,33 @@ public class kraketasten_bak : MonoBehaviour
     /// </summary>
     public virtual void FixedUpdate()
     {
-        bool on = true;
-
-        if (krakewerte.mainswitch == on)
+        if (krakewerte.mainswitch)
         {
             // Speeding up needs closed bars and the drive enabled. Slowing down (a, s) needs only
             // the drive, so the ride can always be brought down.
-            if (Input.GetKey("q") && !krakewerte.buegeloffen && krakewerte.maineng == on)
+            if (Input.GetKey("q") && !krakewerte.buegeloffen && krakewerte.maineng)
                 krakewerte.mainspeed += 4.2f * Time.deltaTime;
 
-            if (Input.GetKey("a") && krakewerte.maineng == on)
+            if (Input.GetKey("a") && krakewerte.maineng)
                 krakewerte.mainspeed -= 4.1f * Time.deltaTime;
 
-            if (Input.GetKey("w") && !krakewerte.buegeloffen && krakewerte.kreuzeng == on)
+            if (Input.GetKey("w") && !krakewerte.buegeloffen && krakewerte.kreuzeng)
                 krakewerte.kreuzspeed += 12 * Time.deltaTime;
 
-            if (Input.GetKey("s") && krakewerte.kreuzeng == on)
+            if (Input.GetKey("s") && krakewerte.kreuzeng)
                 krakewerte.kreuzspeed -= 12 * Time.deltaTime;
 
             // Raising the eccentric needs closed bars. Lowering it (d) does not.
-            if (Input.GetKey("e") && !krakewerte.buegeloffen && krakewerte.hubeng == on)
+            if (Input.GetKey("e") && !krakewerte.buegeloffen && krakewerte.hubeng)
                 krakewerte.excenteroben = true;
 
-            if (Input.GetKey("d") && krakewerte.hubeng == on)
+            if (Input.GetKey("d") && krakewerte.hubeng)
                 krakewerte.excenteroben = false;
 
-            if (Input.GetKey("r") && krakewerte.hubeng == on)
+            if (Input.GetKey("r") && krakewerte.hubeng)
                 krakewerte.excenterdreh = true;
 
-            if (Input.GetKey("f") && krakewerte.hubeng == on)
+            if (Input.GetKey("f") && krakewerte.hubeng)
                 krakewerte.excenterdreh = false;
 
             // Speeds are clamped once per step, after all input has been applied, so they never go

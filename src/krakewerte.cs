@@ -251,8 +251,6 @@ public class krakewerte : MonoBehaviour
 
     public virtual void Update()
     {
-        bool on = true;
-
         // counter runs from -1 up to just over 2, about a 3 s cycle. The hard patterns show their
         // third phase for the stretch from 2 back through -1 to 0, so that phase lasts about 1 s,
         // as long as the other two.
@@ -264,7 +262,7 @@ public class krakewerte : MonoBehaviour
         strobecounter += Time.deltaTime;
         if (strobecounter > 0.12f) strobecounter = 0;
 
-        if (hupeAn == on)
+        if (hupeAn)
         {
             // Play is guarded by isPlaying because the horn clip loops (set in Start). Calling
             // Play every frame would restart it.
@@ -275,7 +273,7 @@ public class krakewerte : MonoBehaviour
             if (hupe.audio.isPlaying) hupe.audio.Stop();
         }
 
-        if (nebelan == on)
+        if (nebelan)
         {
             // Example: mainspeed 62 and kreuzspeed 125 give 0.31 + 0.3125 = 0.6225. The random
             // velocity then becomes about (-1.88, 0.77, 1.94), so the fog spreads more as the ride
@@ -294,7 +292,7 @@ public class krakewerte : MonoBehaviour
         // Strobe is checked before lichtmodus and overrides any colour mode while held. Intensity
         // is first set to 6 for all four lights, then each slot sets it to 10 or 0. Within one
         // frame, the last assignment wins.
-        if (strobe == on)
+        if (strobe)
         {
             l1.light.enabled = true;
             l2.light.enabled = true;
@@ -704,8 +702,6 @@ public class krakewerte : MonoBehaviour
     /// </summary>
     public virtual void LateUpdate()
     {
-        bool on = true;
-
         // Power off zeroes both speeds, stops eccentric rotation and clears all modes and lights.
         // It leaves excenteroben and the bar state unchanged.
         if (!mainswitch)
@@ -730,7 +726,7 @@ public class krakewerte : MonoBehaviour
 
         // The emergency stop disables the main and cross drives but not hubeng. The flag is
         // cleared so it acts once per press. The drives stay off until y or x re-enables them.
-        if (notaus == on)
+        if (notaus)
         {
             maineng = false;
             kreuzeng = false;

@@ -29,7 +29,7 @@ public class kreuzmotor : UnityEngine.MonoBehaviour
 			motor2.force = force;
 			gameObject.hingeJoint.motor = motor2;
 		}
-		krakewerte.kreuzspeed = UnityEngine.Mathf.Clamp(krakewerte.kreuzspeed, (float)0, (float)250);
+		krakewerte.kreuzspeed = UnityEngine.Mathf.Clamp(krakewerte.kreuzspeed, 0, 250);
 	}
 	public virtual void Main()
 	{
