@@ -113,32 +113,31 @@ public class gui_backup1 : MonoBehaviour
 	
 	public void OnGUI()
 	{
-		bool isTrue = true;
 		// The shadow strip starts at y = 28 and the 30-pixel bar drawn next covers its top 2
 		// pixels, leaving a 6-pixel shadow below the bar. Both are 100 pixels wider than the
 		// monitor resolution.
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 28f, (float)(UnityEngine.Screen.currentResolution.width + 100), (float)8), this.schatten, UnityEngine.ScaleMode.StretchToFill);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 0f, (float)(UnityEngine.Screen.currentResolution.width + 100), (float)30), this.leiste, UnityEngine.ScaleMode.StretchToFill);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 0f, (float)37, (float)30), this.logo);
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float)40, (float)8, (float)120, (float)20), this.vhaupt, this.txt_weiss);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)80, (float)13, (float)50, (float)4), this.ist_bg);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 28f, UnityEngine.Screen.currentResolution.width + 100, 8), this.schatten, UnityEngine.ScaleMode.StretchToFill);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 0f, UnityEngine.Screen.currentResolution.width + 100, 30), this.leiste, UnityEngine.ScaleMode.StretchToFill);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 0f, 37, 30), this.logo);
+		UnityEngine.GUI.Label(new UnityEngine.Rect(40, 8, 120, 20), this.vhaupt, this.txt_weiss);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(80, 13, 50, 4), this.ist_bg);
 		// Each status bar draws its fill from x = 105, the middle of the 50-pixel background that
 		// spans 80 to 130, at 0.25 pixels per unit. A hauptarm_aktuell of 100 gives a 25-pixel
 		// fill that ends exactly at the background's right edge (130). Values beyond ±100 draw
 		// past the background.
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)105, (float)13, ((float)werte.hauptarm_aktuell) * 0.25f, (float)4), this.ist);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(105, 13, (float)werte.hauptarm_aktuell * 0.25f, 4), this.ist);
 		// The 3-pixel target marker uses the same origin and scale as the fill, so it sits on the
 		// fill's end once actual equals target. For example, a target of 40 places it at 105 + 10
 		// = 115.
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(105f + (((float)werte.hauptarm) * 0.25f), (float)13, (float)3, (float)4), this.soll);
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float)150, (float)8, (float)120, (float)20), this.varm, this.txt_weiss);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)180, (float)13, (float)50, (float)4), this.ist_bg);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)205, (float)13, ((float)werte.gondelarm_aktuell) * 0.25f, (float)4), this.ist);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(205f + (((float)werte.gondelarm) * 0.25f), (float)13, (float)3, (float)4), this.soll);
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float)250, (float)8, (float)120, (float)20), this.vgondel, this.txt_weiss);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)300, (float)13, (float)50, (float)4), this.ist_bg);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)325, (float)13, ((float)werte.gondel_aktuell) * 0.25f, (float)4), this.ist);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(325 + (((float)werte.gondel) * 0.25f)), (float)13, (float)3, (float)4), this.soll);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(105f + werte.hauptarm * 0.25f, 13, 3, 4), this.soll);
+		UnityEngine.GUI.Label(new UnityEngine.Rect(150, 8, 120, 20), this.varm, this.txt_weiss);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(180, 13, 50, 4), this.ist_bg);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(205, 13, (float)werte.gondelarm_aktuell * 0.25f, 4), this.ist);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(205f + werte.gondelarm * 0.25f, 13, 3, 4), this.soll);
+		UnityEngine.GUI.Label(new UnityEngine.Rect(250, 8, 120, 20), this.vgondel, this.txt_weiss);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(300, 13, 50, 4), this.ist_bg);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(325, 13, (float)werte.gondel_aktuell * 0.25f, 4), this.ist);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(325 + (float)werte.gondel * 0.25f, 13, 3, 4), this.soll);
 		// Parkposition appears white only when all three park flags are set, and grey otherwise.
 		if (werte.parkhaupt && werte.parkarm && werte.parkgondel)
 		{
@@ -213,29 +212,29 @@ public class gui_backup1 : MonoBehaviour
 		}
 		if (werte.optionsauf)
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, ((float)0) + (((float)opt_abstand)), (float)210, (float)30), this.opt_top);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)80, ((float)8) + (((float)opt_abstand)), (float)120, (float)20), this.voptionen, this.txt_schwarz);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, ((float)0) + (((float)opt_abstand)), (float)4, (float)30), string.Empty, this.pfeilbtn))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0f + opt_abstand, 210, 30), this.opt_top);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(80, 8f + opt_abstand, 120, 20), this.voptionen, this.txt_schwarz);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 0f + opt_abstand, 4, 30), string.Empty, this.pfeilbtn))
 			{
 				werte.optionsauf = false;
 			}
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, ((float)30) + (((float)opt_abstand)), (float)210, (float)135), this.opt_content);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)40) + (((float)opt_abstand)), (float)120, (float)20), this.vsprache, this.txt_weiss);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 30f + opt_abstand, 210, 135), this.opt_content);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 40f + opt_abstand, 120, 20), this.vsprache, this.txt_weiss);
 			// speech selects which language button uses the highlighted btn style. Any value other
 			// than 1 or 2 highlights ES.
 			if (this.speech == 1)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)120, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "DE", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(120, 40f + opt_abstand, 30, 20), "DE", this.btn))
 				{
 					this.setSpracheDeutsch();
 					this.speech = 1;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)150, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "EN", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(150, 40f + opt_abstand, 30, 20), "EN", this.btngr))
 				{
 					this.setSpracheEnglisch();
 					this.speech = 2;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "ES", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 40f + opt_abstand, 30, 20), "ES", this.btngr))
 				{
 					this.setSpracheSpanisch();
 					this.speech = 3;
@@ -245,17 +244,17 @@ public class gui_backup1 : MonoBehaviour
 			{
 				if (this.speech == 2)
 				{
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)120, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "DE", this.btngr))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(120, 40f + opt_abstand, 30, 20), "DE", this.btngr))
 					{
 						this.setSpracheDeutsch();
 						this.speech = 1;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)150, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "EN", this.btn))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(150, 40f + opt_abstand, 30, 20), "EN", this.btn))
 					{
 						this.setSpracheEnglisch();
 						this.speech = 2;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "ES", this.btngr))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 40f + opt_abstand, 30, 20), "ES", this.btngr))
 					{
 						this.setSpracheSpanisch();
 						this.speech = 3;
@@ -263,85 +262,85 @@ public class gui_backup1 : MonoBehaviour
 				}
 				else
 				{
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)120, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "DE", this.btngr))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(120, 40f + opt_abstand, 30, 20), "DE", this.btngr))
 					{
 						this.setSpracheDeutsch();
 						this.speech = 1;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)150, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "EN", this.btngr))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(150, 40f + opt_abstand, 30, 20), "EN", this.btngr))
 					{
 						this.setSpracheEnglisch();
 						this.speech = 2;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)40) + (((float)opt_abstand)), (float)30, (float)20), "ES", this.btn))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 40f + opt_abstand, 30, 20), "ES", this.btn))
 					{
 						this.setSpracheSpanisch();
 						this.speech = 3;
 					}
 				}
 			}
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)60) + (((float)opt_abstand)), (float)120, (float)20), this.vvolume, this.txt_weiss);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 60f + opt_abstand, 120, 20), this.vvolume, this.txt_weiss);
 			// The slider returns a float that is truncated to an int, so jinglevolume stays a
 			// whole number from 0 to 100.
-			werte.jinglevolume = ((int)(UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)100, ((float)62) + (((float)opt_abstand)), (float)100, (float)20), ((float)werte.jinglevolume), (float)0, (float)100)));
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)80) + (((float)opt_abstand)), (float)120, (float)20), this.vscenerey, this.txt_weiss);
+			werte.jinglevolume = (int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(100, 62f + opt_abstand, 100, 20), werte.jinglevolume, 0, 100);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 80f + opt_abstand, 120, 20), this.vscenerey, this.txt_weiss);
 			// ON and OFF swap styles so that btn marks the active choice. Clicking the
 			// already-active one sets the same value again.
-			if (werte.sceneryon != isTrue)
+			if (!werte.sceneryon)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)80) + (((float)opt_abstand)), (float)30, (float)20), "ON", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 80f + opt_abstand, 30, 20), "ON", this.btngr))
 				{
 					werte.sceneryon = true;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)140, ((float)80) + (((float)opt_abstand)), (float)30, (float)20), "OFF", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(140, 80f + opt_abstand, 30, 20), "OFF", this.btn))
 				{
 					werte.sceneryon = false;
 				}
 			}
 			else
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)80) + (((float)opt_abstand)), (float)30, (float)20), "ON", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 80f + opt_abstand, 30, 20), "ON", this.btn))
 				{
 					werte.sceneryon = true;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)140, ((float)80) + (((float)opt_abstand)), (float)30, (float)20), "OFF", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(140, 80f + opt_abstand, 30, 20), "OFF", this.btngr))
 				{
 					werte.sceneryon = false;
 				}
 			}
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)100) + (((float)opt_abstand)), (float)120, (float)20), this.vschatten, this.txt_weiss);
-			if (werte.schattenon != isTrue)
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 100f + opt_abstand, 120, 20), this.vschatten, this.txt_weiss);
+			if (!werte.schattenon)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)100) + (((float)opt_abstand)), (float)30, (float)20), "ON", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 100f + opt_abstand, 30, 20), "ON", this.btngr))
 				{
 					werte.schattenon = true;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)140, ((float)100) + (((float)opt_abstand)), (float)30, (float)20), "OFF", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(140, 100f + opt_abstand, 30, 20), "OFF", this.btn))
 				{
 					werte.schattenon = false;
 				}
 			}
 			else
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)100) + (((float)opt_abstand)), (float)30, (float)20), "ON", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 100f + opt_abstand, 30, 20), "ON", this.btn))
 				{
 					werte.schattenon = true;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)140, ((float)100) + (((float)opt_abstand)), (float)30, (float)20), "OFF", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(140, 100f + opt_abstand, 30, 20), "OFF", this.btngr))
 				{
 					werte.schattenon = false;
 				}
 			}
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)120) + (((float)opt_abstand)), (float)120, (float)20), this.veffekte, this.txt_weiss);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 120f + opt_abstand, 120, 20), this.veffekte, this.txt_weiss);
 			// Only 0 and 1 are handled here. Any other effekteon value draws no ON/OFF buttons at
 			// all.
 			if (werte.effekteon == 0)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)120) + (((float)opt_abstand)), (float)30, (float)20), "ON", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 120f + opt_abstand, 30, 20), "ON", this.btngr))
 				{
 					werte.effekteon = 1;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)140, ((float)120) + (((float)opt_abstand)), (float)30, (float)20), "OFF", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(140, 120f + opt_abstand, 30, 20), "OFF", this.btn))
 				{
 					werte.effekteon = 0;
 				}
@@ -350,35 +349,35 @@ public class gui_backup1 : MonoBehaviour
 			{
 				if (werte.effekteon == 1)
 				{
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)120) + (((float)opt_abstand)), (float)30, (float)20), "ON", this.btn))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 120f + opt_abstand, 30, 20), "ON", this.btn))
 					{
 						werte.effekteon = 1;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)140, ((float)120) + (((float)opt_abstand)), (float)30, (float)20), "OFF", this.btngr))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(140, 120f + opt_abstand, 30, 20), "OFF", this.btngr))
 					{
 						werte.effekteon = 0;
 					}
 				}
 			}
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)140) + (((float)opt_abstand)), (float)120, (float)20), this.vabgebaut, this.txt_weiss);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 140f + opt_abstand, 120, 20), this.vabgebaut, this.txt_weiss);
 			if (!werte.abgebaut)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)140) + (((float)opt_abstand)), (float)30, (float)20), "ON", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 140f + opt_abstand, 30, 20), "ON", this.btngr))
 				{
 					werte.abgebaut = true;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)140, ((float)140) + (((float)opt_abstand)), (float)30, (float)20), "OFF", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(140, 140f + opt_abstand, 30, 20), "OFF", this.btn))
 				{
 					werte.abgebaut = false;
 				}
 			}
 			else
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)180, ((float)140) + (((float)opt_abstand)), (float)30, (float)20), "ON", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(180, 140f + opt_abstand, 30, 20), "ON", this.btn))
 				{
 					werte.abgebaut = true;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)140, ((float)140) + (((float)opt_abstand)), (float)30, (float)20), "OFF", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(140, 140f + opt_abstand, 30, 20), "OFF", this.btngr))
 				{
 					werte.abgebaut = false;
 				}
@@ -386,32 +385,32 @@ public class gui_backup1 : MonoBehaviour
 		}
 		if (werte.wetterauf)
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, ((float)0) + (((float)wet_abstand)), (float)210, (float)30), this.opt_top);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)80, ((float)8) + (((float)wet_abstand)), (float)120, (float)20), this.vwetter, this.txt_schwarz);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, ((float)0) + (((float)wet_abstand)), (float)4, (float)30), string.Empty, this.pfeilbtn))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0f + wet_abstand, 210, 30), this.opt_top);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(80, 8f + wet_abstand, 120, 20), this.vwetter, this.txt_schwarz);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 0f + wet_abstand, 4, 30), string.Empty, this.pfeilbtn))
 			{
 				werte.wetterauf = false;
 			}
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, ((float)30) + (((float)wet_abstand)), (float)210, (float)95), this.opt_content);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)40) + (((float)wet_abstand)), (float)120, (float)20), this.vzeit, this.txt_weiss);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 30f + wet_abstand, 210, 95), this.opt_content);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 40f + wet_abstand, 120, 20), this.vzeit, this.txt_weiss);
 			// sl_zeit ranges over 0–24, sl_wolken over −4–0 and sl_regen over 0–1000. These are
 			// static, so the values are shared with any other reader of gui_backup1.
-			gui_backup1.sl_zeit = (UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)100, ((float)42) + (((float)wet_abstand)), (float)100, (float)20), gui_backup1.sl_zeit, (float)0, (float)24));
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)60) + (((float)wet_abstand)), (float)120, (float)20), this.vwolken, this.txt_weiss);
-			gui_backup1.sl_wolken = (UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)100, ((float)62) + (((float)wet_abstand)), (float)100, (float)20), gui_backup1.sl_wolken, (float)-4, (float)0));
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)80) + (((float)wet_abstand)), (float)120, (float)20), this.vwetter, this.txt_weiss);
-			gui_backup1.sl_regen = (UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)100, ((float)82) + (((float)wet_abstand)), (float)100, (float)20), gui_backup1.sl_regen, (float)0, (float)1000));
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, ((float)100) + (((float)wet_abstand)), (float)120, (float)20), this.vaktzeit, this.txt_weiss);
+			gui_backup1.sl_zeit = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(100, 42f + wet_abstand, 100, 20), gui_backup1.sl_zeit, 0, 24);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 60f + wet_abstand, 120, 20), this.vwolken, this.txt_weiss);
+			gui_backup1.sl_wolken = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(100, 62f + wet_abstand, 100, 20), gui_backup1.sl_wolken, -4, 0);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 80f + wet_abstand, 120, 20), this.vwetter, this.txt_weiss);
+			gui_backup1.sl_regen = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(100, 82f + wet_abstand, 100, 20), gui_backup1.sl_regen, 0, 1000);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(10, 100f + wet_abstand, 120, 20), this.vaktzeit, this.txt_weiss);
 			// autoclock only decides button styling. Each click pushes the choice to the sky
 			// controller and also records it locally.
-			if (this.autoclock == isTrue)
+			if (this.autoclock)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)130, ((float)100) + (((float)wet_abstand)), (float)30, (float)20), "ON", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(130, 100f + wet_abstand, 30, 20), "ON", this.btn))
 				{
 					skyc.uniSky.SetUseSystemTime(true);
 					this.autoclock = true;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)175, ((float)100) + (((float)wet_abstand)), (float)30, (float)20), "OFF", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(175, 100f + wet_abstand, 30, 20), "OFF", this.btngr))
 				{
 					skyc.uniSky.SetUseSystemTime(false);
 					this.autoclock = false;
@@ -419,12 +418,12 @@ public class gui_backup1 : MonoBehaviour
 			}
 			else
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)130, ((float)100) + (((float)wet_abstand)), (float)30, (float)20), "ON", this.btngr))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(130, 100f + wet_abstand, 30, 20), "ON", this.btngr))
 				{
 					skyc.uniSky.SetUseSystemTime(true);
 					this.autoclock = true;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)175, ((float)100) + (((float)wet_abstand)), (float)30, (float)20), "OFF", this.btn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(175, 100f + wet_abstand, 30, 20), "OFF", this.btn))
 				{
 					skyc.uniSky.SetUseSystemTime(false);
 					this.autoclock = false;
@@ -444,13 +443,13 @@ public class gui_backup1 : MonoBehaviour
 		UnityEngine.GameObject target;
 		if (werte.pultauf)
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, ((float)0) + (((float)pult_abst)), (float)350, (float)30), this.opt_top);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)80, ((float)8) + (((float)pult_abst)), (float)260, (float)20), this.vcontrol, this.txt_schwarz);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, ((float)0) + (((float)pult_abst)), (float)4, (float)30), string.Empty, this.pfeilbtn))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0f + pult_abst, 350, 30), this.opt_top);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(80, 8f + pult_abst, 260, 20), this.vcontrol, this.txt_schwarz);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 0f + pult_abst, 4, 30), string.Empty, this.pfeilbtn))
 			{
 				werte.pultauf = false;
 			}
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, ((float)30) + (((float)pult_abst)), (float)350, (float)500), this.pult_bg);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 30f + pult_abst, 350, 500), this.pult_bg);
 			// The console buttons use fixed screen coordinates, not pult_abst. Changing pult_abst
 			// moves the panel background but not these controls.
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)81, (float)86, (float)12, (float)12), string.Empty, this.bnull))
@@ -530,7 +529,7 @@ public class gui_backup1 : MonoBehaviour
 			{
 				// Closing the restraints has no precondition beyond not already being closed. The
 				// animation plays only on the transition, so repeated clicks do not restart it.
-				if (werte.buegelzu != isTrue)
+				if (!werte.buegelzu)
 				{
 					werte.buegelzu = true;
 					target = UnityEngine.GameObject.Find("GondelDrittel1");
@@ -569,7 +568,7 @@ public class gui_backup1 : MonoBehaviour
 				// The gate opens only if it is closed, the platform is up and the restraints are
 				// open. The console can therefore never have an open gate with closed restraints
 				// or a lowered platform.
-				if (werte.torzu == isTrue && werte.buehneunten == false && werte.buegelzu == false)
+				if (werte.torzu && werte.buehneunten == false && werte.buegelzu == false)
 				{
 					werte.torzu = false;
 					target = UnityEngine.GameObject.Find("FC_Podium");
@@ -580,7 +579,7 @@ public class gui_backup1 : MonoBehaviour
 			{
 				// The gate closes unconditionally from the open state. As with the restraints, the
 				// animation plays only when the state actually changes.
-				if (werte.torzu != isTrue)
+				if (!werte.torzu)
 				{
 					werte.torzu = true;
 					target = UnityEngine.GameObject.Find("FC_Podium");
@@ -614,7 +613,7 @@ public class gui_backup1 : MonoBehaviour
 			{
 				// The platform is raised only from the down position and only when all three park
 				// flags are set. The ride must be parked before the stairs go up.
-				if (werte.buehneunten == isTrue && werte.parkhaupt && werte.parkarm && werte.parkgondel)
+				if (werte.buehneunten && werte.parkhaupt && werte.parkarm && werte.parkgondel)
 				{
 					werte.buehneunten = false;
 					target = UnityEngine.GameObject.Find("FC_bew_Treppen");

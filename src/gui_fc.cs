@@ -199,7 +199,6 @@ public class gui_fc : MonoBehaviour {
 	/// and any button is handled on the event where it was clicked.
 	/// </summary>
 	public void OnGUI () {
-		bool p=true;
 		// Widths exceed the screen width by 100 so the bar and its shadow reach the right edge at
 		// any resolution.
 		GUI.DrawTexture(new Rect(0, 28, (Screen.currentResolution.width+100), 8), schatten, ScaleMode.StretchToFill);
@@ -340,7 +339,7 @@ public class gui_fc : MonoBehaviour {
 			GUI.Label(new Rect(10,60+opt_abstand,120,20),vvolume,txt_weiss);
 			// The slider returns a float, and the cast to int truncates it, so jinglevolume is a
 			// whole number from 0 to 100.
-			werte.jinglevolume=(int)GUI.HorizontalSlider(new Rect(100, 62+opt_abstand, 100, 20), (float)werte.jinglevolume, 0.0f, 100.0f);
+			werte.jinglevolume=(int)GUI.HorizontalSlider(new Rect(100, 62+opt_abstand, 100, 20), werte.jinglevolume, 0.0f, 100.0f);
 			
 			GUI.Label(new Rect(10,80+opt_abstand,120,20),vscenerey,txt_weiss);
 			if(!werte.sceneryon)
@@ -423,7 +422,7 @@ public class gui_fc : MonoBehaviour {
 			sl_regen=GUI.HorizontalSlider(new Rect(100, 82+1.1f*wet_abstand, 100, 20), sl_regen, 0.0f, 1000.0f);
 			
 			GUI.Label(new Rect(10,100+1.1f*wet_abstand,120,20),vaktzeit,txt_weiss);
-					if(autoclock==p)
+					if(autoclock)
 			{
 			// Each button sets UniSky's system-time mode and the local autoclock flag together.
 			// This keeps the highlighted button matching the sky's setting.

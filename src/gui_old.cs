@@ -147,7 +147,7 @@ public class gui_old : UnityEngine.MonoBehaviour
 		// target of 50 the marker is at 315 + 19.5 = 334.5. Negative values give a negative width
 		// and move the marker left of 315.
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(315, 15, (float)(werte.hauptarm_aktuell * 0.39f), 25), slidertop);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((315 + (werte.hauptarm * 0.39f)), 14, 4, 27), slidertopstrich);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(315 + werte.hauptarm * 0.39f, 14, 4, 27), slidertopstrich);
 		
 		//hauptpark
 		if (werte.parkhaupt)
@@ -172,7 +172,7 @@ public class gui_old : UnityEngine.MonoBehaviour
 		UnityEngine.GUI.Label(new UnityEngine.Rect(393, 17, 120, 20), varm);
 		
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(470, 15, (float)(werte.gondelarm_aktuell * 0.39f), 25), slidertop);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((470 + (werte.gondelarm * 0.39f)), 14, 4, 27), slidertopstrich);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(470 + werte.gondelarm * 0.39f, 14, 4, 27), slidertopstrich);
 		
 		//armpark
 		if (werte.parkarm)
@@ -196,8 +196,8 @@ public class gui_old : UnityEngine.MonoBehaviour
 		
 		UnityEngine.GUI.Label(new UnityEngine.Rect(548, 17, 120, 20), vgondel);
 		
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(625, 15, ((float)(werte.gondel_aktuell * 0.39f)), 25), slidertop);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(625 + (werte.gondel * 0.39f)), 14, 4, 27), slidertopstrich);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(625, 15, (float)(werte.gondel_aktuell * 0.39f), 25), slidertop);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(625 + werte.gondel * 0.39f), 14, 4, 27), slidertopstrich);
 		
 		//gondelpark
 		if (werte.parkgondel)
@@ -220,7 +220,7 @@ public class gui_old : UnityEngine.MonoBehaviour
 		if (ausgeklappt)
 		{
 			// CPanel is empty in this class, so the window draws only its frame.
-			UnityEngine.GUI.Window(0, new UnityEngine.Rect(10, pultposition, 423, 500), new UnityEngine.GUI.WindowFunction(((gui_old) this).CPanel), System.String.Empty);
+			UnityEngine.GUI.Window(0, new UnityEngine.Rect(10, pultposition, 423, 500), new UnityEngine.GUI.WindowFunction(CPanel), System.String.Empty);
 			// The move button appears only in windows taller than 1020 px.
 			if (UnityEngine.Screen.height > 1020)
 			{
@@ -250,7 +250,7 @@ public class gui_old : UnityEngine.MonoBehaviour
 			initialcount++;
 		}
 		
-		if ((initialcount > 50) && (initialcount < 100))
+		if (initialcount > 50 && initialcount < 100)
 		{
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(5, 45, 210, 55), popupleftsmall);
 			if (initialcount > 90)
