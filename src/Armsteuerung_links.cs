@@ -26,30 +26,30 @@ public class Armsteuerung_links : UnityEngine.MonoBehaviour
 		}
 		
 		// Ramps at 25 units per second, which is 0.5 per step at a 0.02 s fixed step.
-		if (((UnityEngine.Component) this).hingeJoint.motor.targetVelocity < kreuzspeed)
+		if (hingeJoint.motor.targetVelocity < kreuzspeed)
 		{
 			// JointMotor is a struct, so the copy must be assigned back to take effect.
-			UnityEngine.JointMotor motor = ((UnityEngine.Component) this).hingeJoint.motor;
+			UnityEngine.JointMotor motor = hingeJoint.motor;
 			motor.targetVelocity = motor.targetVelocity + (25 * UnityEngine.Time.deltaTime);
-			((UnityEngine.Component) this).hingeJoint.motor = motor;
+			hingeJoint.motor = motor;
 		}
 		
-		if (((UnityEngine.Component) this).hingeJoint.motor.targetVelocity > kreuzspeed)
+		if (hingeJoint.motor.targetVelocity > kreuzspeed)
 		{
-			UnityEngine.JointMotor motor = ((UnityEngine.Component) this).hingeJoint.motor;
+			UnityEngine.JointMotor motor = hingeJoint.motor;
 			motor.targetVelocity = motor.targetVelocity - (25 * UnityEngine.Time.deltaTime);
-			((UnityEngine.Component) this).hingeJoint.motor = motor;
+			hingeJoint.motor = motor;
 		}
 		
 		// Snaps readings inside ±0.5 to exactly 0 so the ramp settles instead of hovering around
 		// zero.
-		if (((UnityEngine.Component) this).hingeJoint.motor.targetVelocity < 0.5f)
+		if (hingeJoint.motor.targetVelocity < 0.5f)
 		{
-			if (((UnityEngine.Component) this).hingeJoint.motor.targetVelocity > -0.5f)
+			if (hingeJoint.motor.targetVelocity > -0.5f)
 			{
-				UnityEngine.JointMotor motor = ((UnityEngine.Component) this).hingeJoint.motor;
+				UnityEngine.JointMotor motor = hingeJoint.motor;
 				motor.targetVelocity = 0;
-				((UnityEngine.Component) this).hingeJoint.motor = motor;
+				hingeJoint.motor = motor;
 			}
 		}
 	}

@@ -21,15 +21,15 @@ public class Gondelscript : UnityEngine.MonoBehaviour {
     /// later sounds.
     /// </summary>
     public virtual void soundauf() {
-        ((UnityEngine.Component)this).audio.PlayOneShot(bremse_auf);
-        ((UnityEngine.Component)this).audio.pitch = 0.8f;
-        ((UnityEngine.Component)this).audio.volume = 0.5f;
+        audio.PlayOneShot(bremse_auf);
+        audio.pitch = 0.8f;
+        audio.volume = 0.5f;
     }
 
     public virtual void soundzu() {
-        ((UnityEngine.Component)this).audio.PlayOneShot(bremse_zu);
-        ((UnityEngine.Component)this).audio.pitch = 0.9f;
-        ((UnityEngine.Component)this).audio.volume = 0.5f;
+        audio.PlayOneShot(bremse_zu);
+        audio.pitch = 0.9f;
+        audio.volume = 0.5f;
     }
 
     public virtual void Update() {
@@ -62,17 +62,17 @@ public class Gondelscript : UnityEngine.MonoBehaviour {
         if (bremseaktiv == true) {
             // JointMotor is a struct: it is copied, changed and assigned back, otherwise the joint
             // never sees the change.
-            motor = ((UnityEngine.Component)this).hingeJoint.motor;
+            motor = hingeJoint.motor;
             motor.targetVelocity = 0;
-            ((UnityEngine.Component)this).hingeJoint.motor = motor;
-            motor = ((UnityEngine.Component)this).hingeJoint.motor;
+            hingeJoint.motor = motor;
+            motor = hingeJoint.motor;
             motor.force = 1000000000;
-            ((UnityEngine.Component)this).hingeJoint.motor = motor;
+            hingeJoint.motor = motor;
         } else if (!bremseaktiv) {
             // Released: zero force lets the gondola swing freely.
-            motor = ((UnityEngine.Component)this).hingeJoint.motor;
+            motor = hingeJoint.motor;
             motor.force = 0;
-            ((UnityEngine.Component)this).hingeJoint.motor = motor;
+            hingeJoint.motor = motor;
         }
 
         // Released while platte is above -20 and kreuz lies strictly between -30 and 30. A tiny
@@ -80,17 +80,17 @@ public class Gondelscript : UnityEngine.MonoBehaviour {
         // above.
         if (!bremseaktiv && (Plattesteuerung.platteaktuell > -20) && (kreuzsteuerung.kreuzaktuell < 30) &&
                 (kreuzsteuerung.kreuzaktuell > -30)) {
-            motor = ((UnityEngine.Component)this).hingeJoint.motor;
+            motor = hingeJoint.motor;
             motor.targetVelocity = 0;
-            ((UnityEngine.Component)this).hingeJoint.motor = motor;
-            motor = ((UnityEngine.Component)this).hingeJoint.motor;
+            hingeJoint.motor = motor;
+            motor = hingeJoint.motor;
             motor.force = 0.01f;
-            ((UnityEngine.Component)this).hingeJoint.motor = motor;
+            hingeJoint.motor = motor;
         } else if (!bremseaktiv && (Plattesteuerung.platteaktuell < -20) && (kreuzsteuerung.kreuzaktuell > 30) &&
                    (kreuzsteuerung.kreuzaktuell < -30)) {
-            motor = ((UnityEngine.Component)this).hingeJoint.motor;
+            motor = hingeJoint.motor;
             motor.force = 0;
-            ((UnityEngine.Component)this).hingeJoint.motor = motor;
+            hingeJoint.motor = motor;
         }
     }
 

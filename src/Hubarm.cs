@@ -25,7 +25,7 @@ public class Hubarm : UnityEngine.MonoBehaviour {
         // With smooth = -2 this turns 2 degrees per second toward negative X, independent of frame
         // rate.
         if (hub == true)
-            ((UnityEngine.Component)this).transform.Rotate((smooth * UnityEngine.Time.deltaTime), 0, 0);
+            transform.Rotate(smooth * UnityEngine.Time.deltaTime, 0, 0);
     }
 
     public virtual void Main() {

@@ -22,7 +22,7 @@ public class Hubarm2 : UnityEngine.MonoBehaviour {
         // The fraction counts from the toggle. With speed 0.1 it reaches 1 after 10 s, and Slerp
         // clamps it there.
         if (hub == true)
-            ((UnityEngine.Component)this).transform.rotation = UnityEngine.Quaternion.Slerp(from.rotation, to.rotation,
+            transform.rotation = UnityEngine.Quaternion.Slerp(from.rotation, to.rotation,
                 (UnityEngine.Time.time - startzeit) * speed);
     }
 

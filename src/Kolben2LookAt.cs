@@ -12,7 +12,7 @@ public class Kolben2LookAt : UnityEngine.MonoBehaviour {
     public virtual void Start() {
         // The look direction is captured once here, and Update reapplies this rotation every
         // frame.
-        relativePos = target.position - ((UnityEngine.Component)this).transform.position;
+        relativePos = target.position - transform.position;
         rotation = UnityEngine.Quaternion.LookRotation(relativePos);
     }
 
@@ -25,12 +25,12 @@ public class Kolben2LookAt : UnityEngine.MonoBehaviour {
                 hub = 1;
                 // The step scales with the current angle and its sign follows that angle. At angle
                 // 277 and deltaTime 0.02: 0.17 * 0.02 * 1 = 0.0034 per moving frame.
-                float num = ((UnityEngine.Component)this).transform.localPosition.z +
+                float z = transform.localPosition.z +
                             0.17f * UnityEngine.Time.deltaTime *
                             (hubarmsteuerung.hubwinkelaktuell / 277);
-                UnityEngine.Vector3 localPosition = ((UnityEngine.Component)this).transform.localPosition;
-                localPosition.z = num;
-                ((UnityEngine.Component)this).transform.localPosition = localPosition;
+                UnityEngine.Vector3 localPosition = transform.localPosition;
+                localPosition.z = z;
+                transform.localPosition = localPosition;
             } else {
                 hub = 0;
             }
@@ -42,18 +42,18 @@ public class Kolben2LookAt : UnityEngine.MonoBehaviour {
             // setpoint.
             if (hub == 0) {
                 hub = 1;
-                float num = ((UnityEngine.Component)this).transform.localPosition.z -
+                float z = transform.localPosition.z -
                             0.17f * UnityEngine.Time.deltaTime *
                             (hubarmsteuerung.hubwinkelaktuell / 277);
-                UnityEngine.Vector3 localPosition = ((UnityEngine.Component)this).transform.localPosition;
-                localPosition.z = num;
-                ((UnityEngine.Component)this).transform.localPosition = localPosition;
+                UnityEngine.Vector3 localPosition = transform.localPosition;
+                localPosition.z = z;
+                transform.localPosition = localPosition;
             } else {
                 hub = 0;
             }
         }
 
-        ((UnityEngine.Component)this).transform.rotation = rotation;
+        transform.rotation = rotation;
     }
 
     public virtual void Main() {

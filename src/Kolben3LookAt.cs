@@ -11,7 +11,7 @@ public class Kolben3LookAt : UnityEngine.MonoBehaviour {
     public virtual void Start() {
         // The look direction is captured once here, and Update reapplies this rotation every
         // frame.
-        relativePos = target.position - ((UnityEngine.Component)this).transform.position;
+        relativePos = target.position - transform.position;
         rotation = UnityEngine.Quaternion.LookRotation(relativePos);
     }
 
@@ -24,12 +24,12 @@ public class Kolben3LookAt : UnityEngine.MonoBehaviour {
                 hub = 1;
                 // At angle 277 and deltaTime 0.02: 0.12 * 0.02 * 1 = 0.0024 per moving frame. A
                 // negative angle reverses the direction.
-                float num = ((UnityEngine.Component)this).transform.localPosition.z +
+                float z = transform.localPosition.z +
                             0.12f * UnityEngine.Time.deltaTime *
                             (hubarmsteuerung.hubwinkelaktuell / 277);
-                UnityEngine.Vector3 localPosition = ((UnityEngine.Component)this).transform.localPosition;
-                localPosition.z = num;
-                ((UnityEngine.Component)this).transform.localPosition = localPosition;
+                UnityEngine.Vector3 localPosition = transform.localPosition;
+                localPosition.z = z;
+                transform.localPosition = localPosition;
             } else {
                 hub = 0;
             }
@@ -41,18 +41,18 @@ public class Kolben3LookAt : UnityEngine.MonoBehaviour {
             // setpoint.
             if (hub == 0) {
                 hub = 1;
-                float num = ((UnityEngine.Component)this).transform.localPosition.z -
+                float z = transform.localPosition.z -
                             0.12f * UnityEngine.Time.deltaTime *
                             (hubarmsteuerung.hubwinkelaktuell / 277);
-                UnityEngine.Vector3 localPosition = ((UnityEngine.Component)this).transform.localPosition;
-                localPosition.z = num;
-                ((UnityEngine.Component)this).transform.localPosition = localPosition;
+                UnityEngine.Vector3 localPosition = transform.localPosition;
+                localPosition.z = z;
+                transform.localPosition = localPosition;
             } else {
                 hub = 0;
             }
         }
 
-        ((UnityEngine.Component)this).transform.rotation = rotation;
+        transform.rotation = rotation;
     }
 
     public virtual void Main() {

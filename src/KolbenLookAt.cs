@@ -8,9 +8,9 @@ public class KolbenLookAt : UnityEngine.MonoBehaviour {
     public virtual void Update() {
         // Target must be assigned. If both positions coincide, the look direction is zero.
         UnityEngine.Vector3 direction =
-            this.target.position - ((UnityEngine.Component)this).transform.position;
+            this.target.position - transform.position;
         UnityEngine.Quaternion rotation = UnityEngine.Quaternion.LookRotation(direction);
-        ((UnityEngine.Component)this).transform.rotation = rotation;
+        transform.rotation = rotation;
     }
 
     public virtual void Main() {

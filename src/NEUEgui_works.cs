@@ -172,22 +172,22 @@ public class NEUEgui_works : MonoBehaviour
 		GUI.Label(new Rect(455f, 17f, 120f, 20f), "Main");
 		// The bar grows right as platteaktuell goes negative. Speeds run from 0 to -100, so the
 		// maximum width is 100 × 0.78 = 78 px inside the 132 px frame.
-		GUI.DrawTexture(new Rect(493f, 15f, (float)Plattesteuerung.platteaktuell * -0.78f, 25f), BarBlau);
+		GUI.DrawTexture(new Rect(493f, 15f, Plattesteuerung.platteaktuell * -0.78f, 25f), BarBlau);
 		// The white marker shows the requested speed, while the blue bar shows the actual ramped
 		// speed.
-		GUI.DrawTexture(new Rect(491f + (float)Plattesteuerung.plattenspeed * -0.78f, 14f, 4f, 27f), BarWeiss);
+		GUI.DrawTexture(new Rect(491f + Plattesteuerung.plattenspeed * -0.78f, 14f, 4f, 27f), BarWeiss);
 		GUI.DrawTexture(new Rect(582f, 14f, 132f, 26f), bgInfoBar);
 		GUI.Label(new Rect(592f, 17f, 120f, 20f), "Cross");
 		// kreuzspeed spans 165 to -135. At -135 the width is 35.1 px; positive speeds give a
 		// negative width.
-		GUI.DrawTexture(new Rect(673f, 15f, (float)kreuzsteuerung.kreuzaktuell * -0.26f, 25f), BarBlau);
-		GUI.DrawTexture(new Rect(671f + (float)kreuzsteuerung.kreuzspeed * -0.26f, 14f, 4f, 27f), BarWeiss);
+		GUI.DrawTexture(new Rect(673f, 15f, kreuzsteuerung.kreuzaktuell * -0.26f, 25f), BarBlau);
+		GUI.DrawTexture(new Rect(671f + kreuzsteuerung.kreuzspeed * -0.26f, 14f, 4f, 27f), BarWeiss);
 		GUI.DrawTexture(new Rect(719f, 14f, 132f, 26f), bgInfoBar);
 		GUI.Label(new Rect(729f, 17f, 120f, 20f), "Cam");
 		// 276 is the lowest lift angle that "runter" allows, so the bar is empty at the bottom.
 		// Each degree above it adds 1.7 px.
-		GUI.DrawTexture(new Rect(767f, 15f, (float)(hubarmsteuerung.hubwinkelaktuell - 276) * 1.7f, 25f), BarBlau);
-		GUI.DrawTexture(new Rect(765f + (float)(hubarmsteuerung.hubwinkel - 276) * 1.7f, 14f, 4f, 27f), BarWeiss);
+		GUI.DrawTexture(new Rect(767f, 15f, (hubarmsteuerung.hubwinkelaktuell - 276) * 1.7f, 25f), BarBlau);
+		GUI.DrawTexture(new Rect(765f + (hubarmsteuerung.hubwinkel - 276) * 1.7f, 14f, 4f, 27f), BarWeiss);
 		if (GUI.Button(new Rect(Screen.width - 40, 14f, 29f, 26f), "x", buttonsmb))
 		{
 			Application.Quit();
@@ -209,7 +209,7 @@ public class NEUEgui_works : MonoBehaviour
 			GUI.Window(0, new Rect(10f, pultposition, 423f, 500f), CPanel, string.Empty);
 			// The move button only appears above 1020 px height. It swaps the panel between y = 64
 			// and 510 px above the bottom edge.
-			if ((float)Screen.height > 1020f)
+			if (Screen.height > 1020f)
 			{
 				if (GUI.Button(new Rect(435f, pultposition, 29f, 26f), string.Empty, buttonmove))
 				{
@@ -251,17 +251,17 @@ public class NEUEgui_works : MonoBehaviour
 
 	/// <summary>
 	/// The buttons sit on a grid with a 65 px pitch, starting at 20 px. The column is multiplied by
-	/// num3 and the row by num2.
+	/// ofsx and the row by offset.
 	/// </summary>
 	public virtual void CPanel(int windowID)
 	{
 		GUI.DrawTexture(new Rect(10f, 10f, 403f, 480f), ControlPanel);
-		int num = 20;
-		int num2 = 65;
-		int num3 = 65;
+		int anfang = 20;
+		int offset = 65;
+		int ofsx = 65;
 		// Emergency stop. The lift holds its current angle, and both sliders return to the
 		// positions that map to zero speed: slider 1 → 0, and slider2 0.55 → 165 − 165 = 0.
-		if (GUI.Button(new Rect(num + 0 * num3, num + 0 * num2, 52f, 52f), "Notaus", bnotaus))
+		if (GUI.Button(new Rect(anfang + 0 * ofsx, anfang + 0 * offset, 52f, 52f), "Notaus", bnotaus))
 		{
 			hubarmsteuerung.hubwinkel = hubarmsteuerung.hubwinkelaktuell;
 			kreuzsteuerung.kreuzspeed = 0;
@@ -271,187 +271,187 @@ public class NEUEgui_works : MonoBehaviour
 		}
 		if (hubarmsteuerung.hubwinkelaktuell == hubarmsteuerung.hubwinkel)
 		{
-			GUI.Button(new Rect(num + 0 * num3, num + 1 * num2, 52f, 52f), "aktiv", blichtg1);
+			GUI.Button(new Rect(anfang + 0 * ofsx, anfang + 1 * offset, 52f, 52f), "aktiv", blichtg1);
 		}
 		else
 		{
-			GUI.Button(new Rect(num + 0 * num3, num + 1 * num2, 52f, 52f), "aktiv", blichtg2);
+			GUI.Button(new Rect(anfang + 0 * ofsx, anfang + 1 * offset, 52f, 52f), "aktiv", blichtg2);
 		}
 		// RepeatButton fires on every GUI pass while it is held, so the lift target moves one
 		// degree per pass. It is blocked while the bar is open.
-		if (GUI.RepeatButton(new Rect(num + 0 * num3, num + 2 * num2, 52f, 52f), "hoch", bhoch) && hubarmsteuerung.hubwinkel < hubarmsteuerung.hubsoll && !gondelueberwachung.buegeloffen)
+		if (GUI.RepeatButton(new Rect(anfang + 0 * ofsx, anfang + 2 * offset, 52f, 52f), "hoch", bhoch) && hubarmsteuerung.hubwinkel < hubarmsteuerung.hubsoll && !gondelueberwachung.buegeloffen)
 		{
 			hubarmsteuerung.hubwinkel++;
 		}
-		if (GUI.RepeatButton(new Rect(num + 0 * num3, num + 3 * num2, 52f, 52f), "runter", brunter) && hubarmsteuerung.hubwinkel > 276 && !gondelueberwachung.buegeloffen)
+		if (GUI.RepeatButton(new Rect(anfang + 0 * ofsx, anfang + 3 * offset, 52f, 52f), "runter", brunter) && hubarmsteuerung.hubwinkel > 276 && !gondelueberwachung.buegeloffen)
 		{
 			hubarmsteuerung.hubwinkel--;
 		}
 		if (gondelueberwachung.buegeloffen)
 		{
-			GUI.Button(new Rect(num + 0 * num3, num + 4 * num2, 52f, 52f), "zu", blichtg1);
+			GUI.Button(new Rect(anfang + 0 * ofsx, anfang + 4 * offset, 52f, 52f), "zu", blichtg1);
 		}
 		else
 		{
-			GUI.Button(new Rect(num + 0 * num3, num + 4 * num2, 52f, 52f), "zu", blichtg2);
+			GUI.Button(new Rect(anfang + 0 * ofsx, anfang + 4 * offset, 52f, 52f), "zu", blichtg2);
 		}
 		// The bar can only be opened or closed while the ride is in the parking position.
-		if (GUI.Button(new Rect(num + 0 * num3, num + 5 * num2, 52f, 52f), "Buegel", bauf) && !gondelueberwachung.buegeloffen && gondelueberwachung.beladen == true)
+		if (GUI.Button(new Rect(anfang + 0 * ofsx, anfang + 5 * offset, 52f, 52f), "Buegel", bauf) && !gondelueberwachung.buegeloffen && gondelueberwachung.beladen == true)
 		{
 			gondelueberwachung.buegeloffen = true;
 			gondelueberwachung.buegelauf();
 		}
-		if (GUI.Button(new Rect(num + 0 * num3, num + 6 * num2, 52f, 52f), "Buegel", bzu) && gondelueberwachung.buegeloffen == true && gondelueberwachung.beladen == true)
+		if (GUI.Button(new Rect(anfang + 0 * ofsx, anfang + 6 * offset, 52f, 52f), "Buegel", bzu) && gondelueberwachung.buegeloffen == true && gondelueberwachung.beladen == true)
 		{
 			gondelueberwachung.buegeloffen = false;
 			gondelueberwachung.buegelzu();
 		}
 		// Mode 3 locks out every other light mode. Only the "Licht" toggle leaves it, and it
 		// returns to mode 2.
-		if (GUI.Button(new Rect(num + 1 * num3, num + 6 * num2, 52f, 52f), "Stand", bein) && Lichtwechsel.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 6 * offset, 52f, 52f), "Stand", bein) && Lichtwechsel.lichtmodus != 3)
 		{
 			Lichtwechsel.lichtmodus = 1;
 		}
-		if (GUI.Button(new Rect(num + 1 * num3, num + 5 * num2, 52f, 52f), "weich", bein) && Lichtwechsel.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 5 * offset, 52f, 52f), "weich", bein) && Lichtwechsel.lichtmodus != 3)
 		{
 			Lichtwechsel.lichtmodus = 2;
 		}
-		if (GUI.Button(new Rect(num + 3 * num3, num + 5 * num2, 52f, 52f), "Strobe", bein) && Lichtwechsel.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 3 * ofsx, anfang + 5 * offset, 52f, 52f), "Strobe", bein) && Lichtwechsel.lichtmodus != 3)
 		{
 			Lichtwechsel.lichtmodus = 4;
 		}
 		if (Lichtwechsel.lichtmodus == 3)
 		{
-			if (GUI.Button(new Rect(num + 5 * num3, num + 6 * num2, 52f, 52f), "Licht", bkipp1))
+			if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 6 * offset, 52f, 52f), "Licht", bkipp1))
 			{
 				Lichtwechsel.lichtmodus = 2;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 5 * num3, num + 6 * num2, 52f, 52f), "Licht", bkipp2))
+		else if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 6 * offset, 52f, 52f), "Licht", bkipp2))
 		{
 			Lichtwechsel.lichtmodus = 3;
 		}
-		if (GUI.Button(new Rect(num + 2 * num3, num + 6 * num2, 52f, 52f), "Rot", bein) && Lichtwechsel.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 2 * ofsx, anfang + 6 * offset, 52f, 52f), "Rot", bein) && Lichtwechsel.lichtmodus != 3)
 		{
 			Lichtwechsel.lichtmodus = 5;
 		}
-		if (GUI.Button(new Rect(num + 3 * num3, num + 6 * num2, 52f, 52f), "Gruen", bein) && Lichtwechsel.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 3 * ofsx, anfang + 6 * offset, 52f, 52f), "Gruen", bein) && Lichtwechsel.lichtmodus != 3)
 		{
 			Lichtwechsel.lichtmodus = 6;
 		}
-		if (GUI.Button(new Rect(num + 4 * num3, num + 6 * num2, 52f, 52f), "Blau", bein) && Lichtwechsel.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 6 * offset, 52f, 52f), "Blau", bein) && Lichtwechsel.lichtmodus != 3)
 		{
 			Lichtwechsel.lichtmodus = 7;
 		}
-		if (GUI.Button(new Rect(num + 2 * num3, num + 5 * num2, 52f, 52f), "hart", bein) && Lichtwechsel.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 2 * ofsx, anfang + 5 * offset, 52f, 52f), "hart", bein) && Lichtwechsel.lichtmodus != 3)
 		{
 			Lichtwechsel.lichtmodus = 8;
 		}
 		if (Lichtwechsel.lichtmodus == 3)
 		{
-			GUI.Button(new Rect(num + 4 * num3, num + 5 * num2, 52f, 52f), "Licht", blichtg1);
+			GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 5 * offset, 52f, 52f), "Licht", blichtg1);
 		}
 		else
 		{
-			GUI.Button(new Rect(num + 4 * num3, num + 5 * num2, 52f, 52f), "Licht", blichtg2);
+			GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 5 * offset, 52f, 52f), "Licht", blichtg2);
 		}
 		if (LichtwechselMovinghead.lichtmodus == 3)
 		{
-			GUI.Button(new Rect(num + 4 * num3, num + 4 * num2, 52f, 52f), "Moving", blichtg1);
+			GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 4 * offset, 52f, 52f), "Moving", blichtg1);
 		}
 		else
 		{
-			GUI.Button(new Rect(num + 4 * num3, num + 4 * num2, 52f, 52f), "Moving", blichtg2);
+			GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 4 * offset, 52f, 52f), "Moving", blichtg2);
 		}
 		// For the moving heads, leaving mode 3 goes back to mode 1, not mode 2.
 		if (LichtwechselMovinghead.lichtmodus == 3)
 		{
-			if (GUI.Button(new Rect(num + 5 * num3, num + 5 * num2, 52f, 52f), "Moving", bkipp1))
+			if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 5 * offset, 52f, 52f), "Moving", bkipp1))
 			{
 				LichtwechselMovinghead.lichtmodus = 1;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 5 * num3, num + 5 * num2, 52f, 52f), "Moving", bkipp2))
+		else if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 5 * offset, 52f, 52f), "Moving", bkipp2))
 		{
 			LichtwechselMovinghead.lichtmodus = 3;
 		}
-		if (GUI.Button(new Rect(num + 5 * num3, num + 4 * num2, 52f, 52f), "Wechsel", bein) && LichtwechselMovinghead.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 4 * offset, 52f, 52f), "Wechsel", bein) && LichtwechselMovinghead.lichtmodus != 3)
 		{
 			LichtwechselMovinghead.lichtmodus = 2;
 		}
-		if (GUI.Button(new Rect(num + 5 * num3, num + 3 * num2, 52f, 52f), "Strobe", bein) && LichtwechselMovinghead.lichtmodus != 3)
+		if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 3 * offset, 52f, 52f), "Strobe", bein) && LichtwechselMovinghead.lichtmodus != 3)
 		{
 			LichtwechselMovinghead.lichtmodus = 4;
 		}
 		if (werte.modus1an)
 		{
-			if (GUI.Button(new Rect(num + 5 * num3, num + 0 * num2, 52f, 52f), "vorne", bkipp2))
+			if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 0 * offset, 52f, 52f), "vorne", bkipp2))
 			{
 				werte.modus1an = false;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 5 * num3, num + 0 * num2, 52f, 52f), "vorne", bkipp1))
+		else if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 0 * offset, 52f, 52f), "vorne", bkipp1))
 		{
 			werte.modus1an = true;
 		}
 		if (werte.modus2an)
 		{
-			if (GUI.Button(new Rect(num + 5 * num3, num + 1 * num2, 52f, 52f), "mitte", bkipp2))
+			if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 1 * offset, 52f, 52f), "mitte", bkipp2))
 			{
 				werte.modus2an = false;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 5 * num3, num + 1 * num2, 52f, 52f), "mitte", bkipp1))
+		else if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 1 * offset, 52f, 52f), "mitte", bkipp1))
 		{
 			werte.modus2an = true;
 		}
 		if (werte.modus3an)
 		{
-			if (GUI.Button(new Rect(num + 5 * num3, num + 2 * num2, 52f, 52f), "hinten", bkipp2))
+			if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 2 * offset, 52f, 52f), "hinten", bkipp2))
 			{
 				werte.modus3an = false;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 5 * num3, num + 2 * num2, 52f, 52f), "hinten", bkipp1))
+		else if (GUI.Button(new Rect(anfang + 5 * ofsx, anfang + 2 * offset, 52f, 52f), "hinten", bkipp1))
 		{
 			werte.modus3an = true;
 		}
 		if (materialChange3.aktuell == 2)
 		{
-			if (GUI.Button(new Rect(num + 4 * num3, num + 2 * num2, 52f, 52f), "Kreuz", bkipp2))
+			if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 2 * offset, 52f, 52f), "Kreuz", bkipp2))
 			{
 				materialChange3.aktuell = 1;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 4 * num3, num + 2 * num2, 52f, 52f), "Kreuz", bkipp1))
+		else if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 2 * offset, 52f, 52f), "Kreuz", bkipp1))
 		{
 			materialChange3.aktuell = 2;
 		}
 		if (materialChange.aktuell == 2)
 		{
-			if (GUI.Button(new Rect(num + 4 * num3, num + 0 * num2, 52f, 52f), "Schild", bkipp2))
+			if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 0 * offset, 52f, 52f), "Schild", bkipp2))
 			{
 				materialChange.aktuell = 1;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 4 * num3, num + 0 * num2, 52f, 52f), "Schild", bkipp1))
+		else if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 0 * offset, 52f, 52f), "Schild", bkipp1))
 		{
 			materialChange.aktuell = 2;
 		}
 		if (materialChange2.aktuell == 2)
 		{
-			if (GUI.Button(new Rect(num + 4 * num3, num + 1 * num2, 52f, 52f), "Kasse", bkipp2))
+			if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 1 * offset, 52f, 52f), "Kasse", bkipp2))
 			{
 				materialChange2.aktuell = 1;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 4 * num3, num + 1 * num2, 52f, 52f), "Kasse", bkipp1))
+		else if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 1 * offset, 52f, 52f), "Kasse", bkipp1))
 		{
 			materialChange2.aktuell = 2;
 		}
 		if (nebelanaus.nebelan != true)
 		{
-			if (GUI.Button(new Rect(num + 4 * num3, num + 3 * num2, 52f, 52f), "Nebel", bkipp1))
+			if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 3 * offset, 52f, 52f), "Nebel", bkipp1))
 			{
 				nebelanaus.nebelan = true;
 				// The sound flag is only raised when fog is switched on. Switching it off is
@@ -459,50 +459,50 @@ public class NEUEgui_works : MonoBehaviour
 				nebelanaus.playsound = true;
 			}
 		}
-		else if (GUI.Button(new Rect(num + 4 * num3, num + 3 * num2, 52f, 52f), "Nebel", bkipp2))
+		else if (GUI.Button(new Rect(anfang + 4 * ofsx, anfang + 3 * offset, 52f, 52f), "Nebel", bkipp2))
 		{
 			nebelanaus.nebelan = false;
 		}
-		if (GUI.Button(new Rect(num + 1 * num3, num + 3 * num2, 52f, 52f), "Bremse", bein) && Gondelscript.bremseaktiv != true)
+		if (GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 3 * offset, 52f, 52f), "Bremse", bein) && Gondelscript.bremseaktiv != true)
 		{
 			Gondelscript.bremseaktiv = true;
 			Gondelscript.playzu = true;
 		}
-		if (GUI.Button(new Rect(num + 1 * num3, num + 4 * num2, 52f, 52f), "Bremse", baus) && Gondelscript.bremseaktiv == true)
+		if (GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 4 * offset, 52f, 52f), "Bremse", baus) && Gondelscript.bremseaktiv == true)
 		{
 			Gondelscript.bremseaktiv = false;
 			Gondelscript.playauf = true;
 		}
 		if (Gondelscript.bremseaktiv != true)
 		{
-			GUI.Button(new Rect(num + 1 * num3, num + 2 * num2, 52f, 52f), "Bremse", blichtg1);
+			GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 2 * offset, 52f, 52f), "Bremse", blichtg1);
 		}
 		else
 		{
-			GUI.Button(new Rect(num + 1 * num3, num + 2 * num2, 52f, 52f), "Bremse", blichtg2);
+			GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 2 * offset, 52f, 52f), "Bremse", blichtg2);
 		}
 		// The lamp lights only at the lowest position, 276, because "runter" stops there.
 		if (hubarmsteuerung.hubwinkelaktuell < 277)
 		{
-			GUI.Button(new Rect(num + 1 * num3, num + 1 * num2, 52f, 52f), "unten", blichtg2);
+			GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 1 * offset, 52f, 52f), "unten", blichtg2);
 		}
 		else
 		{
-			GUI.Button(new Rect(num + 1 * num3, num + 1 * num2, 52f, 52f), "unten", blichtg1);
+			GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 1 * offset, 52f, 52f), "unten", blichtg1);
 		}
 		if (gondelueberwachung.beladen != true)
 		{
-			GUI.Button(new Rect(num + 1 * num3, num + 0 * num2, 52f, 52f), "Parking", blichtg1);
+			GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 0 * offset, 52f, 52f), "Parking", blichtg1);
 		}
 		else
 		{
-			GUI.Button(new Rect(num + 1 * num3, num + 0 * num2, 52f, 52f), "Parking", blichtg2);
+			GUI.Button(new Rect(anfang + 1 * ofsx, anfang + 0 * offset, 52f, 52f), "Parking", blichtg2);
 		}
-		if (GUI.Button(new Rect(num + 2 * num3, num + 0 * num2, 52f, 52f), "Platte", baus))
+		if (GUI.Button(new Rect(anfang + 2 * ofsx, anfang + 0 * offset, 52f, 52f), "Platte", baus))
 		{
 			slider = 1f;
 		}
-		if (GUI.Button(new Rect(num + 3 * num3, num + 0 * num2, 52f, 52f), "Kreuz", baus))
+		if (GUI.Button(new Rect(anfang + 3 * ofsx, anfang + 0 * offset, 52f, 52f), "Kreuz", baus))
 		{
 			slider2 = 0.55f;
 		}

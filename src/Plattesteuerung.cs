@@ -30,30 +30,29 @@ public class Plattesteuerung : MonoBehaviour
 		}
 		// The motor ramps toward plattenspeed at 5 units per second instead of jumping. Going from
 		// 0 to -100 takes about 20 s.
-		if (((Component)this).hingeJoint.motor.targetVelocity < plattenspeed)
+		if (hingeJoint.motor.targetVelocity < plattenspeed)
 		{
-			float num = ((Component)this).hingeJoint.motor.targetVelocity + 5f * Time.deltaTime;
-			JointMotor motor = ((Component)this).hingeJoint.motor;
-			motor.targetVelocity = num;
-			((Component)this).hingeJoint.motor = motor;
-			platteaktuell = (int)((Component)this).hingeJoint.motor.targetVelocity;
+			float speed = hingeJoint.motor.targetVelocity + 5f * Time.deltaTime;
+			JointMotor motor = hingeJoint.motor;
+			motor.targetVelocity = speed;
+			hingeJoint.motor = motor;
+			platteaktuell = (int)hingeJoint.motor.targetVelocity;
 		}
-		if (((Component)this).hingeJoint.motor.targetVelocity > plattenspeed)
+		if (hingeJoint.motor.targetVelocity > plattenspeed)
 		{
-			float num3 = ((Component)this).hingeJoint.motor.targetVelocity - 5f * Time.deltaTime;
-			JointMotor motor2 = ((Component)this).hingeJoint.motor;
-			motor2.targetVelocity = num3;
-			((Component)this).hingeJoint.motor = motor2;
-			platteaktuell = (int)((Component)this).hingeJoint.motor.targetVelocity;
+			float speed = hingeJoint.motor.targetVelocity - 5f * Time.deltaTime;
+			JointMotor motor = hingeJoint.motor;
+			motor.targetVelocity = speed;
+			hingeJoint.motor = motor;
+			platteaktuell = (int)hingeJoint.motor.targetVelocity;
 		}
 		// The motor is never allowed to run in the positive direction; anything above 0 is reset
 		// to 0.
-		if (((Component)this).hingeJoint.motor.targetVelocity > 0f)
+		if (hingeJoint.motor.targetVelocity > 0f)
 		{
-			int num4 = 0;
-			JointMotor motor3 = ((Component)this).hingeJoint.motor;
-			motor3.targetVelocity = num4;
-			((Component)this).hingeJoint.motor = motor3;
+			JointMotor motor = hingeJoint.motor;
+			motor.targetVelocity = 0;
+			hingeJoint.motor = motor;
 		}
 	}
 

@@ -12,9 +12,9 @@ public class buegelsound : MonoBehaviour
 		// produce only one playback.
 		if (playsounds)
 		{
-			((Component)this).audio.Play();
-			((Component)this).audio.volume = 0.8f;
-			((Component)this).audio.pitch = 1f;
+			audio.Play();
+			audio.volume = 0.8f;
+			audio.pitch = 1f;
 			playsounds = false;
 		}
 	}

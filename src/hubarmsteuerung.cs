@@ -26,8 +26,8 @@ public class hubarmsteuerung : MonoBehaviour
 			hubwinkelaktuell += hubwinkelaktuell < hubwinkel ? 1 : -1;
 			schritt = 0f;
 		}
-		Vector3 winkel = ((Component)this).transform.localEulerAngles;
+		Vector3 winkel = transform.localEulerAngles;
 		winkel.x = hubwinkelaktuell;
-		((Component)this).transform.localEulerAngles = winkel;
+		transform.localEulerAngles = winkel;
 	}
 }

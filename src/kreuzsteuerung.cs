@@ -12,7 +12,7 @@ public class kreuzsteuerung : MonoBehaviour
 	{
 		// The motor ramps toward kreuzspeed in both directions at 25 units per second, the rate of
 		// the cross's prototype Armsteuerung, and stops on it. 165 to -135 takes 12 s.
-		JointMotor motor = ((Component)this).hingeJoint.motor;
+		JointMotor motor = hingeJoint.motor;
 		if (motor.targetVelocity < kreuzspeed)
 		{
 			motor.targetVelocity = Mathf.Min(motor.targetVelocity + 25f * Time.deltaTime, kreuzspeed);
@@ -21,7 +21,7 @@ public class kreuzsteuerung : MonoBehaviour
 		{
 			motor.targetVelocity = Mathf.Max(motor.targetVelocity - 25f * Time.deltaTime, kreuzspeed);
 		}
-		((Component)this).hingeJoint.motor = motor;
+		hingeJoint.motor = motor;
 		kreuzaktuell = (int)motor.targetVelocity;
 	}
 }

@@ -21,12 +21,11 @@ public class rollosteuerung : MonoBehaviour
 
 	public virtual void Update ()
 	{
-	    var m = true;
 		if (Input.GetKeyDown(KeyCode.R)) {
 			// Presses are ignored while an animation plays, so rollo_offen stays in step with the
 			// shutter.
 			if (!animation.isPlaying) {
-				if (rollo_offen == m) {
+				if (rollo_offen == true) {
 					rollo_offen = false;
 					rollo_zu();
 				} else {
@@ -38,7 +37,7 @@ public class rollosteuerung : MonoBehaviour
 		
 		// T toggles the counter light, and licht_an mirrors its enabled state.
 		if (Input.GetKeyDown(KeyCode.T))
-			if (licht_an == m) {
+			if (licht_an == true) {
 				licht_an = false;
 				kassenlicht.enabled = false;
 			} else {
