@@ -96,13 +96,13 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
         if (lichtmodus == 1) {
             this.light.color = this.standfarbe;
             this.light.intensity = 0.5f;
-            ((UnityEngine.Component)this).light.enabled = true;
+            this.light.enabled = true;
             LichtTexturWechsel.aktuell = 2; // stand
             LichtTexturWechsel.lightchange = true; // stand
             flareKontrolleStand.ein = true;
         } else if (lichtmodus == 2) {
             this.light.intensity = 0.8f;
-            ((UnityEngine.Component)this).light.enabled = true;
+            this.light.enabled = true;
             // PingPong gives t going 0, 1, 0. With duration 2, a full red-yellow-red cycle takes 4
             // s.
             float t = UnityEngine.Mathf.PingPong(UnityEngine.Time.time, this.duration) / this.duration;
@@ -112,12 +112,12 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
         } else if (lichtmodus == 3) {
             this.light.color = this.standfarbe;
             this.light.intensity = 0.0f;
-            ((UnityEngine.Component)this).light.enabled = false;
+            this.light.enabled = false;
             LichtTexturWechsel.aktuell = 1; // aus
             LichtTexturWechsel.lightchange = true; // aus
         } else if (lichtmodus == 4) {
             this.light.color = this.strobefarbe;
-            ((UnityEngine.Component)this).light.enabled = true;
+            this.light.enabled = true;
             // Shadows are turned off here; releasing Space gives them back.
             this.light.shadows = UnityEngine.LightShadows.None;
 
@@ -138,12 +138,12 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
                 }
             }
 
-            zaehler = (zaehler + 1);
+            zaehler = zaehler + 1;
             UnityEngine.MonoBehaviour.print(zaehler);
         } else if (lichtmodus == 5) {
             this.light.color = UnityEngine.Color.red;
             this.light.intensity = 0.5f;
-            ((UnityEngine.Component)this).light.enabled = true;
+            this.light.enabled = true;
             LichtTexturWechsel.aktuell = 3; // rot
             LichtTexturWechsel.lightchange = true; // rot
             flareKontrolleRot.ein = true;
@@ -151,7 +151,7 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
             // Mode 6 (key 5) sets green and texture 5.
             this.light.color = UnityEngine.Color.green;
             this.light.intensity = 0.5f;
-            ((UnityEngine.Component)this).light.enabled = true;
+            this.light.enabled = true;
             LichtTexturWechsel.aktuell = 5; // gruen
             LichtTexturWechsel.lightchange = true; // gruen
             flareKontrolleGruen.ein = true;
@@ -159,18 +159,18 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
             // Mode 7 (key 6) sets blue and texture 4.
             this.light.color = UnityEngine.Color.blue;
             this.light.intensity = 0.5f;
-            ((UnityEngine.Component)this).light.enabled = true;
+            this.light.enabled = true;
             LichtTexturWechsel.aktuell = 4; // blau
             LichtTexturWechsel.lightchange = true; // blau
             flareKontrolleBlau.ein = true;
         } else if (lichtmodus == 8) {
             this.light.intensity = 0.5f;
-            ((UnityEngine.Component)this).light.enabled = true;
+            this.light.enabled = true;
             // zaehler2 rises by 2 per frame, so each colour holds for 50 frames and a
             // red-blue-green cycle takes 150 frames, tied to frame rate.
             if (zaehler2 >= 0 && zaehler2 < 100) {
                 this.light.color = UnityEngine.Color.red;
-                ((UnityEngine.Component)this).light.enabled = true;
+                this.light.enabled = true;
                 LichtTexturWechsel.aktuell = 3; // rot
                 LichtTexturWechsel.lightchange = true; // rot
                 flareKontrolleRot.ein = true;
@@ -196,7 +196,7 @@ public class Lichtwechsel : UnityEngine.MonoBehaviour {
                 zaehler2 = 0;
             }
 
-            zaehler2 = (zaehler2 + 2);
+            zaehler2 = zaehler2 + 2;
         }
     }
 

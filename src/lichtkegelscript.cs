@@ -10,24 +10,23 @@ public class lichtkegelscript : MonoBehaviour {
 
 	public virtual void Update () 
 	{
-		var m = true;
 		themats = renderer.material;
 		print(((Material) themats).color.a);
 		// The cone fades in only while fog is on and light mode is not 3; any other state fades it
 		// out.
-		if (Lichtwechsel.lichtmodus != 3 && nebelanaus.nebelan == m) {
+		if (Lichtwechsel.lichtmodus != 3 && nebelanaus.nebelan) {
 			// The upper bound stops the alpha at about 1 during fade-in.
 			if (((Material) themats).color.a < 1) {
-				var c = ((Material) themats).color.a + 0.01f;
-				var d = ((Material) themats).color;
-				d.a = c;
-				((Material) themats).color = d;
+				var alpha = ((Material) themats).color.a + 0.01f;
+				var farbe = ((Material) themats).color;
+				farbe.a = alpha;
+				((Material) themats).color = farbe;
 			}
 		} else if (((Material) themats).color.a > 0) {
-				var g = ((Material) themats).color.a - 0.001f;
-				var h = ((Material) themats).color;
-				h.a = g;
-				((Material) themats).color = h;
+				var alpha = ((Material) themats).color.a - 0.001f;
+				var farbe = ((Material) themats).color;
+				farbe.a = alpha;
+				((Material) themats).color = farbe;
 		}
 	}
 }

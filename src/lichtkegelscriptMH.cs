@@ -15,15 +15,13 @@ public class lichtkegelscriptMH : MonoBehaviour
 		// In mode 3 the cone is hidden outright; otherwise its alpha follows the fog-density value
 		// that standardlichtkegel sets each frame.
 		if (LichtwechselMovinghead.lichtmodus == 3) {
-			var c = 0;
-			var d = ((Material) themats).color;
-			d.a = c;
-			((Material) themats).color = d;
+			var farbe = ((Material) themats).color;
+			farbe.a = 0;
+			((Material) themats).color = farbe;
 		} else {
-			var g = standardlichtkegel.alpha;
-			var h = ((Material) themats).color;
-			h.a = g;
-			((Material) themats).color = h;
+			var farbe = ((Material) themats).color;
+			farbe.a = standardlichtkegel.alpha;
+			((Material) themats).color = farbe;
 		}
 	}
 }

@@ -42,11 +42,10 @@ public class materialChange : MonoBehaviour
             while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, i.Length)))
             {
                 RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "shader", this.shader1);
-                var c = 0;
-                var d = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
-                var g = d.color;
-                g.a = c;
-                d.color = g;
+                var material = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
+                var farbe = material.color;
+                farbe.a = 0;
+                material.color = farbe;
                 if (changeColor)
                     RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "color", this.colour);
                 j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1);
@@ -58,11 +57,10 @@ public class materialChange : MonoBehaviour
             while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, i.Length)))
             {
                 RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "shader", this.shader2);
-                var h = 1;
-                var k = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
-                var l = k.color;
-                l.a = h;
-                k.color = l;
+                var material = ((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]];
+                var farbe = material.color;
+                farbe.a = 1;
+                material.color = farbe;
                 if (changeColor)
                     RuntimeServices.SetProperty(((Material[]) this.themats)[i[RuntimeServices.UnboxInt32(j)]], "color", this.colourStandard);
                 j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1);

@@ -15,13 +15,13 @@ public class materialChange_Neu : MonoBehaviour
 	public virtual void Update ()
 	{
 		// An empty array returns before the modulo below.
-		if (((System.Array) materials).Length == 0)
+		if (materials.Length == 0)
 		{
 			return;
 		}
 		// Time 1.0, offset 1 and interval 0.33 give 6, so four materials pick index 2.
 		int index = (int) ((Time.time + multiplikator) / changeInterval);
-		index = index % ((System.Array) materials).Length;
+		index = index % materials.Length;
 		renderer.sharedMaterial = materials[index];
 	}
 }
