@@ -51,7 +51,7 @@ void Update () {
 // krakewerte.strobe. It reaches 2 only when both are on, and that is the state that greys a group
 // out.
 if (strobeout == true)        relai = 1; else relai = 0;
-if (krakewerte.strobe == true)  relai += 1; else relai = relai;
+if (krakewerte.strobe == true)  relai += 1;
  
  	Material[] materials;
  	int index = 0;
@@ -77,9 +77,8 @@ if (krakewerte.strobe == true)  relai += 1; else relai = relai;
 		materials[i].SetTexture("_Illum", frames[index]);
 		
 		// Group 0 ignores modes and strobe and uses alpha 0.8.
-		float w = 0.8f;
 		Color farbe = materials[i].color;
-		farbe.a = w;
+		farbe.a = 0.8f;
 		materials[i].color = farbe;
 
 		}
@@ -101,9 +100,8 @@ if (lichtgruppe == 1 )
 
 	materials[i].SetTexture("_Illum", frames[index]);
 	materials[i].color	=	Color.white;
-	float z = 0.9f;
 	Color farbe = materials[i].color;
-	farbe.a = z;
+	farbe.a = 0.9f;
 	materials[i].color = farbe;
    	}
    	
@@ -117,9 +115,8 @@ if (lichtgruppe == 1 )
 		materials[i].mainTexture = originaltextur;
 		materials[i].SetTexture("_Illum", originaltextur);
 		materials[i].color	=	Color.gray;
-		float y = 0;
 		Color farbe = materials[i].color;
-		farbe.a = y;
+		farbe.a = 0;
 		materials[i].color = farbe;
 	}
 	
@@ -140,9 +137,8 @@ if (lichtgruppe == 2 )
 
 	materials[i].SetTexture("_Illum", frames[index]);
 	materials[i].color	=	Color.white;
-	float q = 0.9f;
 	Color farbe = materials[i].color;
-	farbe.a = q;
+	farbe.a = 0.9f;
 	materials[i].color = farbe;
    
    	}
@@ -155,9 +151,8 @@ if (lichtgruppe == 2 )
 		materials[i].mainTexture = originaltextur;
 		materials[i].SetTexture("_Illum", originaltextur);
 		materials[i].color	=	Color.gray;
-		float p = 0;
 		Color farbe = materials[i].color;
-		farbe.a = p;
+		farbe.a = 0;
 		materials[i].color = farbe;
 	}
 	
@@ -177,9 +172,8 @@ if (lichtgruppe == 3 	)
 
 	materials[i].SetTexture("_Illum", frames[index]);
 	materials[i].color	=	Color.white;
-	float d = 0.9f;
 	Color farbe = materials[i].color;
-	farbe.a = d;
+	farbe.a = 0.9f;
 	materials[i].color = farbe;
    
    }
@@ -192,9 +186,8 @@ if (lichtgruppe == 3 	)
 		materials[i].mainTexture = originaltextur;
 		materials[i].SetTexture("_Illum", originaltextur);
 		materials[i].color	=	Color.gray;
-		float o = 0;
 		Color farbe = materials[i].color;
-		farbe.a = o;
+		farbe.a = 0;
 		materials[i].color = farbe;
 	}
 	
@@ -217,9 +210,8 @@ if (lichtgruppe == 4)
 
 	materials[i].SetTexture("_Illum", frames[index]);
 		materials[i].color	=	Color.white;
-	float u = 0.9f;
 	Color farbe = materials[i].color;
-	farbe.a = u;
+	farbe.a = 0.9f;
 	materials[i].color = farbe;
    }
 else
@@ -229,9 +221,8 @@ else
 		materials[i].mainTexture = originaltextur;
 		materials[i].SetTexture("_Illum", originaltextur);
 		materials[i].color	=	Color.gray;
-		float b = 0;
 		Color farbe = materials[i].color;
-		farbe.a = b;
+		farbe.a = 0;
 		materials[i].color = farbe;
 }
 
@@ -251,9 +242,8 @@ if (lichtgruppe == 5 )
 
 	materials[i].SetTexture("_Illum", frames[index]);
 	materials[i].color	=	Color.white;
-	float m = 0.9f;
 	Color farbe = materials[i].color;
-	farbe.a = m;
+	farbe.a = 0.9f;
 	materials[i].color = farbe;
    }
 	
@@ -265,9 +255,8 @@ if (lichtgruppe == 5 )
 		materials[i].mainTexture = originaltextur;
 		materials[i].SetTexture("_Illum", originaltextur);
 		materials[i].color	=	Color.gray;
-		float g = 0;
 		Color farbe = materials[i].color;
-		farbe.a = g;
+		farbe.a = 0;
 		materials[i].color = farbe;
 	}
 	
@@ -287,9 +276,8 @@ if (lichtgruppe == 6 )
 
 	materials[i].SetTexture("_Illum", frames[index]);
 	materials[i].color	=	Color.white;
-	float l = 0.9f;
 	Color farbe = materials[i].color;
-	farbe.a = l;
+	farbe.a = 0.9f;
 	materials[i].color = farbe;
    }
 
@@ -301,9 +289,8 @@ if (lichtgruppe == 6 )
 		materials[i].mainTexture = originaltextur;
 		materials[i].SetTexture("_Illum", originaltextur);
 		materials[i].color	=	Color.gray;
-		float r = 0;
 		Color farbe = materials[i].color;
-		farbe.a = r;
+		farbe.a = 0;
 		materials[i].color = farbe;
 	}
 	
@@ -323,9 +310,8 @@ if (lichtgruppe == 7 )
 
 	materials[i].SetTexture("_Illum", frames[index]);
 	materials[i].color	=	Color.white;
-	float a = 0.9f;
 	Color farbe = materials[i].color;
-	farbe.a = a;
+	farbe.a = 0.9f;
 	materials[i].color = farbe;
    
    }
@@ -339,9 +325,8 @@ if (lichtgruppe == 7 )
 		materials[i].mainTexture = originaltextur;
 		materials[i].SetTexture("_Illum", originaltextur);
 		materials[i].color	=	Color.gray;
-		float c = 0;
 		Color farbe = materials[i].color;
-		farbe.a = c;
+		farbe.a = 0;
 		materials[i].color = farbe;
 	}
 	
@@ -361,9 +346,8 @@ if (lichtgruppe == 8 )
 
 	materials[i].SetTexture("_Illum", frames[index]);
 	materials[i].color	=	Color.white;
-	float f = 0.9f;
 	Color farbe = materials[i].color;
-	farbe.a = f;
+	farbe.a = 0.9f;
 	materials[i].color = farbe;
    
    }
@@ -375,9 +359,8 @@ if (lichtgruppe == 8 )
 		materials[i].mainTexture = originaltextur;
 		materials[i].SetTexture("_Illum", originaltextur);
 		materials[i].color	=	Color.gray;
-		float h = 0;
 		Color farbe = materials[i].color;
-		farbe.a = h;
+		farbe.a = 0;
 		materials[i].color = farbe;
 	}
 	

@@ -39,14 +39,14 @@ public class FlaresDistanceBlend : MonoBehaviour
             ((LensFlare)(gameObject.GetComponent(typeof(LensFlare)))).brightness = strength / facingCamera;
             // count stops at 50. It increases only on frames where the flare is drawn, and it
             // never decreases.
-            if ((count < 50))
+            if (count < 50)
             {
                 count++;
             }
         }
         // Once the flare has been visible on more than 20 frames, the object moves to layer 1 and
         // stays there.
-        if ((count > 20))
+        if (count > 20)
         {
             gameObject.layer = 1;
         }
@@ -127,11 +127,9 @@ public class GondelMaterialChange : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool isOn;
-        isOn = true;
         // relai reaches 2 only when this object's strobeout is set and the global strobe is on.
         // Only objects marked strobeout go dark while strobing.
-        if ((strobeout == isOn))
+        if (strobeout == true)
         {
             relai = 1f;
         }
@@ -139,7 +137,7 @@ public class GondelMaterialChange : MonoBehaviour
         {
             relai = 0f;
         }
-        if ((krakewerte.strobe == isOn))
+        if (krakewerte.strobe == true)
         {
             relai += 1;
         }
@@ -149,7 +147,7 @@ public class GondelMaterialChange : MonoBehaviour
         }
         // The lit state needs light switch 1 on and this object not strobed out. In every other
         // case the off texture and a dimmed grey are used.
-        if (((krakewerte.lichtswitch1 == isOn) && (relai != 2)))
+        if ((krakewerte.lichtswitch1 == true) && (relai != 2))
         {
             UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] { gondelSWID }), "SetTexture", new object[] {
                 "_Illum",
@@ -199,7 +197,6 @@ public class KrakeAbbau_Script : MonoBehaviour
     public GameObject szenerie1;
     public virtual void Update()
     {
-        const bool isOn = true;
         // Only abbau1 to abbau3 follow the setup flag. abbau4 is never touched by this script.
         if (!krakewerte.abgebaut)
         {
@@ -213,7 +210,7 @@ public class KrakeAbbau_Script : MonoBehaviour
             abbau2.SetActiveRecursively(false);
             abbau3.SetActiveRecursively(false);
         }
-        if ((krakewerte.sceneryon == isOn))
+        if (krakewerte.sceneryon == true)
         {
             szenerie1.SetActiveRecursively(true);
         }
@@ -228,10 +225,9 @@ public class KrakeLichtkegel : MonoBehaviour
 {
     public virtual void LateUpdate()
     {
-        const bool isOn = true;
         // The light cone is shown only when fog and light switch 3 are both on, which matches the
         // moving-head lights.
-        if (((krakewerte.nebelan == isOn) && (krakewerte.lichtswitch3 == isOn)))
+        if ((krakewerte.nebelan == true) && (krakewerte.lichtswitch3 == true))
         {
             renderer.enabled = true;
         }
@@ -249,9 +245,7 @@ public class KrakeLichtswitch : MonoBehaviour
     public double relai;
     public virtual void Update()
     {
-        bool isOn;
-        isOn = true;
-        if ((strobeout == isOn))
+        if (strobeout == true)
         {
             relai = 1f;
         }
@@ -259,7 +253,7 @@ public class KrakeLichtswitch : MonoBehaviour
         {
             relai = 0f;
         }
-        if ((krakewerte.strobe == isOn))
+        if (krakewerte.strobe == true)
         {
             relai += 1;
         }
@@ -269,7 +263,7 @@ public class KrakeLichtswitch : MonoBehaviour
         }
         // This follows the same strobe rule as GondelMaterialChange. The light is off when relai
         // equals 2.
-        if (((krakewerte.lichtswitch1 == isOn) && (relai != 2)))
+        if ((krakewerte.lichtswitch1 == true) && (relai != 2))
         {
             light.enabled = true;
         }
@@ -284,8 +278,7 @@ public class KrakeLichtswitch_Scene : MonoBehaviour
 {
     public virtual void Update()
     {
-        const bool isOn = true;
-        if ((krakewerte.lichtswitch2 == isOn))
+        if (krakewerte.lichtswitch2 == true)
         {
             light.enabled = true;
         }
@@ -300,8 +293,7 @@ public class KrakeMH_switch : MonoBehaviour
 {
     public virtual void LateUpdate()
     {
-        const bool isOn = true;
-        if ((krakewerte.lichtswitch3 == isOn))
+        if (krakewerte.lichtswitch3 == true)
         {
             light.enabled = true;
         }
@@ -326,8 +318,7 @@ public class KrakeMotorsound2 : MonoBehaviour
     }
     public virtual void Update()
     {
-        const bool isOn = true;
-        if ((krakewerte.mainswitch == isOn))
+        if (krakewerte.mainswitch == true)
         {
             if (!(audio.pitch >= startpitch))
             {
@@ -344,7 +335,7 @@ public class KrakeMotorsound2 : MonoBehaviour
             // soundspeed is speedIst times 0.01 plus 0.5. At speedIst 50 it is 1.0, giving a pitch
             // of 2.0 with startpitch 1.
             soundspeed = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", plattenspeed, 0.01f), 0.5f);
-            audio.pitch = (float)RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", startpitch, soundspeed));
+            audio.pitch = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", startpitch, soundspeed));
         }
         if (!krakewerte.mainswitch)
         {
@@ -379,8 +370,7 @@ public class KrakeMotorswitch : MonoBehaviour
     }
     public virtual void Update()
     {
-        const bool isOn = true;
-        if ((krakewerte.mainswitch == false))
+        if (krakewerte.mainswitch == false)
         {
             if (!(audio.pitch <= 0))
             {
@@ -392,7 +382,7 @@ public class KrakeMotorswitch : MonoBehaviour
                 audio.pitch = audio.pitch;
             }
         }
-        if ((krakewerte.mainswitch == isOn))
+        if (krakewerte.mainswitch == true)
         {
             if (!(audio.pitch >= 1.15f))
             {

@@ -68,10 +68,9 @@ public class lauflicht_editiert : MonoBehaviour
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 		        	GetComponent<Renderer>().sharedMaterials = materialien;
 					materialien[i].mainTexture = originaltextur;
-					int fals = 0;
 					Color farbe = materialien[i].color;
 					// The int 0 converts to alpha 0.0.
-					farbe.a = fals;
+					farbe.a = 0;
 					materialien[i].color = farbe;
 		}
 		}		
@@ -90,9 +89,8 @@ public class lauflicht_editiert : MonoBehaviour
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 		        	GetComponent<Renderer>().sharedMaterials = materialien;
 					materialien[i].mainTexture = originaltextur;
-					int fals  = 0;
 					Color farbe = materialien[i].color;
-					farbe.a = fals;
+					farbe.a = 0;
 					materialien[i].color = farbe;
 		}
 		}
@@ -110,9 +108,8 @@ public class lauflicht_editiert : MonoBehaviour
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 		        	GetComponent<Renderer>().sharedMaterials = materialien;
 					materialien[i].mainTexture = originaltextur;
-					int falss = 0;
 					Color farbe = materialien[i].color;
-					farbe.a = falss;
+					farbe.a = 0;
 					materialien[i].color = farbe;
 		}
 		}
@@ -130,9 +127,8 @@ public class lauflicht_editiert : MonoBehaviour
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 		        	GetComponent<Renderer>().sharedMaterials = materialien;
 					materialien[i].mainTexture = originaltextur;
-					int falsss = 0;
 					Color farbe = materialien[i].color;
-					farbe.a = falsss;
+					farbe.a = 0;
 					materialien[i].color = farbe;
 		}
 		}
@@ -150,9 +146,8 @@ public class lauflicht_editiert : MonoBehaviour
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 		        	GetComponent<Renderer>().sharedMaterials = materialien;
 					materialien[i].mainTexture = originaltextur;
-					int fals  = 0;
 					Color farbe = materialien[i].color;
-					farbe.a = fals;
+					farbe.a = 0;
 					materialien[i].color = farbe;
 		}
 		}
@@ -170,9 +165,8 @@ public class lauflicht_editiert : MonoBehaviour
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 		        	GetComponent<Renderer>().sharedMaterials = materialien;
 					materialien[i].mainTexture = originaltextur;
-					int falsssss = 0;
 					Color farbe = materialien[i].color;
-					farbe.a = falsssss;
+					farbe.a = 0;
 					materialien[i].color = farbe;
 		}
 		}
@@ -190,9 +184,8 @@ public class lauflicht_editiert : MonoBehaviour
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 		        	GetComponent<Renderer>().sharedMaterials = materialien;
 					materialien[i].mainTexture = originaltextur;
-					int falssss = 0;
 					Color farbe = materialien[i].color;
-					farbe.a = falssss;
+					farbe.a = 0;
 					materialien[i].color = farbe;
 		}
 		}
@@ -210,9 +203,8 @@ public class lauflicht_editiert : MonoBehaviour
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 		        	GetComponent<Renderer>().sharedMaterials = materialien;
 					materialien[i].mainTexture = originaltextur;
-					int falsssssss = 0;
 					Color farbe = materialien[i].color;
-					farbe.a = falsssssss;
+					farbe.a = 0;
 					materialien[i].color = farbe;
 		}
 		}
