@@ -7,7 +7,7 @@ public class Unisky_EmptyObject : UnityEngine.MonoBehaviour
     public virtual void Awake()
     {
         // Needs a scene object named UniSkyAPI with that component, or the call fails.
-        this.uniSky = ((UniSkyAPI) UnityEngine.GameObject.Find("UniSkyAPI").GetComponent("UniSkyAPI"));
+        this.uniSky = (UniSkyAPI) UnityEngine.GameObject.Find("UniSkyAPI").GetComponent("UniSkyAPI");
         // Runs before the settings below so they have a sky to act on.
         this.uniSky.InstantiateUniSky();
         this.uniSky.SetTime(10f);

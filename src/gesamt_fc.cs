@@ -269,7 +269,6 @@ public class skyc : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool skyschatten = true;
 		uniSky . SetTime ( gui_fc . sl_zeit );
 		uniSky . SetCloudCover ( gui_fc . sl_wolken );
 		// With sl_regen at 0 this gives -3, and at 1000 it gives 0.5.
@@ -284,7 +283,7 @@ public class skyc : MonoBehaviour
 		if ( !( gui_fc . sl_regen >= 50 ) )
 		uniSky . ClearDropletBuffer ( );
 		// This follows krakewerte.schattenon, not werte.schattenon.
-		if ( krakewerte . schattenon == skyschatten )
+		if ( krakewerte . schattenon == true )
 		{
 			uniSky . SetSunShadows ( LightShadows . Soft );
 			uniSky . SetMoonShadows ( LightShadows . None );

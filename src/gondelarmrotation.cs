@@ -11,7 +11,7 @@ public class gondelarmrotation : UnityEngine.MonoBehaviour
 	public float reducer;
 	public gondelarmrotation()
 	{
-		this.reducer = (float)0.7f;
+		this.reducer = 0.7f;
 	}
 	static gondelarmrotation()
 	{
@@ -21,7 +21,7 @@ public class gondelarmrotation : UnityEngine.MonoBehaviour
 	{
 		// This is the quaternion x part, not an angle in degrees.
 		werte.winkelarm = gameObject.transform.rotation.x;
-		gameObject.transform.Rotate((float)(werte.gondelarm_aktuell*reducer*UnityEngine.Time.deltaTime), (float)0, (float)0);
+		gameObject.transform.Rotate((float)(werte.gondelarm_aktuell*reducer*UnityEngine.Time.deltaTime), 0, 0);
 		if (einparken)
 		{
 			float winkel = gameObject.transform.localRotation.eulerAngles.x;
@@ -31,19 +31,19 @@ public class gondelarmrotation : UnityEngine.MonoBehaviour
 			{
 				if (winkel > 330 && winkel <= 345)
 				{
-					werte.gondelarm = (float)10;
+					werte.gondelarm = 10;
 				}
 				else if (winkel > 345 && winkel <= 355)
 				{
-					werte.gondelarm = (float)5;
+					werte.gondelarm = 5;
 				}
 				else if (winkel > 355)
 				{
-					werte.gondelarm = (float)2;
+					werte.gondelarm = 2;
 				}
 				else
 				{
-					werte.gondelarm = (float)20;
+					werte.gondelarm = 20;
 				}
 			}
 			else if (winkel < 60)
@@ -71,9 +71,9 @@ public class gondelarmrotation : UnityEngine.MonoBehaviour
 			{
 				return;
 			}
-			if (!((werte.gondelarm_aktuell >= 1)))
+			if (!(werte.gondelarm_aktuell >= 1))
 			{
-				if (!((werte.gondelarm_aktuell <= -1)))
+				if (!(werte.gondelarm_aktuell <= -1))
 				{
 					werte.parkarm = true;
 					einparken = false;

@@ -11,7 +11,7 @@ public class gondelrotation : UnityEngine.MonoBehaviour
 	public float reducer;
 	public gondelrotation()
 	{
-		this.reducer = (float)0.7f;
+		this.reducer = 0.7f;
 	}
 	static gondelrotation()
 	{
@@ -21,7 +21,7 @@ public class gondelrotation : UnityEngine.MonoBehaviour
 	{
 		// Quaternion y part, not degrees.
 		werte.winkelgondel = gameObject.transform.rotation.y;
-		gameObject.transform.Rotate((float)0, (float)(werte.gondel_aktuell*reducer*UnityEngine.Time.deltaTime), (float)0);
+		gameObject.transform.Rotate(0, (float)(werte.gondel_aktuell*reducer*UnityEngine.Time.deltaTime), 0);
 		if (einparken)
 		{
 			float winkel = gameObject.transform.localRotation.eulerAngles.y;
@@ -31,38 +31,38 @@ public class gondelrotation : UnityEngine.MonoBehaviour
 			{
 				if (winkel > 330 && winkel <= 345)
 				{
-					werte.gondel = (float)(-10);
+					werte.gondel = -10;
 				}
 				else if (winkel > 345 && winkel <= 355)
 				{
-					werte.gondel = (float)(-5);
+					werte.gondel = -5;
 				}
 				else if (winkel > 355)
 				{
-					werte.gondel = (float)(-1);
+					werte.gondel = -1;
 				}
 				else
 				{
-					werte.gondel = (float)(-20);
+					werte.gondel = -20;
 				}
 			}
 			else if (winkel < 60)
 			{
 				if (winkel < 30 && winkel >= 15)
 				{
-					werte.gondel = (float)10;
+					werte.gondel = 10;
 				}
 				else if (winkel < 15 && winkel >= 5)
 				{
-					werte.gondel = (float)5;
+					werte.gondel = 5;
 				}
 				else if (winkel < 5)
 				{
-					werte.gondel = (float)1;
+					werte.gondel = 1;
 				}
 				else
 				{
-					werte.gondel = (float)20;
+					werte.gondel = 20;
 				}
 			}
 			// Parked only within 0.5 degrees of zero and with actual speed under 1 in size.
@@ -70,9 +70,9 @@ public class gondelrotation : UnityEngine.MonoBehaviour
 			{
 				return;
 			}
-			if (!((werte.gondel_aktuell >= 1)))
+			if (!(werte.gondel_aktuell >= 1))
 			{
-				if (!((werte.gondel_aktuell <= -1)))
+				if (!(werte.gondel_aktuell <= -1))
 				{
 					werte.parkgondel = true;
 					einparken = false;

@@ -10,7 +10,7 @@ public class hauptarmrotation : UnityEngine.MonoBehaviour
 	public float reducer;
 	public hauptarmrotation()
 	{
-		reducer = (float)0.7f;
+		reducer = 0.7f;
 	}
 	static hauptarmrotation()
 	{
@@ -20,7 +20,7 @@ public class hauptarmrotation : UnityEngine.MonoBehaviour
 	{
 		// Quaternion x part, not degrees.
 		werte.winkelhaupt = gameObject.transform.rotation.x;
-		gameObject.transform.Rotate((float)(werte.hauptarm_aktuell*reducer*UnityEngine.Time.deltaTime), (float)0, (float)0);
+		gameObject.transform.Rotate((float)(werte.hauptarm_aktuell*reducer*UnityEngine.Time.deltaTime), 0, 0);
 		if (einparken)
 		{
 			float winkel = gameObject.transform.localRotation.eulerAngles.x;
@@ -69,9 +69,9 @@ public class hauptarmrotation : UnityEngine.MonoBehaviour
 			{
 				return;
 			}
-			if (!((werte.hauptarm_aktuell >= 1)))
+			if (!(werte.hauptarm_aktuell >= 1))
 			{
-				if (!((werte.hauptarm_aktuell <= -1)))
+				if (!(werte.hauptarm_aktuell <= -1))
 				{
 					werte.parkhaupt = true;
 					einparken = false;

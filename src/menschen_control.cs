@@ -164,7 +164,7 @@ public class menschen_control : MonoBehaviour
 			}
 			// The mean absolute arm value sets the chance per frame out of 600. For example, 150
 			// and 50 give 100, which is about one frame in six.
-			sfactor = (int) ((wert1 + wert2) / 2);
+			sfactor = (wert1 + wert2) / 2;
 			random = (int) (UnityEngine.Random.value * 600);
 			if (sfactor > random)
 			{

@@ -8,7 +8,7 @@ public class motorrotation : UnityEngine.MonoBehaviour
 {
 	public virtual void Update()
 	{
-		gameObject.transform.Rotate((float)0, (float)0, (float)(werte.hauptarm_aktuell*UnityEngine.Time.deltaTime*3));
+		gameObject.transform.Rotate(0, 0, (float)(werte.hauptarm_aktuell*UnityEngine.Time.deltaTime*3));
 	}
 	public virtual void Main()
 	{

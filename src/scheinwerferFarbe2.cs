@@ -35,9 +35,8 @@ public class scheinwerferFarbe2 : MonoBehaviour
 		themats = renderer.sharedMaterials;
 		((Material[]) themats)[1].mainTexture = aus;
 		aktuell = "aus";
-		System.Int32 NW = ((int)(0));
 		Color tempVar_0 = ((Material[]) themats)[1].color;
-		tempVar_0.a = NW;
+		tempVar_0.a = 0;
 		((Material[]) themats)[1].color = tempVar_0;
 	}
 
@@ -54,9 +53,8 @@ public class scheinwerferFarbe2 : MonoBehaviour
 				((Material[]) themats)[1].mainTexture = rot;
 				aktuell = "rot";
 				// Alpha 1 makes the lit texture visible; the off fallback sets it to 0.
-				System.Int32 NW = ((int)(1));
 				Color tempVar_0 = ((Material[]) themats)[1].color;
-				tempVar_0.a = NW;
+				tempVar_0.a = 1;
 				((Material[]) themats)[1].color = tempVar_0;
 			}
 			else
@@ -65,9 +63,8 @@ public class scheinwerferFarbe2 : MonoBehaviour
 				{
 					((Material[]) themats)[1].mainTexture = gruen;
 					aktuell = "gruen";
-					System.Int32 NA = ((int)(1));
 					Color tempVar_1 = ((Material[]) themats)[1].color;
-					tempVar_1.a = NA;
+					tempVar_1.a = 1;
 					((Material[]) themats)[1].color = tempVar_1;
 				}
 				else
@@ -76,9 +73,8 @@ public class scheinwerferFarbe2 : MonoBehaviour
 					{
 						((Material[]) themats)[1].mainTexture = blau;
 						aktuell = "blau";
-						System.Int32 NT = ((int)(1));
 						Color tempVar_2 = ((Material[]) themats)[1].color;
-						tempVar_2.a = NT;
+						tempVar_2.a = 1;
 						((Material[]) themats)[1].color = tempVar_2;
 					}
 					else
@@ -87,9 +83,8 @@ public class scheinwerferFarbe2 : MonoBehaviour
 						{
 							((Material[]) themats)[1].mainTexture = gelb;
 							aktuell = "gelb";
-							System.Int32 NE = ((int)(1));
 							Color tempVar_3 = ((Material[]) themats)[1].color;
-							tempVar_3.a = NE;
+							tempVar_3.a = 1;
 							((Material[]) themats)[1].color = tempVar_3;
 						}
 						else
@@ -98,9 +93,8 @@ public class scheinwerferFarbe2 : MonoBehaviour
 							{
 								((Material[]) themats)[1].mainTexture = strobe;
 								aktuell = "strobe";
-								System.Int32 ST = ((int)(1));
 								Color tempVar_4 = ((Material[]) themats)[1].color;
-								tempVar_4.a = ST;
+								tempVar_4.a = 1;
 								((Material[]) themats)[1].color = tempVar_4;
 							}
 							else
@@ -109,18 +103,16 @@ public class scheinwerferFarbe2 : MonoBehaviour
 								{
 									((Material[]) themats)[1].mainTexture = weiss;
 									aktuell = "weiss";
-									System.Int32 NW = ((int)(1));
 									Color tempVar_5 = ((Material[]) themats)[1].color;
-									tempVar_5.a = NW;
+									tempVar_5.a = 1;
 									((Material[]) themats)[1].color = tempVar_5;
 								}
 								else
 								{
 									((Material[]) themats)[1].mainTexture = aus;
 									aktuell = "aus";
-									System.Int32 NV = ((int)(0));
 									Color tempVar_6 = ((Material[]) themats)[1].color;
-									tempVar_6.a = NV;
+									tempVar_6.a = 0;
 									((Material[]) themats)[1].color = tempVar_6;
 								}
 							}

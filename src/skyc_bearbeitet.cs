@@ -9,7 +9,7 @@ public class skyc_bearbeitet : UnityEngine.MonoBehaviour
 	[NonSerialized] public static UniSkyAPI uniSky;
 	public virtual void Awake()
 	{
-		uniSky = (UnityEngine.GameObject.Find("UniSkyAPI").GetComponent("UniSkyAPI")) as UniSkyAPI;
+		uniSky = UnityEngine.GameObject.Find("UniSkyAPI").GetComponent("UniSkyAPI") as UniSkyAPI;
 		uniSky.InstantiateUniSky();
 		uniSky.SetSunShadows(UnityEngine.LightShadows.Soft);
 		uniSky.SetMoonShadows(UnityEngine.LightShadows.Soft);
@@ -21,18 +21,15 @@ public class skyc_bearbeitet : UnityEngine.MonoBehaviour
 		float wolken = gui_fc.sl_wolken;
 		uniSky.SetCloudCover(wolken);
 		float regen = gui_fc.sl_regen;
-		float regen2 = gui_fc.sl_regen;
 		// Storm cloud cover is -3 plus 0.0035 per rain unit, so rain 1000 gives 0.5.
 		uniSky.SetStormCloudCover(-3+0.0035f*regen);
-		uniSky.SetRainLevel(regen, regen2);
-		float regen3 = gui_fc.sl_regen;
-		float regen4 = gui_fc.sl_regen;
-		uniSky.SetStormLevel(regen3, regen4);
+		uniSky.SetRainLevel(regen, regen);
+		uniSky.SetStormLevel(regen, regen);
 		uniSky.SetSunIntensity(0.5f-0.0005f*gui_fc.sl_regen);
 		// Droplet level is 5 times rain over 1000, so rain 1000 gives 5.
-		float droplevel = (float)(5*(gui_fc.sl_regen/1000));
+		float droplevel = 5*(gui_fc.sl_regen/1000);
 		uniSky.SetDropletLevel(droplevel);
-		float glowVar = (float)2;
+		float glowVar = 2;
 		uniSky.SetGlowVariance(glowVar);
 		if (gui_fc.sl_regen < 50)
 		{

@@ -19,7 +19,7 @@ public class tastenDruck : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Lap bars move only with all three axes parked and the last animation finished.
-		if ((UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.T)) && werte.parkhaupt && werte.parkarm && werte.parkgondel && (!target.animation.isPlaying))
+		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.T) && werte.parkhaupt && werte.parkarm && werte.parkgondel && !target.animation.isPlaying)
 		{
 			if (werte.buegelzu)
 			{
@@ -53,7 +53,7 @@ public class tastenDruck : UnityEngine.MonoBehaviour
 				target.animation.Play("zu");
 			}
 		}
-		if ((UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.G)) && (!target.animation.isPlaying))
+		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.G) && !target.animation.isPlaying)
 		{
 			if (werte.torzu)
 			{
@@ -72,7 +72,7 @@ public class tastenDruck : UnityEngine.MonoBehaviour
 				target.animation.Play("zu");
 			}
 		}
-		if ((UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.B)) && (!target.animation.isPlaying))
+		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.B) && !target.animation.isPlaying)
 		{
 			// Stairs rise only when everything is parked, and lower only with gate and bars
 			// closed.
@@ -208,7 +208,7 @@ public class tastenDruck : UnityEngine.MonoBehaviour
 		}
 		// Parking starts all three axes at once, only with bars closed, stairs down and no
 		// animation running.
-		if ((UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.R)) && werte.buegelzu && (!target.animation.isPlaying) && werte.buehneunten)
+		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.R) && werte.buegelzu && !target.animation.isPlaying && werte.buehneunten)
 		{
 			hauptarmrotation.einparken = true;
 			gondelarmrotation.einparken = true;
@@ -216,7 +216,7 @@ public class tastenDruck : UnityEngine.MonoBehaviour
 		}
 		// Driving an axis cancels its parking and clears its parked flag; setpoints step by 2 and
 		// stay inside -100..100.
-		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.Q)) && (!(werte.hauptarm >= 100)) && werte.buegelzu && (!target.animation.isPlaying) && werte.buehneunten)
+		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Q) && !(werte.hauptarm >= 100) && werte.buegelzu && !target.animation.isPlaying && werte.buehneunten)
 		{
 			hauptarmrotation.einparken = false;
 			werte.parkhaupt = false;
@@ -230,7 +230,7 @@ public class tastenDruck : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.A)) && (!(werte.hauptarm <= -100)) && werte.buegelzu && (!target.animation.isPlaying) && werte.buehneunten)
+		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.A) && !(werte.hauptarm <= -100) && werte.buegelzu && !target.animation.isPlaying && werte.buehneunten)
 		{
 			hauptarmrotation.einparken = false;
 			werte.parkhaupt = false;
@@ -248,13 +248,13 @@ public class tastenDruck : UnityEngine.MonoBehaviour
 		{
 			werte.hauptarm = 0;
 		}
-		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.W)) && (!(werte.gondelarm >= 100)) && werte.buegelzu && (!target.animation.isPlaying) && werte.buehneunten)
+		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.W) && !(werte.gondelarm >= 100) && werte.buegelzu && !target.animation.isPlaying && werte.buehneunten)
 		{
 			gondelarmrotation.einparken = false;
 			werte.parkarm = false;
 			werte.gondelarm += 2;
 		}
-		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.S)) && (!(werte.gondelarm <= -100)) && werte.buegelzu && (!target.animation.isPlaying) && werte.buehneunten)
+		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.S) && !(werte.gondelarm <= -100) && werte.buegelzu && !target.animation.isPlaying && werte.buehneunten)
 		{
 			gondelarmrotation.einparken = false;
 			werte.parkarm = false;
@@ -264,13 +264,13 @@ public class tastenDruck : UnityEngine.MonoBehaviour
 		{
 			werte.gondelarm = 0;
 		}
-		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.E)) && (!(werte.gondel >= 100)) && werte.buegelzu && (!target.animation.isPlaying) && werte.buehneunten)
+		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.E) && !(werte.gondel >= 100) && werte.buegelzu && !target.animation.isPlaying && werte.buehneunten)
 		{
 			gondelrotation.einparken = false;
 			werte.parkgondel = false;
 			werte.gondel += 2;
 		}
-		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.D)) && (!(werte.gondel <= -100)) && werte.buegelzu && (!target.animation.isPlaying) && werte.buehneunten)
+		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.D) && !(werte.gondel <= -100) && werte.buegelzu && !target.animation.isPlaying && werte.buehneunten)
 		{
 			gondelrotation.einparken = false;
 			werte.parkgondel = false;
