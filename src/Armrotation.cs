@@ -28,7 +28,7 @@ public class Armrotation : UnityEngine.MonoBehaviour
 		{
 			winkelrotieren -= 360;
 		}
-		ExAngle = winkelrotieren*0.0174532924f;
+		ExAngle = winkelrotieren*UnityEngine.Mathf.Deg2Rad;
 		// 1 - cos gives 0 at zero phase and 2 at 180 degrees, so the limit runs 0..10 times
 		// Exzenter.
 		umdrehungswert = -UnityEngine.Mathf.Cos(ExAngle)+1;
@@ -62,7 +62,7 @@ public class Armrotation : UnityEngine.MonoBehaviour
 		{
 			Exzenter += 0.00003f;
 		}
-		Exzenter = UnityEngine.Mathf.Clamp(Exzenter, (float)0, (float)2);
+		Exzenter = UnityEngine.Mathf.Clamp(Exzenter, 0, 2);
 		if (UnityEngine.Input.GetKey("r"))
 		{
 			ExzenterS += 0.01f;
@@ -79,7 +79,7 @@ public class Armrotation : UnityEngine.MonoBehaviour
 		{
 			ExzenterS += 0.00001f;
 		}
-		ExzenterS = UnityEngine.Mathf.Clamp(ExzenterS, (float)0, (float)1);
+		ExzenterS = UnityEngine.Mathf.Clamp(ExzenterS, 0, 1);
 	}
 	public virtual void Main()
 	{

@@ -5,8 +5,8 @@ public class Camera_zoom : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		float num = Input.GetAxis("Mouse ScrollWheel");
-		if (num < 0f)
+		float mausrad = Input.GetAxis("Mouse ScrollWheel");
+		if (mausrad < 0f)
 		{
 			// The check comes before the add, so the field of view can reach 110 and orthographic
 			// size 20.5.
@@ -19,7 +19,7 @@ public class Camera_zoom : MonoBehaviour
 				camera.orthographicSize += 0.5f;
 			}
 		}
-		if (!(num > 0f))
+		if (!(mausrad > 0f))
 		{
 			return;
 		}

@@ -38,9 +38,9 @@ public class FPSCounter : MonoBehaviour
 		float realtimeSinceStartup = Time.realtimeSinceStartup;
 		// Recomputes only after more than updateInterval seconds have passed, e.g. 31 frames over
 		// 0.52 s gives 59.62 fps; between updates the last value stays shown.
-		if (!((double)realtimeSinceStartup <= lastInterval + (double)updateInterval))
+		if (!(realtimeSinceStartup <= lastInterval + updateInterval))
 		{
-			fps = (float)((double)frames / (double)(realtimeSinceStartup - lastInterval));
+			fps = (float)(frames / (realtimeSinceStartup - lastInterval));
 			frames = 0;
 			lastInterval = realtimeSinceStartup;
 		}

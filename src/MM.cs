@@ -12,8 +12,8 @@ public class MM : UnityEngine.MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		// Mass and drag are reset every physics step, so inspector changes to them do not persist.
-		gameObject.rigidbody.mass = (float)15;
-		gameObject.rigidbody.drag = (float)0;
+		gameObject.rigidbody.mass = 15;
+		gameObject.rigidbody.drag = 0;
 		gameObject.rigidbody.angularDrag = 0.05f;
 		gameObject.hingeJoint.useMotor = true;
 		if (UnityEngine.Input.GetKey("q"))
@@ -40,10 +40,10 @@ public class MM : UnityEngine.MonoBehaviour
 		UnityEngine.JointMotor motor2 = gameObject.hingeJoint.motor;
 		motor2.targetVelocity = targetVelocity;
 		gameObject.hingeJoint.motor = motor2;
-		speed = UnityEngine.Mathf.Clamp(speed, (float)0, (float)200);
+		speed = UnityEngine.Mathf.Clamp(speed, 0, 200);
 		// Publishes the centre angle in degrees and radians for the arm scripts.
 		mittelbauW = gameObject.transform.eulerAngles.y;
-		MWinkel = mittelbauW*0.017453292f;
+		MWinkel = mittelbauW*UnityEngine.Mathf.Deg2Rad;
 	}
 	public virtual void Main()
 	{

@@ -26,11 +26,11 @@ public class Performancescript : MonoBehaviour
 		}
 		if (schattenaktiv == true)
 		{
-			((Component)this).light.shadows = LightShadows.Hard;
+			light.shadows = LightShadows.Hard;
 		}
 		else
 		{
-			((Component)this).light.shadows = LightShadows.None;
+			light.shadows = LightShadows.None;
 		}
 	}
 

@@ -31,7 +31,7 @@ public class armUni : UnityEngine.MonoBehaviour
 		}
 		// Halving the phase makes sin run from 0 to 1 and back over a full turn, so the hinge
 		// swings 0..10 degrees.
-		ExAngle = rotationswinkel*0.5f*0.0174532924f;
+		ExAngle = rotationswinkel*0.5f*UnityEngine.Mathf.Deg2Rad;
 		armrotation = UnityEngine.Mathf.Sin(ExAngle)*10;
 		float min = armrotation;
 		UnityEngine.JointLimits limits = gameObject.hingeJoint.limits;
@@ -61,7 +61,7 @@ public class armUni : UnityEngine.MonoBehaviour
 		{
 			Armrotation.Exzenter += 0.00003f;
 		}
-		Armrotation.Exzenter = UnityEngine.Mathf.Clamp(Armrotation.Exzenter, (float)0, (float)2);
+		Armrotation.Exzenter = UnityEngine.Mathf.Clamp(Armrotation.Exzenter, 0, 2);
 		if (UnityEngine.Input.GetKey("r"))
 		{
 			Armrotation.ExzenterS += 0.01f;
@@ -78,7 +78,7 @@ public class armUni : UnityEngine.MonoBehaviour
 		{
 			Armrotation.ExzenterS += 0.00001f;
 		}
-		Armrotation.ExzenterS = UnityEngine.Mathf.Clamp(Armrotation.ExzenterS, (float)0, (float)1);
+		Armrotation.ExzenterS = UnityEngine.Mathf.Clamp(Armrotation.ExzenterS, 0, 1);
 	}
 	public virtual void Main()
 	{

@@ -11,7 +11,7 @@ public class excenterrotation4 : UnityEngine.MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		krspeed = 100*UnityEngine.Time.deltaTime*Armrotation.ExzenterS;
-		gameObject.transform.Rotate((float)0, (float)0, (float)(-krspeed));
+		gameObject.transform.Rotate(0, 0, -krspeed);
 		// winkel is read from the y angle, though the rotation is about local z.
 		winkel = gameObject.transform.eulerAngles.y;
 	}

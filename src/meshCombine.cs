@@ -18,11 +18,8 @@ public class meshCombine : MonoBehaviour
 			// Each part is placed with its world matrix, so the merged mesh keeps every part where
 			// it stood in the scene.
 			combine[i].transform = meshFilters[i].transform.localToWorldMatrix;
-			var mh1 = false;
-			var mh2 = meshFilters[i];
-			var mh3 = mh2.gameObject;
 			// Sources are hidden so they are not drawn twice; this also hides this object itself.
-			mh3.active = mh1;
+			meshFilters[i].gameObject.active = false;
 }
 		RuntimeServices.SetProperty(transform.GetComponent(typeof(MeshFilter)) as MeshFilter, "mesh", new Mesh());
 		UnityRuntimeServices.Invoke((this.transform.GetComponent(typeof(MeshFilter)) as MeshFilter).mesh, "CombineMeshes", new object[] {combine}, typeof(MonoBehaviour));
