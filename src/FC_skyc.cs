@@ -13,8 +13,8 @@ public class FC_skyc : UnityEngine.MonoBehaviour
 	public float moonintense;
 	public FC_skyc()
 	{
-		this.sunintense = (float)1;
-		this.moonintense = (float)1;
+		this.sunintense = 1;
+		this.moonintense = 1;
 	}
 	public virtual void Awake()
 	{

@@ -14,7 +14,7 @@ public class Trekstang : MonoBehaviour {
 		hingeJoint.connectedBody = kruis;
 		// The anchor sits 0.77 units up this object's local Y axis. The rod turns about local X, as
 		// the lift arm does.
-		hingeJoint.anchor = new Vector3((float)0,0.77f,(float)0);
-		hingeJoint.axis = new Vector3((float)1,(float)0,(float)0);
+		hingeJoint.anchor = new Vector3(0,0.77f,0);
+		hingeJoint.axis = new Vector3(1,0,0);
 	}
 }
