@@ -23,22 +23,21 @@ public class lichtkegel_script : MonoBehaviour
 	public virtual void Start ()
 	{
 		// Cones start fully transparent, so they only appear once fog fades them in.
-		System.Int32 NW = ((int)(0));
-		Color tempVar_9 = vl_w.renderer.material.color;
-		tempVar_9.a = NW;
-		vl_w.renderer.material.color = tempVar_9;
-		Color tempVar_10 = vl_r.renderer.material.color;
-		tempVar_10.a = NW;
-		vl_r.renderer.material.color = tempVar_10;
-		Color tempVar_11 = vl_g.renderer.material.color;
-		tempVar_11.a = NW;
-		vl_g.renderer.material.color = tempVar_11;
-		Color tempVar_12 = vl_b.renderer.material.color;
-		tempVar_12.a = NW;
-		vl_b.renderer.material.color = tempVar_12;
-		Color tempVar_13 = vl_gl.renderer.material.color;
-		tempVar_13.a = NW;
-		vl_gl.renderer.material.color = tempVar_13;
+		Color farbe_w = vl_w.renderer.material.color;
+		farbe_w.a = 0;
+		vl_w.renderer.material.color = farbe_w;
+		Color farbe_r = vl_r.renderer.material.color;
+		farbe_r.a = 0;
+		vl_r.renderer.material.color = farbe_r;
+		Color farbe_g = vl_g.renderer.material.color;
+		farbe_g.a = 0;
+		vl_g.renderer.material.color = farbe_g;
+		Color farbe_b = vl_b.renderer.material.color;
+		farbe_b.a = 0;
+		vl_b.renderer.material.color = farbe_b;
+		Color farbe_gl = vl_gl.renderer.material.color;
+		farbe_gl.a = 0;
+		vl_gl.renderer.material.color = farbe_gl;
 	}
 
 	public virtual void Update ()
@@ -48,25 +47,25 @@ public class lichtkegel_script : MonoBehaviour
 			// Alpha rises by 3 per second up to 1, so a cone goes from 0 to 1 in about a third of
 			// a second. At 0.016 s per frame, each frame adds 0.048.
 			System.Single vwa = Mathf.Min(1, vl_w.renderer.material.color.a + Time.deltaTime * 3);
-			Color tempVar_7 = vl_w.renderer.material.color;
-			tempVar_7.a = vwa;
-			vl_w.renderer.material.color = tempVar_7;
+			Color farbe_w = vl_w.renderer.material.color;
+			farbe_w.a = vwa;
+			vl_w.renderer.material.color = farbe_w;
 			System.Single vra = Mathf.Min(1, vl_r.renderer.material.color.a + Time.deltaTime * 3);
-			Color tempVar_8 = vl_r.renderer.material.color;
-			tempVar_8.a = vra;
-			vl_r.renderer.material.color = tempVar_8;
+			Color farbe_r = vl_r.renderer.material.color;
+			farbe_r.a = vra;
+			vl_r.renderer.material.color = farbe_r;
 			System.Single vga = Mathf.Min(1, vl_g.renderer.material.color.a + Time.deltaTime * 3);
-			Color tempVar_9 = vl_g.renderer.material.color;
-			tempVar_9.a = vga;
-			vl_g.renderer.material.color = tempVar_9;
+			Color farbe_g = vl_g.renderer.material.color;
+			farbe_g.a = vga;
+			vl_g.renderer.material.color = farbe_g;
 			System.Single vba = Mathf.Min(1, vl_b.renderer.material.color.a + Time.deltaTime * 3);
-			Color tempVar_10 = vl_b.renderer.material.color;
-			tempVar_10.a = vba;
-			vl_b.renderer.material.color = tempVar_10;
+			Color farbe_b = vl_b.renderer.material.color;
+			farbe_b.a = vba;
+			vl_b.renderer.material.color = farbe_b;
 			System.Single vgla = Mathf.Min(1, vl_gl.renderer.material.color.a + Time.deltaTime * 3);
-			Color tempVar_11 = vl_gl.renderer.material.color;
-			tempVar_11.a = vgla;
-			vl_gl.renderer.material.color = tempVar_11;
+			Color farbe_gl = vl_gl.renderer.material.color;
+			farbe_gl.a = vgla;
+			vl_gl.renderer.material.color = farbe_gl;
 			// Alpha is raised for every cone, but only the flagged cones are drawn.
 			if (werte.kegelweiss == true)
 			{
@@ -132,9 +131,9 @@ public class lichtkegel_script : MonoBehaviour
 			if (vl_w.renderer.material.color.a > 0 && werte.kegelweiss)
 			{
 				System.Single vwa = vl_w.renderer.material.color.a - Time.deltaTime * 3;
-				Color tempVar_7 = vl_w.renderer.material.color;
-				tempVar_7.a = vwa;
-				vl_w.renderer.material.color = tempVar_7;
+				Color farbe_w = vl_w.renderer.material.color;
+				farbe_w.a = vwa;
+				vl_w.renderer.material.color = farbe_w;
 			}
 			else
 			{
@@ -143,9 +142,9 @@ public class lichtkegel_script : MonoBehaviour
 			if (vl_r.renderer.material.color.a > 0 && werte.kegelrot)
 			{
 				System.Single vra = vl_r.renderer.material.color.a - Time.deltaTime * 3;
-				Color tempVar_8 = vl_r.renderer.material.color;
-				tempVar_8.a = vra;
-				vl_r.renderer.material.color = tempVar_8;
+				Color farbe_r = vl_r.renderer.material.color;
+				farbe_r.a = vra;
+				vl_r.renderer.material.color = farbe_r;
 			}
 			else
 			{
@@ -154,9 +153,9 @@ public class lichtkegel_script : MonoBehaviour
 			if (vl_b.renderer.material.color.a > 0 && werte.kegelblau)
 			{
 				System.Single vba = vl_b.renderer.material.color.a - Time.deltaTime * 3;
-				Color tempVar_9 = vl_b.renderer.material.color;
-				tempVar_9.a = vba;
-				vl_b.renderer.material.color = tempVar_9;
+				Color farbe_b = vl_b.renderer.material.color;
+				farbe_b.a = vba;
+				vl_b.renderer.material.color = farbe_b;
 			}
 			else
 			{
@@ -165,9 +164,9 @@ public class lichtkegel_script : MonoBehaviour
 			if (vl_g.renderer.material.color.a > 0 && werte.kegelgruen)
 			{
 				System.Single vga = vl_g.renderer.material.color.a - Time.deltaTime * 3;
-				Color tempVar_10 = vl_g.renderer.material.color;
-				tempVar_10.a = vga;
-				vl_g.renderer.material.color = tempVar_10;
+				Color farbe_g = vl_g.renderer.material.color;
+				farbe_g.a = vga;
+				vl_g.renderer.material.color = farbe_g;
 			}
 			else
 			{
@@ -176,9 +175,9 @@ public class lichtkegel_script : MonoBehaviour
 			if (vl_gl.renderer.material.color.a > 0 && werte.kegelgelb)
 			{
 				System.Single vgla = vl_gl.renderer.material.color.a - Time.deltaTime * 3;
-				Color tempVar_11 = vl_gl.renderer.material.color;
-				tempVar_11.a = vgla;
-				vl_gl.renderer.material.color = tempVar_11;
+				Color farbe_gl = vl_gl.renderer.material.color;
+				farbe_gl.a = vgla;
+				vl_gl.renderer.material.color = farbe_gl;
 			}
 			else
 			{

@@ -35,9 +35,9 @@ public class scheinwerferFarbe1 : MonoBehaviour
 		themats = renderer.sharedMaterials;
 		((Material[]) themats)[1].mainTexture = aus;
 		aktuell = "aus";
-		Color tempVar_0 = ((Material[]) themats)[1].color;
-		tempVar_0.a = 0;
-		((Material[]) themats)[1].color = tempVar_0;
+		Color farbe = ((Material[]) themats)[1].color;
+		farbe.a = 0;
+		((Material[]) themats)[1].color = farbe;
 	}
 
 	public virtual void LateUpdate ()
@@ -53,9 +53,9 @@ public class scheinwerferFarbe1 : MonoBehaviour
 				((Material[]) themats)[1].mainTexture = rot;
 				aktuell = "rot";
 				// Alpha 1 makes the lit texture visible; the off fallback sets it to 0.
-				Color tempVar_0 = ((Material[]) themats)[1].color;
-				tempVar_0.a = 1;
-				((Material[]) themats)[1].color = tempVar_0;
+				Color farbe = ((Material[]) themats)[1].color;
+				farbe.a = 1;
+				((Material[]) themats)[1].color = farbe;
 			}
 			else
 			{
@@ -63,9 +63,9 @@ public class scheinwerferFarbe1 : MonoBehaviour
 				{
 					((Material[]) themats)[1].mainTexture = gruen;
 					aktuell = "gruen";
-					Color tempVar_1 = ((Material[]) themats)[1].color;
-					tempVar_1.a = 1;
-					((Material[]) themats)[1].color = tempVar_1;
+					Color farbe = ((Material[]) themats)[1].color;
+					farbe.a = 1;
+					((Material[]) themats)[1].color = farbe;
 				}
 				else
 				{
@@ -73,9 +73,9 @@ public class scheinwerferFarbe1 : MonoBehaviour
 					{
 						((Material[]) themats)[1].mainTexture = blau;
 						aktuell = "blau";
-						Color tempVar_2 = ((Material[]) themats)[1].color;
-						tempVar_2.a = 1;
-						((Material[]) themats)[1].color = tempVar_2;
+						Color farbe = ((Material[]) themats)[1].color;
+						farbe.a = 1;
+						((Material[]) themats)[1].color = farbe;
 					}
 					else
 					{
@@ -83,9 +83,9 @@ public class scheinwerferFarbe1 : MonoBehaviour
 						{
 							((Material[]) themats)[1].mainTexture = gelb;
 							aktuell = "gelb";
-							Color tempVar_3 = ((Material[]) themats)[1].color;
-							tempVar_3.a = 1;
-							((Material[]) themats)[1].color = tempVar_3;
+							Color farbe = ((Material[]) themats)[1].color;
+							farbe.a = 1;
+							((Material[]) themats)[1].color = farbe;
 						}
 						else
 						{
@@ -93,9 +93,9 @@ public class scheinwerferFarbe1 : MonoBehaviour
 							{
 								((Material[]) themats)[1].mainTexture = strobe;
 								aktuell = "strobe";
-								Color tempVar_4 = ((Material[]) themats)[1].color;
-								tempVar_4.a = 1;
-								((Material[]) themats)[1].color = tempVar_4;
+								Color farbe = ((Material[]) themats)[1].color;
+								farbe.a = 1;
+								((Material[]) themats)[1].color = farbe;
 							}
 							else
 							{
@@ -103,17 +103,17 @@ public class scheinwerferFarbe1 : MonoBehaviour
 								{
 									((Material[]) themats)[1].mainTexture = weiss;
 									aktuell = "weiss";
-									Color tempVar_5 = ((Material[]) themats)[1].color;
-									tempVar_5.a = 1;
-									((Material[]) themats)[1].color = tempVar_5;
+									Color farbe = ((Material[]) themats)[1].color;
+									farbe.a = 1;
+									((Material[]) themats)[1].color = farbe;
 								}
 								else
 								{
 									((Material[]) themats)[1].mainTexture = aus;
 									aktuell = "aus";
-									Color tempVar_6 = ((Material[]) themats)[1].color;
-									tempVar_6.a = 0;
-									((Material[]) themats)[1].color = tempVar_6;
+									Color farbe = ((Material[]) themats)[1].color;
+									farbe.a = 0;
+									((Material[]) themats)[1].color = farbe;
 								}
 							}
 						}
