@@ -22,7 +22,6 @@ public class lauflicht_editiert : MonoBehaviour
 	
 	public void Update (){
 		
-		var wahr = true;
 		
 		
 		// Speed is read from werte every frame and divided by 5, so lauflichtspeed 75 gives 15
@@ -55,7 +54,7 @@ public class lauflicht_editiert : MonoBehaviour
 				materialien[i].color = farbe;
 		}
 		if(lichtgruppe == 1){
-			if(werte.modus1an == wahr){
+			if(werte.modus1an == true){
 		        	materialien = GetComponent<Renderer>().sharedMaterials;
 				var index1 = (int)(Time.time * framesPerSecond);
 					index1 = index1 % frames.Length;
@@ -76,7 +75,7 @@ public class lauflicht_editiert : MonoBehaviour
 		}		
 		
 		if(lichtgruppe == 2){
-			if(werte.modus2an == wahr){
+			if(werte.modus2an == true){
 	        	materialien = GetComponent<Renderer>().sharedMaterials;
 				var index2 = (int)(Time.time * framesPerSecond);
 					index2 = index2 % frames.Length;
@@ -95,7 +94,7 @@ public class lauflicht_editiert : MonoBehaviour
 		}
 		}
 		if(lichtgruppe == 3){			
-			if(werte.modus3an == wahr){
+			if(werte.modus3an == true){
 		        materialien = GetComponent<Renderer>().sharedMaterials;
 				var index3 = (int)(Time.time * framesPerSecond);
 					index3 = index3 % frames.Length;
@@ -114,7 +113,7 @@ public class lauflicht_editiert : MonoBehaviour
 		}
 		}
 		if(lichtgruppe == 4){			
-			if(werte.modus4an == wahr){
+			if(werte.modus4an == true){
 		        materialien = GetComponent<Renderer>().sharedMaterials;
 				var index4 = (int)(Time.time * framesPerSecond);
 					index4 = index4 % frames.Length;
@@ -133,7 +132,7 @@ public class lauflicht_editiert : MonoBehaviour
 		}
 		}
 		if(lichtgruppe == 5){			
-			if(werte.modus5an == wahr){
+			if(werte.modus5an == true){
 		        materialien = GetComponent<Renderer>().sharedMaterials;
 				var index5 = (int)(Time.time * framesPerSecond);
 					index5 = index5 % frames.Length;
@@ -152,7 +151,7 @@ public class lauflicht_editiert : MonoBehaviour
 		}
 		}
 		if(lichtgruppe == 6){			
-			if(werte.modus6an == wahr){
+			if(werte.modus6an == true){
 		        materialien = GetComponent<Renderer>().sharedMaterials;
 				var index6 = (int)(Time.time * framesPerSecond);
 					index6 = index6 % frames.Length;
@@ -171,7 +170,7 @@ public class lauflicht_editiert : MonoBehaviour
 		}
 		}
 		if(lichtgruppe == 7){			
-			if(werte.modus7an == wahr){
+			if(werte.modus7an == true){
 		        materialien = GetComponent<Renderer>().sharedMaterials;
 				var index7 = (int)(Time.time * framesPerSecond);
 					index7 = index7 % frames.Length;
@@ -190,7 +189,7 @@ public class lauflicht_editiert : MonoBehaviour
 		}
 		}
 		if(lichtgruppe == 8){			
-			if(werte.modus8an == wahr){
+			if(werte.modus8an == true){
 		        materialien = GetComponent<Renderer>().sharedMaterials;
 				var index8 = (int)(Time.time * framesPerSecond);
 					index8 = index8 % frames.Length;

@@ -42,9 +42,6 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		// The group flags are compared against fk, so a group counts as on only when its flag is
-		// true.
-		bool fk = true;
 		// The speed is recomputed every frame from werte, so any inspector value for
 		// framesPerSecond is overwritten. A lauflichtspeed of 50 gives 10 frames per second.
 		framesPerSecond = werte.lauflichtspeed / 5;
@@ -55,7 +52,7 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 		// untouched.
 		if (lichtgruppe == 1)
 		{
-			if (werte.modus1an == fk)
+			if (werte.modus1an == true)
 			{
 				materialIndex = 1;
 				// Unity's sharedMaterials getter returns a copy of the array. The slot change
@@ -114,7 +111,7 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 		}
 		if (lichtgruppe == 2)
 		{
-			if (werte.modus2an == fk)
+			if (werte.modus2an == true)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -151,7 +148,7 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 		{
 			// Groups 3, 5, 6, 7 and 8 also require werte.strobe to be false, so switching the
 			// strobe on drops them to the off state. Groups 1, 2 and 4 ignore the strobe.
-			if (werte.modus3an == fk && !werte.strobe)
+			if (werte.modus3an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -186,7 +183,7 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 		}
 		if (lichtgruppe == 4)
 		{
-			if (werte.modus4an == fk)
+			if (werte.modus4an == true)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -221,7 +218,7 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 		}
 		if (lichtgruppe == 5)
 		{
-			if (werte.modus5an == fk && !werte.strobe)
+			if (werte.modus5an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -256,7 +253,7 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 		}
 		if (lichtgruppe == 6)
 		{
-			if (werte.modus6an == fk && !werte.strobe)
+			if (werte.modus6an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -291,7 +288,7 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 		}
 		if (lichtgruppe == 7)
 		{
-			if (werte.modus7an == fk && !werte.strobe)
+			if (werte.modus7an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -326,7 +323,7 @@ public class lauflicht_editiert_Material : UnityEngine.MonoBehaviour
 		}
 		if (lichtgruppe == 8)
 		{
-			if (werte.modus8an == fk && !werte.strobe)
+			if (werte.modus8an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;

@@ -54,7 +54,6 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		bool eingeschaltet = true;
 		// The speed comes from shared settings each step, scaled down by 5. For example, a speed
 		// of 50 gives 10 frames per second.
 		framesPerSecond = werte.lauflichtspeed / 5;
@@ -68,7 +67,7 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 		{
 			// Groups 1, 2 and 4 ignore werte.strobe. Groups 3 and 5 to 8 also require strobe to be
 			// off.
-			if (werte.modus1an == eingeschaltet)
+			if (werte.modus1an == true)
 			{
 				materialIndex = 1;
 				// Reading sharedMaterials returns a new array, so editing mats alone does not
@@ -129,7 +128,7 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 		// This block is identical to group 1 except that it reads werte.modus2an.
 		if (lichtgruppe == 2)
 		{
-			if (werte.modus2an == eingeschaltet)
+			if (werte.modus2an == true)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -167,7 +166,7 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 		if (lichtgruppe == 3)
 		{
 			// This is the first group that checks strobe. Groups 1, 2 and 4 never do.
-			if (werte.modus3an == eingeschaltet && !werte.strobe)
+			if (werte.modus3an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -205,7 +204,7 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 		if (lichtgruppe == 4)
 		{
 			// No strobe condition is checked for group 4.
-			if (werte.modus4an == eingeschaltet)
+			if (werte.modus4an == true)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -241,7 +240,7 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 		// This block is identical to group 3 except that it reads werte.modus5an.
 		if (lichtgruppe == 5)
 		{
-			if (werte.modus5an == eingeschaltet && !werte.strobe)
+			if (werte.modus5an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -277,7 +276,7 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 		// This block is identical to group 3 except that it reads werte.modus6an.
 		if (lichtgruppe == 6)
 		{
-			if (werte.modus6an == eingeschaltet && !werte.strobe)
+			if (werte.modus6an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -313,7 +312,7 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 		// This block is identical to group 3 except that it reads werte.modus7an.
 		if (lichtgruppe == 7)
 		{
-			if (werte.modus7an == eingeschaltet && !werte.strobe)
+			if (werte.modus7an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
@@ -349,7 +348,7 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 		// This block is identical to group 3 except that it reads werte.modus8an.
 		if (lichtgruppe == 8)
 		{
-			if (werte.modus8an == eingeschaltet && !werte.strobe)
+			if (werte.modus8an == true && !werte.strobe)
 			{
 				materialIndex = 1;
 				mats = renderer.sharedMaterials;
