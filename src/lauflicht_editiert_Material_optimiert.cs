@@ -116,13 +116,13 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				// moment it is switched off.
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)originaltextur);
 				// Alpha 0 makes slot i fully transparent while the group is off.
-				int value0 = 0;
-				object target0 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv0 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target0, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv0, "a", (object)value0);
+				int value = 0;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
 				// Same write-back as in the lit path. Without it, the alpha of 0 would not reach
 				// the material.
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target0, "color", recv0), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target0)});
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 		}
 		// This block is identical to group 1 except that it reads werte.modus2an.
@@ -139,11 +139,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				index %= frames.Length;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)frames[index]);
-				float value1 = 0.6f;
-				object target1 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv1 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target1, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv1, "a", (object)value1);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target1, "color", recv1), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target1)});
+				float value = 0.6f;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 			else
 			{
@@ -154,11 +154,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				material = renderer.sharedMaterials;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)originaltextur);
-				int value2 = 0;
-				object target2 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv2 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target2, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv2, "a", (object)value2);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target2, "color", recv2), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target2)});
+				int value = 0;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 		}
 		// Groups 3, 5, 6, 7 and 8 are forced into the off path while werte.strobe is true, even if
@@ -178,11 +178,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)frames[index]);
 				// The lit alpha is higher here than in groups 1 and 2.
-				float value3 = 0.9f;
-				object target3 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv3 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target3, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv3, "a", (object)value3);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target3, "color", recv3), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target3)});
+				float value = 0.9f;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 			else
 			{
@@ -193,11 +193,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				material = renderer.sharedMaterials;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)originaltextur);
-				int value4 = 0;
-				object target4 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv4 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target4, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv4, "a", (object)value4);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target4, "color", recv4), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target4)});
+				int value = 0;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 		}
 		// Group 4 uses the 0.9 alpha like groups 3 to 8 but does not check strobe.
@@ -215,11 +215,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				index %= frames.Length;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)frames[index]);
-				float value5 = 0.9f;
-				object target5 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv5 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target5, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv5, "a", (object)value5);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target5, "color", recv5), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target5)});
+				float value = 0.9f;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 			else
 			{
@@ -230,11 +230,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				material = renderer.sharedMaterials;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)originaltextur);
-				int value6 = 0;
-				object target6 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv6 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target6, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv6, "a", (object)value6);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target6, "color", recv6), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target6)});
+				int value = 0;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 		}
 		// This block is identical to group 3 except that it reads werte.modus5an.
@@ -251,11 +251,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				index %= frames.Length;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)frames[index]);
-				float value7 = 0.9f;
-				object target7 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv7 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target7, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv7, "a", (object)value7);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target7, "color", recv7), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target7)});
+				float value = 0.9f;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 			else
 			{
@@ -266,11 +266,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				material = renderer.sharedMaterials;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)originaltextur);
-				int value8 = 0;
-				object target8 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv8 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target8, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv8, "a", (object)value8);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target8, "color", recv8), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target8)});
+				int value = 0;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 		}
 		// This block is identical to group 3 except that it reads werte.modus6an.
@@ -287,11 +287,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				index %= frames.Length;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)frames[index]);
-				float value9 = 0.9f;
-				object target9 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv9 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target9, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv9, "a", (object)value9);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target9, "color", recv9), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target9)});
+				float value = 0.9f;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 			else
 			{
@@ -302,11 +302,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				material = renderer.sharedMaterials;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)originaltextur);
-				int value10 = 0;
-				object target10 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv10 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target10, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv10, "a", (object)value10);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target10, "color", recv10), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target10)});
+				int value = 0;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 		}
 		// This block is identical to group 3 except that it reads werte.modus7an.
@@ -323,11 +323,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				index %= frames.Length;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)frames[index]);
-				float value11 = 0.9f;
-				object target11 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv11 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target11, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv11, "a", (object)value11);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target11, "color", recv11), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target11)});
+				float value = 0.9f;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 			else
 			{
@@ -338,11 +338,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				material = renderer.sharedMaterials;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)originaltextur);
-				int value12 = 0;
-				object target12 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv12 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target12, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv12, "a", (object)value12);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target12, "color", recv12), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target12)});
+				int value = 0;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 		}
 		// This block is identical to group 3 except that it reads werte.modus8an.
@@ -359,11 +359,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				index %= frames.Length;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)frames[index]);
-				float value13 = 0.9f;
-				object target13 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv13 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target13, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv13, "a", (object)value13);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target13, "color", recv13), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target13)});
+				float value = 0.9f;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 			else
 			{
@@ -374,11 +374,11 @@ public class lauflicht_editiert_Material_optimiert : UnityEngine.MonoBehaviour
 				material = renderer.sharedMaterials;
 				renderer.sharedMaterials = material as UnityEngine.Material[] ?? (UnityEngine.Material[])Boo.Lang.Runtime.RuntimeServices.Coerce(material, typeof(UnityEngine.Material[]));
 				Boo.Lang.Runtime.RuntimeServices.SetProperty (Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i}), "mainTexture", (object)originaltextur);
-				int value14 = 0;
-				object target14 = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
-				object recv14 = UnityScript.Lang.UnityRuntimeServices.GetProperty(target14, "color");
-				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv14, "a", (object)value14);
-				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target14, "color", recv14), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target14)});
+				int value = 0;
+				object target = Boo.Lang.Runtime.RuntimeServices.GetSlice(material, string.Empty, new object[] {i});
+				object recv = UnityScript.Lang.UnityRuntimeServices.GetProperty(target, "color");
+				Boo.Lang.Runtime.RuntimeServices.SetProperty (recv, "a", (object)value);
+				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges (new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] {new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(target, "color", recv), new UnityScript.Lang.UnityRuntimeServices.SliceValueTypeChange(material, i, target)});
 			}
 		}
 	}
