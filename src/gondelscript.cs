@@ -9,8 +9,8 @@ public class gondelscript : MonoBehaviour {
 		hingeJoint.useMotor = true;
 		int  motorSoll = 0;
 		JointMotor  motor = hingeJoint.motor;
-		float targetVelocity = motor.targetVelocity = motorSoll;
-		JointMotor  _jointMotor = hingeJoint.motor=motor;
+		motor.targetVelocity = motorSoll;
+		hingeJoint.motor=motor;
 	}
 	
 	public  void  FixedUpdate (){
@@ -28,14 +28,14 @@ public class gondelscript : MonoBehaviour {
 			bspeed = bremseist;
 			
 			motor1 = hingeJoint.motor;
-			float  _force = motor1.force = bspeed;
-			JointMotor  _jointMotor_1 = hingeJoint.motor=motor1;
+			motor1.force = bspeed;
+			hingeJoint.motor=motor1;
 		}else {
 			force = 0.000001f;
 			
 			_jointMotor = hingeJoint.motor;
-			float  __force = _jointMotor.force = force;
-			JointMotor  __jointMotor_1 = hingeJoint.motor=_jointMotor;
+			_jointMotor.force = force;
+			hingeJoint.motor=_jointMotor;
 			bremseist = 0;
 		}
 	}

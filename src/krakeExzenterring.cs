@@ -18,15 +18,15 @@ public class krakeExzenterring : MonoBehaviour {
 		JointMotor  motor = hingeJoint.motor;
 		float  _targetVelocity;
 		JointMotor  _motor;
-		float  _force_1 = motor.force = force;
-		JointMotor _jointMotor_1 = hingeJoint.motor=motor;
+		motor.force = force;
+		hingeJoint.motor=motor;
 		// The ring follows the main motor's current ramped speed, not its own speedSoll, so both
 		// turn together. The force of 20000 lets it hold that velocity.
 		_targetVelocity = krakeHauptmotor.speedIst;
 		
 		_motor = hingeJoint.motor;
-		float __targetVelocity = _motor.targetVelocity = _targetVelocity;
-		JointMotor __jointMotor = hingeJoint.motor=_motor;
+		_motor.targetVelocity = _targetVelocity;
+		hingeJoint.motor=_motor;
 	}
 	
 	public  void  Main (){

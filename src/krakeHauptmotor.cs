@@ -24,8 +24,8 @@ public class krakeHauptmotor : MonoBehaviour {
 		if (!(speedIst >= 5) ) krakewerte.mspeedready = true; else krakewerte.mspeedready = false;
 		float  targetVelocity = speedIst;
 		JointMotor  _motor = hingeJoint.motor;
-		float  _targetVelocity_1 = _motor.targetVelocity = targetVelocity;
-		JointMotor  ___jointMotor = hingeJoint.motor=_motor;
+		_motor.targetVelocity = targetVelocity;
+		hingeJoint.motor=_motor;
 		mittelbauW= transform.eulerAngles.y ;
 		// Converts degrees to radians, for example 90 gives about 1.571.
 		MWinkel= mittelbauW * 0.017453292f ;

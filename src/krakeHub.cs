@@ -11,13 +11,13 @@ public class krakeHub : MonoBehaviour {
 		JointLimits  limits = hingeJoint.limits;
 		int  limitMax;
 		JointLimits  _limits;
-		float  _min_1 = limits.min = limitMin;
-		JointLimits  limits_1=hingeJoint.limits=limits;
+		limits.min = limitMin;
+		hingeJoint.limits=limits;
 		limitMax = 0;
 		
 		_limits = hingeJoint.limits;
-		float  __max = _limits.max = limitMax;
-		JointLimits  __limits_1=hingeJoint.limits=_limits;
+		_limits.max = limitMax;
+		hingeJoint.limits=_limits;
 		krakewerte.Exzenter = 0;
 	}
 	
@@ -34,13 +34,13 @@ public class krakeHub : MonoBehaviour {
 		JointLimits  limits = hingeJoint.limits;
 		float  limitMax;
 		JointLimits  _limits;
-		float  _min_1 = limits.min = limitMin;
-		JointLimits  __limits_1=hingeJoint.limits=limits;
+		limits.min = limitMin;
+		hingeJoint.limits=limits;
 		limitMax = krakewerte.Exzenter * 2.5f;
 		
 		_limits = hingeJoint.limits;
-		float  __max = _limits.max = limitMax;
-		JointLimits  ___limits_1=hingeJoint.limits=_limits;
+		_limits.max = limitMax;
+		hingeJoint.limits=_limits;
 		// The bars may only open once the lift is almost fully down, below 0.1.
 		if (!(krakewerte.Exzenter >= 0.1f) ) krakewerte.hspeedready = true; else krakewerte.hspeedready = false;
 	}

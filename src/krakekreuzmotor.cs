@@ -20,9 +20,9 @@ public class krakekreuzmotor : MonoBehaviour {
 		float  _speed;
 		JointMotor _motor;
 
-		float  _force = motor.force = force;
+		motor.force = force;
 
-		JointMotor _jointMotor_1 = hingeJoint.motor=motor;
+		hingeJoint.motor=motor;
 		// Speed ramps 25 per second toward kreuzspeed, so reaching the cap of 128 takes about 5
 		// seconds.
 		if (!(speedSoll <= speedIst) ) speedIst += 25 * Time.deltaTime;
@@ -32,8 +32,8 @@ public class krakekreuzmotor : MonoBehaviour {
 		_speed = speedIst;
 		
 		_motor = hingeJoint.motor;
-		float _targetVelocity_1 = _motor.targetVelocity = _speed;
-		JointMotor _jointMotor_2 = hingeJoint.motor=_motor;
+		_motor.targetVelocity = _speed;
+		hingeJoint.motor=_motor;
 		// The clamp runs after the motor target is set, so one step can use a value slightly
 		// outside 0 to 128.
 		speedIst = Mathf.Clamp(speedIst,0,128);
