@@ -72,17 +72,17 @@ public class glow_button : MonoBehaviour
 				// Color.white already has alpha 1, so the alpha write that follows does not change
 				// the result.
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float a = 1f;
-				object b = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
 				// Color is a struct, so this returns a copy. Setting its "a" field alone would not
 				// reach the material.
-				object d = UnityRuntimeServices.GetProperty(b, "color");
-				RuntimeServices.SetProperty(d, "a", a);
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
 				// Writes the changed colour copy back into the material, then the material back
 				// into slot lichtID of themats. Without this call, the alpha change from the line
 				// above is lost. Both writes are needed because each step of the access chain
 				// handed back a copy.
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(b, "color", d), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, b)});
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
@@ -91,13 +91,13 @@ public class glow_button : MonoBehaviour
 				// The three-argument Color constructor gives alpha 1, so this is (0.4,0.4,0.4,1)
 				// until the next lines set alpha to 0.
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float e = 0;
-				object f = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object g = UnityRuntimeServices.GetProperty(f, "color");
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
 				// Sets alpha to 0 on the copy. The dimmed lamp ends as (0.4,0.4,0.4,0) only after
 				// the propagation on the next line.
-				RuntimeServices.SetProperty(g, "a", e);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(f, "color", g), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, f)});
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -109,22 +109,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float h = 1f;
-				object i = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object j = UnityRuntimeServices.GetProperty(i, "color");
-				RuntimeServices.SetProperty(j, "a", h);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(i, "color", j), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, i)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float k = 0;
-				object l = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object m = UnityRuntimeServices.GetProperty(l, "color");
-				RuntimeServices.SetProperty(m, "a", k);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(l, "color", m), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, l)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -136,22 +136,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float n = 1f;
-				object o = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object p = UnityRuntimeServices.GetProperty(o, "color");
-				RuntimeServices.SetProperty(p, "a", n);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(o, "color", p), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, o)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float q = 0;
-				object r = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object s = UnityRuntimeServices.GetProperty(r, "color");
-				RuntimeServices.SetProperty(s, "a", q);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(r, "color", s), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, r)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -164,22 +164,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float t = 1f;
-				object u = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object v = UnityRuntimeServices.GetProperty(u, "color");
-				RuntimeServices.SetProperty(v, "a", t);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(u, "color", v), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, u)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float w = 0;
-				object x = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object y = UnityRuntimeServices.GetProperty(x, "color");
-				RuntimeServices.SetProperty(y, "a", w);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(x, "color", y), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, x)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -192,22 +192,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float z = 1f;
-				object aa = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object ab = UnityRuntimeServices.GetProperty(aa, "color");
-				RuntimeServices.SetProperty(ab, "a", z);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(aa, "color", ab), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, aa)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float ac = 0;
-				object ad = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object ae = UnityRuntimeServices.GetProperty(ad, "color");
-				RuntimeServices.SetProperty(ae, "a", ac);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(ad, "color", ae), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, ad)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -218,22 +218,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float af = 1f;
-				object ag = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object ah = UnityRuntimeServices.GetProperty(ag, "color");
-				RuntimeServices.SetProperty(ah, "a", af);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(ag, "color", ah), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, ag)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float ai = 0;
-				object aj = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object ak = UnityRuntimeServices.GetProperty(aj, "color");
-				RuntimeServices.SetProperty(ak, "a", ai);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(aj, "color", ak), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, aj)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -244,22 +244,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float al = 1f;
-				object am = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object an = UnityRuntimeServices.GetProperty(am, "color");
-				RuntimeServices.SetProperty(an, "a", al);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(am, "color", an), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, am)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float ao = 0;
-				object ap = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object aq = UnityRuntimeServices.GetProperty(ap, "color");
-				RuntimeServices.SetProperty(aq, "a", ao);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(ap, "color", aq), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, ap)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -270,22 +270,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float ar = 1f;
-				object @as = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object at = UnityRuntimeServices.GetProperty(@as, "color");
-				RuntimeServices.SetProperty(at, "a", ar);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(@as, "color", at), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, @as)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float au = 0;
-				object av = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object aw = UnityRuntimeServices.GetProperty(av, "color");
-				RuntimeServices.SetProperty(aw, "a", au);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(av, "color", aw), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, av)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -296,22 +296,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float ax = 1f;
-				object ay = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object az = UnityRuntimeServices.GetProperty(ay, "color");
-				RuntimeServices.SetProperty(az, "a", ax);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(ay, "color", az), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, ay)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float ba = 0;
-				object bb = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object bc = UnityRuntimeServices.GetProperty(bb, "color");
-				RuntimeServices.SetProperty(bc, "a", ba);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(bb, "color", bc), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, bb)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -322,22 +322,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float bd = 1f;
-				object be = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object bf = UnityRuntimeServices.GetProperty(be, "color");
-				RuntimeServices.SetProperty(bf, "a", bd);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(be, "color", bf), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, be)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float bg = 0;
-				object bh = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object bi = UnityRuntimeServices.GetProperty(bh, "color");
-				RuntimeServices.SetProperty(bi, "a", bg);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(bh, "color", bi), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, bh)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -348,22 +348,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float bj = 1f;
-				object bk = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object bl = UnityRuntimeServices.GetProperty(bk, "color");
-				RuntimeServices.SetProperty(bl, "a", bj);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(bk, "color", bl), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, bk)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float bm = 0;
-				object bn = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object bo = UnityRuntimeServices.GetProperty(bn, "color");
-				RuntimeServices.SetProperty(bo, "a", bm);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(bn, "color", bo), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, bn)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -374,22 +374,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float bp = 1f;
-				object bq = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object br = UnityRuntimeServices.GetProperty(bq, "color");
-				RuntimeServices.SetProperty(br, "a", bp);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(bq, "color", br), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, bq)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float bs = 0;
-				object bt = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object bu = UnityRuntimeServices.GetProperty(bt, "color");
-				RuntimeServices.SetProperty(bu, "a", bs);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(bt, "color", bu), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, bt)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -401,22 +401,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float bv = 1f;
-				object bw = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object bx = UnityRuntimeServices.GetProperty(bw, "color");
-				RuntimeServices.SetProperty(bx, "a", bv);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(bw, "color", bx), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, bw)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float by = 0;
-				object bz = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object ca = UnityRuntimeServices.GetProperty(bz, "color");
-				RuntimeServices.SetProperty(ca, "a", by);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(bz, "color", ca), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, bz)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -428,22 +428,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float cb = 1f;
-				object cc = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object cd = UnityRuntimeServices.GetProperty(cc, "color");
-				RuntimeServices.SetProperty(cd, "a", cb);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(cc, "color", cd), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, cc)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float ce = 0;
-				object cf = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object cg = UnityRuntimeServices.GetProperty(cf, "color");
-				RuntimeServices.SetProperty(cg, "a", ce);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(cf, "color", cg), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, cf)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -455,22 +455,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float ch = 1f;
-				object ci = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object cj = UnityRuntimeServices.GetProperty(ci, "color");
-				RuntimeServices.SetProperty(cj, "a", ch);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(ci, "color", cj), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, ci)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float ck = 0;
-				object cl = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object cm = UnityRuntimeServices.GetProperty(cl, "color");
-				RuntimeServices.SetProperty(cm, "a", ck);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(cl, "color", cm), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, cl)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -481,22 +481,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float cn = 1f;
-				object co = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object cp = UnityRuntimeServices.GetProperty(co, "color");
-				RuntimeServices.SetProperty(cp, "a", cn);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(co, "color", cp), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, co)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float cq = 0;
-				object cr = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object cs = UnityRuntimeServices.GetProperty(cr, "color");
-				RuntimeServices.SetProperty(cs, "a", cq);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(cr, "color", cs), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, cr)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -508,22 +508,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float ct = 1f;
-				object cu = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object cv = UnityRuntimeServices.GetProperty(cu, "color");
-				RuntimeServices.SetProperty(cv, "a", ct);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(cu, "color", cv), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, cu)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float cw = 0;
-				object cx = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object cy = UnityRuntimeServices.GetProperty(cx, "color");
-				RuntimeServices.SetProperty(cy, "a", cw);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(cx, "color", cy), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, cx)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
@@ -536,22 +536,22 @@ public class glow_button : MonoBehaviour
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtan}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", UnityEngine.Color.white);
-				float cz = 1f;
-				object da = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object db = UnityRuntimeServices.GetProperty(da, "color");
-				RuntimeServices.SetProperty(db, "a", cz);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(da, "color", db), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, da)});
+				float alpha = 1f;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 			else
 			{
 				UnityRuntimeServices.Invoke(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "SetTexture", new object[] {"_Illum", lichtaus}, typeof(MonoBehaviour));
 				RuntimeServices.SetProperty(RuntimeServices.GetSlice(this, "themats", new object[] {lichtID}), "color", new UnityEngine.Color(0.4f, 0.4f, 0.4f));
-				float dc = 0;
-				object dd = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
-				object de = UnityRuntimeServices.GetProperty(dd, "color");
-				RuntimeServices.SetProperty(de, "a", dc);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(dd, "color", de), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, dd)});
+				float alpha = 0;
+				object material = RuntimeServices.GetSlice(this, "themats", new object[] {lichtID});
+				object color = UnityRuntimeServices.GetProperty(material, "color");
+				RuntimeServices.SetProperty(color, "a", alpha);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] {new UnityRuntimeServices.MemberValueTypeChange(material, "color", color), new UnityRuntimeServices.SliceValueTypeChange(themats, lichtID, material)});
 			}
 			
 		}
