@@ -46,7 +46,7 @@ public class ALTEgui_works_fine : MonoBehaviour {
 	    /// </summary>
 	    public static float slider = 1;
 	    /// <summary>
-	    /// The cross slider rests at 0.55 because 165 - 0.55*300 = 0, the zero speed of line 597.
+	    /// The cross slider rests at 0.55 because 165 - 0.55*300 = 0, the zero cross speed set at the end of OnGUI.
 	    /// </summary>
 	    public static float slider2 = 0.55f;
 	    	public void	Start () {
@@ -217,7 +217,7 @@ hubarmsteuerung.hubwinkel+=1;
 }
 if (GUI.RepeatButton(new Rect(anfang+0*ofsx,anfang+3*offset,52,52), "runter", brunter)) 
 {
-// 276 is the floor of the lift target, matching the bar zero at line 222.
+// 276 is the floor of the lift target, matching the zero of the lift bar in the top bar.
 if(hubarmsteuerung.hubwinkel >276 && !gondelueberwachung.buegeloffen)
 {
 hubarmsteuerung.hubwinkel-=1;
@@ -245,7 +245,7 @@ GUI.Button(new Rect(anfang+0*ofsx,anfang+4*offset,52,52), "zu", blichtg2);
 	gondelueberwachung.buegelzu();
 	}
 
-	// While lights are off (mode 3), the mode buttons do nothing. Only the toggle at line 353
+	// While lights are off (mode 3), the mode buttons do nothing. Only the "Licht" toggle
 	// leaves mode 3, and it switches to mode 2.
 	if (GUI.Button(new Rect(anfang+1*ofsx,anfang+6*offset,52,52), "Stand",bein)&& (Lichtwechsel.lichtmodus!=3) )
 	{
